@@ -1,0 +1,9 @@
+namespace Burners.Data.DataAccess
+{
+	public enum CarbEstimSampleFilter
+	{
+		All,
+		NotFirstSample,
+		OnlyFirstSample
+	}
+}

@@ -1,0 +1,6 @@
+using System.Data;
+
+namespace Burners.Data.DataAccess
+{
+	public delegate void CreateTableHandler(IDbConnection conn);
+}

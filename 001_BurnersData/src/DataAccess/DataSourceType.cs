@@ -1,0 +1,7 @@
+namespace Burners.Data.DataAccess
+{
+	public enum DataSourceType
+	{
+		SQLite,
+	}
+}

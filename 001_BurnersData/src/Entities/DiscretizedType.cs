@@ -1,0 +1,9 @@
+namespace Burners.Data.Entities
+{
+	public enum DiscretizedType
+	{
+		Count,
+		Avg,
+		Density
+	};
+}

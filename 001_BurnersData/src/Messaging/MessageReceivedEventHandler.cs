@@ -1,0 +1,4 @@
+namespace Burners.Data.Messaging
+{
+	public delegate void MessageReceivedEventHandler(object sender, MessageReceivedEventArgs e);
+}

@@ -1,0 +1,4 @@
+namespace Burners.Data.Messaging
+{
+	public delegate void ServerNotifiedEventHandler(object sender, ServerNotifiedEventArgs e);
+}

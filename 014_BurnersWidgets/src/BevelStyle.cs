@@ -1,0 +1,6 @@
+namespace Burners.Widgets {
+    /// <summary>
+    /// Whether a bevel appears sunk into or raised from the surface.
+    /// </summary>
+    public enum BevelStyle { Lowered, Raised }
+}

@@ -1,0 +1,6 @@
+namespace Burners.Widgets {
+    /// <summary>
+    /// Icon shown on a message popup, or none at all.
+    /// </summary>
+    public enum MessagePopupIcon { None, Error, Warning, Information, Question }
+}
