@@ -78,7 +78,7 @@ namespace Burners.ScheduledTasks
         private static void DoShowHelp()
         {
             Console.WriteLine("Arguments:");
-            Console.WriteLine("   -HeatEventsCleanup \n\tExecutes clean-up task to delete old packages files in excess of quota");
+            Console.WriteLine("   -HistoryCleanup \n\tExecutes clean-up task to delete old packages files in excess of quota");
             Console.WriteLine("   -DiagnosticsCleanup \n\tExecutes clean-up task to delete the oldest month diagnostics logs");
             Console.WriteLine("   -DataBackup [1...48]\n\tExecutes task to backup modified files from 'n' hours back since time task runs");
             System.Threading.Thread.Sleep(5000);   //Wait to read console... 
@@ -210,7 +210,7 @@ namespace Burners.ScheduledTasks
         {
             // This must match the root in DoDataBackup so that entry names come out relative. For
             // example, C:\Burners\Web\HeatLogs\a.log is stored as HeatLogs\a.log.
-            string wwwRoot = Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory) + @"Burners\Web\";
+            string wwwRoot = Path.GetFullPath(Path.GetPathRoot(AppDomain.CurrentDomain.BaseDirectory) + @"Burners\Web\");
             FileSystemInfo[] fsi = dir.GetFileSystemInfos();
 
             foreach (FileSystemInfo i in fsi)
