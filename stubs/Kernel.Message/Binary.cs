@@ -5,8 +5,6 @@ namespace Kernel.Message
     {
         public Binary() { }
 
-        public Binary(string name) : base(name) { }
-
         public byte[] Memory { get; set; }
 
         public override FrameBase Copy()

@@ -33,7 +33,7 @@ namespace Kernel.Message
             }
         }
 
-        public int Count
+        internal int Count
         {
             get { return _columns.Count; }
         }

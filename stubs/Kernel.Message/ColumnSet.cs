@@ -22,11 +22,6 @@ namespace Kernel.Message
             get { return _columns[index]; }
         }
 
-        public Column this[string name]
-        {
-            get { return _columns[_index[name]]; }
-        }
-
         /// <summary>
         /// Appends a column; a name already present throws ArgumentException.
         /// </summary>
@@ -45,12 +40,6 @@ namespace Kernel.Message
         public bool Contains(string name)
         {
             return name != null && _index.ContainsKey(name);
-        }
-
-        public int IndexOf(string name)
-        {
-            int i;
-            return name != null && _index.TryGetValue(name, out i) ? i : -1;
         }
 
         public object Clone()

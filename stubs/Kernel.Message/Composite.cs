@@ -23,7 +23,7 @@ namespace Kernel.Message
             get { return _keys.Count; }
         }
 
-        public IList<string> Keys
+        internal IList<string> Keys
         {
             get { return _keys.AsReadOnly(); }
         }
@@ -39,7 +39,7 @@ namespace Kernel.Message
                 }
                 return child;
             }
-            set
+            internal set
             {
                 if (_children.ContainsKey(name))
                 {
@@ -75,16 +75,6 @@ namespace Kernel.Message
         public bool ContainsKey(string name)
         {
             return name != null && _children.ContainsKey(name);
-        }
-
-        public bool Remove(string name)
-        {
-            if (!_children.Remove(name))
-            {
-                return false;
-            }
-            _keys.Remove(name);
-            return true;
         }
 
         public bool Remove(FrameBase frame)
