@@ -117,6 +117,12 @@ namespace Burners.Diagnostics
         public void Publish(Priority prio, DateTime timestamp, string source, string message, Exception ex)
         { this.Publish(prio, timestamp, source, message, ex, DiagnosticsConfiguration.IsDisplayable(prio), DiagnosticsConfiguration.IsArchivable(prio)); }
 
+        public void Publish(Priority prio, DateTime timestamp, string source, string message, bool diplay)
+        { this.Publish(prio, timestamp, source, message, string.Empty, diplay, DiagnosticsConfiguration.IsArchivable(prio)); }
+
+        public void Publish(Priority prio, DateTime timestamp, string source, string message, Exception ex, bool diplay)
+        { this.Publish(prio, timestamp, source, message, ex, diplay, DiagnosticsConfiguration.IsArchivable(prio)); }
+
         public void Publish(Priority prio, DateTime timestamp, string source, string message, bool diplay, bool archive)
         { this.Publish(prio, timestamp, source, message, string.Empty, diplay, archive); }
 
@@ -339,7 +345,7 @@ namespace Burners.Diagnostics
             // Serializing and clearing under one lock puts each entry in exactly one batch.
             lock (_logsToPublish.SyncRoot)
             {
-                logs.Add(_logsToPublish.Name, _logsToPublish);
+                logs.Add(_logsToPublish.Name, _logsToPublish.Copy());
                 buffer = MessageHandler.Serialize(logs);
                 _logsToPublish.Clear();
             }

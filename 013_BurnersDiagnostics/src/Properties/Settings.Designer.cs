@@ -34,5 +34,15 @@ namespace Burners.Diagnostics.Properties {
                 return ((string)(this["Burners_Diagnostics_DiagnosticsService_Diagnostics"]));
             }
         }
+        
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/Alarms.asmx")]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
+        public string Burners_Alarms_AlarmsService_Alarms {
+            get {
+                return ((string)(this["Burners_Alarms_AlarmsService_Alarms"]));
+            }
+        }
     }
 }

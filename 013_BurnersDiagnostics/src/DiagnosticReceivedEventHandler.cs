@@ -1,0 +1,4 @@
+namespace Burners.Diagnostics
+{
+    public delegate void DiagnosticReceivedEventHandler(object sender, DiagnosticReceivedEventArgs e);
+}
