@@ -43,6 +43,20 @@ namespace Burners.Model
         /// <summary>
         /// Squared sharts layour.
         /// </summary>
-        SqrtChart = 7
+        SqrtChart = 7,
+
+        TwoChartsPerPage = 8,
+
+        ThreeChartsPerPage = 9,
+
+        FourChartsPerPage = 10,
+
+        SixChartsPerPage = 11,
+
+        SevenChartsPerPage = 12,
+
+        DualVertical = 13,
+
+        DualHorizontal = 14
     }
 }

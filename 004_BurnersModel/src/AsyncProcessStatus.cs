@@ -30,6 +30,14 @@ namespace Burners.Model
         /// <summary>
         /// Asynchronous process has ended already.
         /// </summary>
-        STOPED = 4
+        STOPED = 4,
+
+        Running = RUNNING,
+
+        Busy = 5,
+
+        Waiting = 6,
+
+        BurnersPausing = 7
     }
 }

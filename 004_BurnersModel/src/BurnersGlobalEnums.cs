@@ -13,6 +13,6 @@ namespace Burners.Model
     /// <summary>
     /// Access privilege.
     /// </summary>
-    public enum AccessPrivilege { User = 0, SuperUser, Admin }
+    public enum AccessPrivilege { User = 0, SuperUser, Admin, Low = User, Administrator = Admin, SuperAdministrator = 3, Manager, Engineer, Editor, Author, Root, Upgrade }
 
 }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Kernel.Message;
-using Kernel.Message.DApp;
 
 
 

@@ -18,6 +18,10 @@ namespace Burners.Model
         /// <summary>
         /// User heat chart shortcut.
         /// </summary>
-        UserHeatChart = 2
+        UserHeatChart = 2,
+
+        PencilSet = 3,
+
+        Trend = 4
     }
 }
