@@ -11,7 +11,8 @@ public enum gpbMode
 {
   Normal,
   Expanded,
-  Contracted
+  Contracted,
+  ByPercent
 }
 
 

@@ -19,6 +19,7 @@ namespace Burners.Widgets
         private Color _borderColor = Color.Silver;
         private BorderStyle _borderStyle = BorderStyle.FixedSingle;
         private Orientation _orientation;
+        private bool _isGradientBackground = true;
         private System.ComponentModel.IContainer components;
 
         #endregion Private Fields
@@ -174,6 +175,25 @@ namespace Burners.Widgets
             }
         }
 
+        /// <summary>
+        /// False paints the background in plain BackColor instead of the gradient.
+        /// </summary>
+        [
+            Category("Appearance"),
+            DefaultValue(true)
+        ]
+        public bool IsGradientBackground
+        {
+            get { return _isGradientBackground; }
+
+            set
+            {
+                _isGradientBackground = value;
+
+                Invalidate();
+            }
+        }
+
         [Category("Appearance"),
         DefaultValue(typeof(Orientation), "Orientation")]
         public Orientation Orientation
@@ -271,6 +291,14 @@ namespace Burners.Widgets
         {
             Rectangle rect = this.ClientRectangle;
 
+            if (!_isGradientBackground)
+            {
+                using (SolidBrush solid = new SolidBrush(base.BackColor))
+                {
+                    pevent.Graphics.FillRectangle(solid, rect);
+                }
+                return;
+            }
             // The base background is never painted. BackColor only seeds the gradient, running
             // from BackColor to BackColor2 in GradientMode direction.
             using (LinearGradientBrush brush = new LinearGradientBrush(rect, base.BackColor, _BackColor2, _GradientMode))

@@ -2,5 +2,5 @@ namespace Burners.Widgets {
     /// <summary>
     /// LED colour; the two-colour values name a pair of states.
     /// </summary>
-    public enum LedColor { Red, Green, Amber, GreenRed, RedGreen }
+    public enum LedColor { Red, Green, Amber, GreenRed, RedGreen, Yellow }
 }

@@ -13,5 +13,13 @@ namespace Burners.Widgets.Data
         ULong,
         Single,
         Double,
+        // Names used by the callers for the same storage types.
+        Int16 = Short,
+        UInt16 = UShort,
+        Int32 = Integer,
+        UInt32 = UInteger,
+        Int64 = Long,
+        UInt64 = ULong,
+        IntegerNumeric = Integer,
     }
 }
