@@ -52,17 +52,17 @@ namespace Burners.Widgets
             this.pnlColor.BackColorChanged += new EventHandler(refresh);
             this.pnlColor.Click += new EventHandler(pnlColor_Click);
             this.pnlPreview.Paint += new PaintEventHandler(pnlPreview_Paint);
+            this.Line = new LineBase();
         }
 
         /// <summary>
-        /// Null clears the editor: the controls keep their values and nothing is written back.
+        /// As in SymbolEditor, null is ignored and the current line is kept.
         /// </summary>
         public ZedGraph.LineBase Line
         {
             get { return _line; }
             set
             {
-                _line = null;
                 if (value != null)
                 {
                     _loading = true;
@@ -77,9 +77,9 @@ namespace Burners.Widgets
                     {
                         _loading = false;
                     }
+                    _line = value;
+                    this.pnlPreview.Invalidate();
                 }
-                _line = value;
-                this.pnlPreview.Invalidate();
             }
         }
 
@@ -91,7 +91,7 @@ namespace Burners.Widgets
 
         private void refresh(object sender, EventArgs e)
         {
-            if (_loading || _line == null)
+            if (_loading)
                 return;
             _line.IsVisible = this.ckbVisible.Checked;
             _line.Color = this.pnlColor.BackColor;
@@ -113,7 +113,7 @@ namespace Burners.Widgets
         private void pnlPreview_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(Color.White);
-            if (_line == null || !_line.IsVisible)
+            if (!_line.IsVisible)
                 return;
             using (Pen pen = new Pen(_line.Color, _line.Width))
             {
