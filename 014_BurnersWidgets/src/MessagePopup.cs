@@ -38,6 +38,7 @@ namespace Burners.Widgets
                 case MessagePopupIcon.Information: sysIcon = SystemIcons.Information; break;
                 case MessagePopupIcon.Question: sysIcon = SystemIcons.Question; break;
             }
+            // Visible reads false until the form is shown, so the layout below asks sysIcon.
             if (sysIcon != null)
                 this.picIcon.Image = sysIcon.ToBitmap();
             else
@@ -61,9 +62,9 @@ namespace Burners.Widgets
             // Size: the message wrapped at MaxTextWidth, beside the icon, above the buttons.
             Size textSize = TextRenderer.MeasureText(this.lblMessage.Text, this.lblMessage.Font,
                 new Size(MaxTextWidth, 0), TextFormatFlags.WordBreak);
-            int left = this.picIcon.Visible ? this.picIcon.Right + Gap : Gap;
+            int left = sysIcon != null ? this.picIcon.Right + Gap : Gap;
             this.lblMessage.Location = new Point(left, Gap);
-            this.lblMessage.Size = new Size(Math.Max(textSize.Width, 150) + 4, Math.Max(textSize.Height, this.picIcon.Height) + 4);
+            this.lblMessage.Size = new Size(Math.Max(textSize.Width, 150) + 4, Math.Max(textSize.Height, sysIcon != null ? this.picIcon.Height : 0) + 4);
             int buttonsWidth = buttons.Length * 106 + 6;
             int width = Math.Max(this.lblMessage.Right + Gap, buttonsWidth + 2 * Gap);
             this.pnlButtons.Location = new Point(width - buttonsWidth - Gap, this.lblMessage.Bottom + Gap);
