@@ -1,7 +1,7 @@
 namespace LogProcessor.Core.Configuration
 {
   /// <summary>
-  /// Values are explicit so stored or configured numbers stay stable; Last is 6, after None.
+  /// Values are explicit so stored or configured numbers stay stable; Last is 6, after None; First is 7.
   /// </summary>
   public enum AggregationType
   {
@@ -18,5 +18,7 @@ namespace LogProcessor.Core.Configuration
     None = 5,
 
     Last = 6,
+
+    First = 7,
   }
 }

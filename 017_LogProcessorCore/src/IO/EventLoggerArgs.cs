@@ -1,0 +1,11 @@
+namespace LogProcessor.Core.IO
+{
+  using System;
+
+  /// <summary>
+  /// Carries one log entry to an EventLoggerHandler.
+  /// </summary>
+  public class EventLoggerArgs : EventArgs
+  {
+  }
+}

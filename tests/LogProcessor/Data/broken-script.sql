@@ -1,0 +1,1 @@
+CREATE VIEW FinalView AS SELECT [Timestamp], [NoSuchColumn] FROM Logs;
