@@ -7,9 +7,8 @@ using LogProcessor.Core.Configuration;
 using LogProcessor.Core.Db;
 using LogProcessor.PX3Log.IO;
 using DigitArcPX3.LogPackage;
-using Kernel.Message.Model;
 using Kernel.Message;
-using Kernel.Message.Composite;
+using Column = LogProcessor.Core.Configuration.Column;
 
 namespace LogProcessor.PX3Log
 {

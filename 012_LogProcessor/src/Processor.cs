@@ -2,8 +2,10 @@ namespace LogProcessor
 {
     using System;
     using System.Collections.Generic;
+    using LogProcessor.Burners;
     using LogProcessor.Core;
     using LogProcessor.Core.Db.SQLite;
+    using LogProcessor.PX3Log;
     using LogProcessor.Rph;
 
     /// <summary>
@@ -15,6 +17,8 @@ namespace LogProcessor
         private static readonly List<Func<ILogInputReader>> Readers = new List<Func<ILogInputReader>>
         {
             () => RphInputReader.NewDefault,
+            () => BurnersInputReader.NewDefault,
+            () => PX3InputReader.NewDefault,
         };
 
         private static readonly List<Func<ILogOutputWriter>> Writers = new List<Func<ILogOutputWriter>>
@@ -24,7 +28,8 @@ namespace LogProcessor
         };
 
         /// <summary>
-        /// The first reader that lists the extension (with or without its dot, any case), or null.
+        /// The first reader that lists the extension (with or without its dot, any case; "bin" gives
+        /// the burners reader), or null.
         /// properties, when given, are added to the reader's metadata properties.
         /// </summary>
         public static ILogInputReader GetReaderByExtension(string extension, IDictionary<string, object> properties)

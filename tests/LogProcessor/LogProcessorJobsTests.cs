@@ -129,6 +129,46 @@ namespace Burners.Tests.LogProcessor
 		}
 
 		[Fact]
+		public void BurnersLogWithScriptGivesLogsWithHeatNumberAndFinalView()
+		{
+			string log = Path.Combine(_dir, "heat.bin");
+			PackageLogs.WriteBurners(log);
+			string db = Path.Combine(_dir, "burners.sqlite");
+			using (ILogProcessor p = LP.CreateLogProcessor(LP.GetReaderByExtension(".bin", null), null, true))
+			{
+				p.Process(global::LogProcessor.Core.Db.SchemaViewsDefinition.CreateFromScript(DataText("burners-script.sql")), null, db, new[] { log });
+			}
+
+			using (SQLiteDbManager manager = new SQLiteDbManager(db))
+			{
+				Assert.Equal(3, manager.GetData("Logs").Tables[0].Rows.Count);
+				System.Data.DataRow row = manager.GetData("FinalView").Tables[0].Rows[2];
+				Assert.Equal(120345L, Convert.ToInt64(row["HeatNumber"]));
+				Assert.Equal(22.0, Convert.ToDouble(row["GasX2"]), 6);
+				Assert.Equal(new DateTime(2024, 3, 1, 10, 0, 2), Convert.ToDateTime(row["Timestamp"]));
+			}
+		}
+
+		[Fact]
+		public void Px3LogWithScriptGivesLogsAndFinalView()
+		{
+			string log = Path.Combine(_dir, "px3.bin");
+			PackageLogs.WritePx3(log);
+			string db = Path.Combine(_dir, "px3.sqlite");
+			using (ILogProcessor p = Create("px3", null))
+			{
+				p.ProcessBatch(global::LogProcessor.Core.Db.SchemaViewsDefinition.CreateFromScript(DataText("px3-script.sql")), null, db, new[] { log });
+			}
+
+			using (SQLiteDbManager manager = new SQLiteDbManager(db))
+			{
+				System.Data.DataTable view = manager.GetData("FinalView").Tables[0];
+				Assert.Equal(new[] { 2.0, 3.0, 4.0 }, view.Rows.Cast<System.Data.DataRow>().Select(r => Convert.ToDouble(r["Root"])));
+				Assert.Equal(3, manager.GetData("Logs").Tables[0].Columns.Count);
+			}
+		}
+
+		[Fact]
 		public void ConfigurationXmlRoundTripsAndBadXmlIsLoggedBeforeThrowing()
 		{
 			LogProcessorConfiguration cfg = LogProcessorConfiguration.LoadXML(DataText("rph-config.xml"));

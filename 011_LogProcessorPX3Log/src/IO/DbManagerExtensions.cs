@@ -2,8 +2,8 @@ using System.Collections.Generic;
 using LogProcessor.Core.Db;
 using LogProcessor.Core.Configuration;
 using DigitArcPX3.LogPackage;
-using Kernel.Message.Model;
 using Kernel.Message;
+using Column = LogProcessor.Core.Configuration.Column;
 using LogProcessor.Core;
 
 namespace LogProcessor.PX3Log.IO

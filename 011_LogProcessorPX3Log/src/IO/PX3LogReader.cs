@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using Kernel.Message.Composite;
-using Kernel.Message.Model;
 using Kernel.Message;
+using Column = LogProcessor.Core.Configuration.Column;
 using DigitArcPX3.LogPackage;
-using Kernel.Message.DataTypes;
 using LogProcessor.Core.IO;
 using LogProcessor.Core.Configuration;
 using LogProcessor.Core;
@@ -50,7 +48,7 @@ namespace LogProcessor.PX3Log.IO
 			foreach (var info in Definition.VariablesInfo)
 				this.Columns.Add(new Column(info.Name, GetVariableType(info.DataType)));
 
-			this.Columns.Add(new Column(LogProcessorConfiguration.Defaults.TimestampColumn, null, typeof(DateTime), AggregationType.Auto, true, LogProcessorConfiguration.Defaults.TimestampColumn));
+			this.Columns.Add(new Column(LogProcessorConfiguration.Defaults.TimestampColumn, null, typeof(DateTime), AggregationType.Last, true, LogProcessorConfiguration.Defaults.TimestampColumn));
 			
 			// Throws OverflowException if TotalSamples is negative or exceeds uint range.
 			NumberOfSamples = Convert.ToUInt32(Package.TotalSamples);

@@ -1,4 +1,5 @@
 using Kernel.Message;
+using Column = LogProcessor.Core.Configuration.Column;
 using LogProcessor.Core.Configuration;
 using LogProcessor.Core.IO;
 using System;
@@ -67,8 +68,8 @@ namespace LogProcessor.Burners.IO
             }
             // These two columns come after all variables, so their indexes are Definition.Count
             // and Definition.Count + 1.
-            Columns.Add(new Column("HeatNumber", null, typeof(long), AggregationType.LAST, true, "HeatNumber"));
-            Columns.Add(new Column(LogProcessorConfiguration.Defaults.TimestampColumn, null, typeof(DateTime), AggregationType.FIRST, true, LogProcessorConfiguration.Defaults.TimestampColumn));
+            Columns.Add(new Column("HeatNumber", null, typeof(long), AggregationType.Last, true, "HeatNumber"));
+            Columns.Add(new Column(LogProcessorConfiguration.Defaults.TimestampColumn, null, typeof(DateTime), AggregationType.First, true, LogProcessorConfiguration.Defaults.TimestampColumn));
             NumberOfSamples = Convert.ToUInt32(Package.TotalSamples);
             HeaderRead = true;
         }
