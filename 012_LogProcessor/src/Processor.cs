@@ -72,7 +72,10 @@ namespace LogProcessor
                 }
             }
 
-            throw new ArgumentException("No output writer named " + name);
+            // No writer is not an error: px3's default target "px3" names none, and the run keeps
+            // only the database.
+            EventLogManager.Logger.Warnning("No output writer named " + name + "; no output files are written.");
+            return null;
         }
 
         public static ILogProcessor CreateLogProcessor(ILogInputReader reader, ILogOutputWriter writer, bool transformLog)
