@@ -228,7 +228,7 @@ namespace Burners.UI.Compounds
                             // The last header argument is the Minutes component of the span, not
                             // its total length. For example, a heat of 1 h 30 min gives 30 here,
                             // and one of exactly 2 h gives 0.
-                            SelectHeat(new HeatSheetWaterLeak(new HeatSheet.Header((long)comp.Properties["HeatNumber"], start, end, (end - start).Minutes)));
+                            SelectHeat(new HeatSheetWaterLeak(new HeatSheetHeader((long)comp.Properties["HeatNumber"], start, end, (end - start).Minutes)));
 
                             // While a range reload is outstanding, the timeline is not moved, so a
                             // second refresh is not started on top of the first one.
@@ -286,7 +286,7 @@ namespace Burners.UI.Compounds
                             DateTime start = DateTime.SpecifyKind((DateTime)comp.Properties["StartTime"], DateTimeKind.Utc);
                             DateTime end = DateTime.SpecifyKind((DateTime)comp.Properties["EndTime"], DateTimeKind.Utc);
 
-                            SelectHeat(new HeatSheetWaterLeak(new HeatSheet.Header((long)comp.Properties["HeatNumber"], start, end, (end - start).Minutes)));
+                            SelectHeat(new HeatSheetWaterLeak(new HeatSheetHeader((long)comp.Properties["HeatNumber"], start, end, (end - start).Minutes)));
 
                             // A MinValue end would make AddHours(-24) throw. In that case the heat
                             // is still selected but the range is left as it is.
@@ -315,7 +315,7 @@ namespace Burners.UI.Compounds
 
             // The current heat has only a number and a start time, with no end, so next-heat and
             // previous-event searches treat it as still open.
-            SelectHeat(new HeatSheetWaterLeak(new HeatSheet.Header(ModelManager.Instance.CurrentHeatNumber, ModelManager.Instance.CurrentHeatStartTime)));
+            SelectHeat(new HeatSheetWaterLeak(new HeatSheetHeader(ModelManager.Instance.CurrentHeatNumber, ModelManager.Instance.CurrentHeatStartTime)));
 
             // The window ends at the frontier derived from local now and covers the 24 hours
             // before it.
@@ -348,7 +348,7 @@ namespace Burners.UI.Compounds
             // values instead of being looked up.
             if (heatNumber == ModelManager.Instance.CurrentHeatNumber)
             {
-                SelectHeat(new HeatSheetWaterLeak(new HeatSheet.Header(ModelManager.Instance.CurrentHeatNumber, ModelManager.Instance.CurrentHeatStartTime)));
+                SelectHeat(new HeatSheetWaterLeak(new HeatSheetHeader(ModelManager.Instance.CurrentHeatNumber, ModelManager.Instance.CurrentHeatStartTime)));
                 return;
             }
             if (_heats != null)
@@ -371,7 +371,7 @@ namespace Burners.UI.Compounds
             {
                 DateTime start = DateTime.SpecifyKind((DateTime)comp.Properties["StartTime"], DateTimeKind.Utc);
                 DateTime end = DateTime.SpecifyKind((DateTime)comp.Properties["EndTime"], DateTimeKind.Utc);
-                SelectHeat(new HeatSheetWaterLeak(new HeatSheet.Header((long)comp.Properties["HeatNumber"], start, end, (end - start).Minutes)));
+                SelectHeat(new HeatSheetWaterLeak(new HeatSheetHeader((long)comp.Properties["HeatNumber"], start, end, (end - start).Minutes)));
                 if (!_requesting)
                 {
                     start = start.ToLocalTime();
@@ -493,7 +493,7 @@ namespace Burners.UI.Compounds
                         DateTime start = DateTime.SpecifyKind((DateTime)c.Properties["StartTime"], DateTimeKind.Utc);
                         DateTime end = DateTime.SpecifyKind((DateTime)c.Properties["EndTime"], DateTimeKind.Utc);
 
-                        SelectHeat(new HeatSheetWaterLeak(new HeatSheet.Header((long)c.Properties["HeatNumber"], start, end, (end - start).Minutes)));
+                        SelectHeat(new HeatSheetWaterLeak(new HeatSheetHeader((long)c.Properties["HeatNumber"], start, end, (end - start).Minutes)));
 
                         if (!_requesting)
                         {
@@ -538,7 +538,7 @@ namespace Burners.UI.Compounds
                         DateTime start = DateTime.SpecifyKind((DateTime)c.Properties["StartTime"], DateTimeKind.Utc);
                         DateTime end = DateTime.SpecifyKind((DateTime)c.Properties["EndTime"], DateTimeKind.Utc);
 
-                        SelectHeat(new HeatSheetWaterLeak(new HeatSheet.Header((long)c.Properties["HeatNumber"], start, end, (end - start).Minutes)));
+                        SelectHeat(new HeatSheetWaterLeak(new HeatSheetHeader((long)c.Properties["HeatNumber"], start, end, (end - start).Minutes)));
 
                         if (!_requesting && end != DateTime.MinValue)
                         {

@@ -19,7 +19,7 @@ namespace Burners.UI.Model
     public class HeatSheet
     {
         //************************** CLASS UNIQUE FIELDS ***************************
-        private Header _header;
+        private HeatSheetHeader _header;
         /// <summary>
         /// The Composite this sheet was built from; null when built from a Header.
         /// </summary>
@@ -29,7 +29,7 @@ namespace Burners.UI.Model
         private ITimePackage _package;
 
         //************************** CLASS PROPERTIES ***************************    
-        public Header HeatSheetHeader { get { return _header; } }
+        public HeatSheetHeader HeatSheetHeader { get { return _header; } }
         public Composite Model { get { return _model; } }
         public IList<Composite> SlagSamples
         {
@@ -49,7 +49,7 @@ namespace Burners.UI.Model
 
 
         //*********************** CLASS CONSTRUCTORS  *************************
-        public HeatSheet(Header header)
+        public HeatSheet(HeatSheetHeader header)
         {
             _header = header;
         } //constructor
@@ -60,7 +60,7 @@ namespace Burners.UI.Model
         /// </summary>
         public HeatSheet(Composite model)
         {
-            _header = new Header();
+            _header = new HeatSheetHeader();
             _header.HeatNumber = Convert.ToInt64(model.Properties["HeatNumber"], CultureInfo.InvariantCulture);
             _header.UtcStartTime = DateTime.SpecifyKind(Convert.ToDateTime(model.Properties["StartTime"],
                                                                            CultureInfo.InvariantCulture), DateTimeKind.Utc);
@@ -70,10 +70,11 @@ namespace Burners.UI.Model
             _header.TapToTap = TimeSpan.FromTicks(_header.UtcEndTime.Ticks - _header.UtcStartTime.Ticks).TotalSeconds;
             _model = model;
         } //constructor
+    }
 
         //******************  HEATSHEET HEADER ***************************************
         [Serializable]
-        public class Header : IComparable
+        public class HeatSheetHeader : IComparable
         {
             public long HeatNumber { get; set; }
             public DateTime UtcStartTime { get; set; }
@@ -81,7 +82,7 @@ namespace Burners.UI.Model
             public double TapToTap { get; set; }
 
             //*********************** CLASS CONSTRUCTORS  *************************
-            public Header()
+            public HeatSheetHeader()
             {
                 HeatNumber = 0;
                 UtcStartTime = DateTime.MinValue;
@@ -89,13 +90,13 @@ namespace Burners.UI.Model
                 TapToTap = 0;
             } //constructor
 
-            public Header(long heatNumber, DateTime utcStartTime) : this()
+            public HeatSheetHeader(long heatNumber, DateTime utcStartTime) : this()
             {
                 HeatNumber = heatNumber;
                 UtcStartTime = utcStartTime;
             } //constructor
 
-            public Header(long heatNumber, DateTime utcStartTime, DateTime utcEndTime, double tapToTap)
+            public HeatSheetHeader(long heatNumber, DateTime utcStartTime, DateTime utcEndTime, double tapToTap)
                 : this()
             {
                 HeatNumber = heatNumber;
@@ -144,5 +145,4 @@ namespace Burners.UI.Model
                 return base.GetHashCode();
             } //GetHashCode
         }
-    }
 }

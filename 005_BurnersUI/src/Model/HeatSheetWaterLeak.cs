@@ -17,9 +17,9 @@ namespace Burners.UI.Model
         /// Default header used by the DataLine constructor. The other constructor replaces it with
         /// the caller's instance, which is shared rather than copied.
         /// </summary>
-        private HeatSheet.Header _header = new HeatSheet.Header();
+        private HeatSheetHeader _header = new HeatSheetHeader();
 
-        public HeatSheet.Header HeatSheetHeader { get { return _header; } }
+        public HeatSheetHeader HeatSheetHeader { get { return _header; } }
 
         public DateTime Detected
         {
@@ -37,7 +37,7 @@ namespace Burners.UI.Model
         /// </summary>
         public bool AbnormalVaporAlarm { get; set; }
 
-        public HeatSheetWaterLeak(HeatSheet.Header header)
+        public HeatSheetWaterLeak(HeatSheetHeader header)
         {
             _header = header;
         }

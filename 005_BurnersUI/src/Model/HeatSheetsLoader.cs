@@ -375,7 +375,7 @@ namespace Burners.UI.Model
                                 DataLine dr = table[i];
 						
                                 #region Get Heat Start and End time.
-                                var header = new HeatSheet.Header();
+                                var header = new HeatSheetHeader();
                                 // Server times are read with the invariant culture and forced to
                                 // DateTimeKind.Utc, because the table was requested with UTC
                                 // bounds.
