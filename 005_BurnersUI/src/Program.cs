@@ -1,0 +1,40 @@
+using System;
+using System.Windows.Forms;
+using Burners.DataClient;
+using Burners.Diagnostics;
+
+namespace Burners.UI
+{
+    static class Program
+    {
+        /// <summary>
+        /// Connects the data clients to the server (web services, IO maps, ConnMgr, Modbus), then
+        /// shows the main window on the Overview screen. Without a server the window still
+        /// starts: the header shows the web server as off and the displays stay empty.
+        /// </summary>
+        [STAThread]
+        static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+
+            try
+            {
+                WebClient.Instance.Connect();
+                UIClient.Instance.LoadIOMaps();
+                UIClient.Instance.ServerConnect();
+                ModbusClient.Instance.Connect();
+                ModbusClient.Instance.Start();
+            }
+            catch (Exception ex)
+            {
+                Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "UI.Program", "Could not connect to the server", ex);
+            }
+
+            ScreenManager screenManager = ScreenManager.Instance;
+            screenManager.ShowScreen("Overview");
+            Application.Run(screenManager.MainScreen);
+            screenManager.Dispose();
+        }
+    }
+}
