@@ -22,10 +22,8 @@ using System.Timers;
 using CommonUtilities.UOM;
 using Kernel.Message;
 using Burners.Alarms;
-using Burners.Alarms.Settings;
 using Burners.Diagnostics;
 using Burners.UI.Model;
-using Burners.Widgets.GaugesRepository;
 
 namespace Burners.UI
 {

@@ -9,7 +9,6 @@ using System.Globalization;
 using Burners.UI.Dialogs;
 using Burners.UI.Properties;
 using Burners.UI.Model;
-using Burners.UI.Utilities;
 
 namespace Burners.UI.Compounds
 {

@@ -12,7 +12,6 @@ using Burners.UI.Properties;
 using Burners.Widgets;
 using Kernel.Message;
 using Burners.Widgets.Data;
-using Burners.UI.Dialogs.Request;
 
 namespace Burners.UI.Compounds
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
 using System.Drawing;
-using Burners.Data.Diagnostics;
 using System.Threading;
 
 using PriorityType = Burners.Diagnostics.Priority;
@@ -12,7 +11,6 @@ using Datum = Kernel.Message.DataLine;
 using System.Globalization;
 using Burners.Widgets;
 using Burners.UI.Properties;
-using Message;
 using Burners.Data.Messaging;
 using Burners.Diagnostics;
 using Burners.Data;

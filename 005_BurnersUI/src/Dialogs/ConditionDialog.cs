@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using ColumnData = System.Collections.Generic.IList<double?>;
 using Burners.UI.Compounds;
 using Burners.UI.Compounds.Infrastructure;
-using Burners.UI.Core;
 using Burners.UI.Model;
-using Burners.UI.Services;
-using Burners.UI.Diagnostics;
 
 using Burners.Data.Entities;
 using Burners.Widgets;

@@ -2,11 +2,9 @@ using System;
 using System.Windows.Forms;
 
 using Kernel.Message;
-using Kernel.Message.Tags;
 
 using Burners.Data.Entities;
 using Burners.Model;
-using Burners.Model.Fuel;
 using Burners.UI.Compounds;
 using Burners.UI.Model;
 using Burners.LogPackage;

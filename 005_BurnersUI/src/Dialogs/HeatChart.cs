@@ -6,7 +6,7 @@ using Burners.Data.Entities;
 using Burners.UI.Compounds;
 using Burners.LogPackage;
 using SYNOLIO.CommonUtilities;
-using Burners.UI.Screens.Performance;
+using static Burners.UI.Screens.Performance;
 using Burners.UI.Model;
 using Burners.Data;
 using Burners.DataClient;

@@ -7,9 +7,7 @@ using System.Windows.Forms;
 using Burners.UI;
 using Burners.Widgets;
 using Burners.DataClient;
-using Burners.Model.Gui;
 using Burners.Model;
-using Burners.Model.Sce;
 using Kernel.Message;
 
 namespace Burners.UI.Dialogs

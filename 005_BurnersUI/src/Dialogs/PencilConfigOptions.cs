@@ -6,9 +6,7 @@ namespace Burners.UI.Dialogs {
         using Burners.Widgets.Data;
         using System.Collections.Generic;
         using Burners.Diagnostics;
-        using Burners.UI.Driver;
         using Burners.Model;
-        using GetText;
         using Burners.UI.Properties;
 
 

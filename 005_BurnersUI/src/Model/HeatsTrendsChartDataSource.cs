@@ -10,7 +10,6 @@ using CommonUtilities;
 using Burners.UI.Compounds;
 using System.Globalization;
 using Burners.Data;
-using Diagnostics;
 using Burners.Widgets.Data;
 using Burners.DataClient;
 

@@ -1,21 +1,10 @@
 using System;
 using System.Windows.Forms;
-using Burners.Compounds;
 using Burners.DataClient;
 using Burners.Model;
-using Burners.Model.Entities;
-using Burners.Model.Entities.Calibration;
 using Burners.Widgets;
-using Burners.Logs.Services;
-using Burners.Tools;
-using Burners.Constants;
 using Kernel.Message;
-using Burners.Message.Simulation;
-using Burners.Data.Gates;
 using Burners.Data;
-using Burners.UI.Icons;
-using Burners.Logs.Services.Bubbling;
-using Burners.Model.Entities.Reports;
 using Burners.UI.Compounds.Configuration;
 
 namespace Burners.UI.Screens

@@ -1,5 +1,4 @@
 using System;
-using Burners.UI.ScreenNavigation;
 
 namespace Burners.UI.Screens
 {

@@ -1,31 +1,12 @@
 using System;
 using System.Windows.Forms;
 using System.Resources;
-using CommonUtilities.Diagnostics;
-using Burners.UI.Animation;
-using Burners.Configuration;
-using Burners.DataModel;
-using Burners.Diagnostics.Exceptions;
-using Burners.LogProcessor.Core;
-using Burners.Widgets.State;
-using Burners.Widgets.Dialogs;
 using Burners.UI.Dialogs;
-using Burners.Widgets.WidgetsModel;
-using Burners.Widgets.Grid;
 using Burners.Widgets.Data;
-using Burners.LogProcessor.BurnersRph;
 using ZedGraph;
-using Burners.Widgets.Parsers;
-using Burners.RphCalc.Tables;
-using Burners.UI.Screens.Files;
-using Burners.UI.Configuration.State;
-using Burners.UI.Configuration;
-using Burners.UI.Helper;
 using System.Drawing;
 using Burners.UI.Properties;
-using Burners.UI.Services.Files;
 using System.Globalization;
-using Burners.LogProcessor.BurnersTables.RphValues.RpHDefinitions;
 
 // N A M E   S P A C E
 namespace Burners.UI.Screens

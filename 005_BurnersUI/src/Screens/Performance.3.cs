@@ -11,17 +11,13 @@ using Burners.Data;
 using Burners.Data.Entities;
 using Burners.DataClient;
 using Burners.LogPackage;
-using Burners.UI.Comparers;
 using Burners.UI.Compounds;
 using Kernel.Message;
 using Burners.Widgets;
 using Burners.Widgets.Data;
-using Burners.Widgets.Extensions;
-using Burners.Widgets.Update;
 using ZedGraph;
 using Burners.UI.Model;
 using Burners.Alarms;
-using Burners.Alarms.Entities;
 
 #endregion
 

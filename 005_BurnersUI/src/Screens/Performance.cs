@@ -3,23 +3,13 @@ using System.Drawing;
 using System.Drawing.Printing;
 using System.Text;
 using System.Windows.Forms;
-using Burners.Alarms.Model;
 using Burners.Data;
-using Burners.Data.DB;
-using Burners.Data.Model;
 using Burners.DataClient;
-using Burners.DataClient.DataProviders;
 using Burners.Model;
-using Burners.UI.Controls;
 using Burners.Widgets;
-using Burners.Widgets.Alarms;
-using Burners.Widgets.Assistant;
-using Burners.Widgets.Charts;
 using Burners.Widgets.Data;
 using ZedGraph;
-using Burners.UI.Forms;
 using Burners.Diagnostics;
-using Burners.UI.Screens.Controls;
 
 
 namespace Burners.UI.Screens

@@ -6,11 +6,8 @@ using Burners.DataClient;
 using Burners.Model;
 using Burners.Widgets;
 using Burners.Widgets.Data;
-using Burners.Widgets.Themes;
 using Burners.UI.Compounds;
-using Burners.UI.Diagnostics;
 using ICSharpCode.SharpZipLib.Zip;
-using Burners.UI.Diagnostics.Env;
 
 #endregion
 

@@ -6,7 +6,6 @@ using Burners.DataClient;
 using Burners.Diagnostics;
 using Burners.LogPackage;
 using Burners.Model;
-using Burners.UI.AddIn;
 using Burners.UI.Compounds;
 using Burners.UI.Dialogs;
 using Burners.UI.Model;

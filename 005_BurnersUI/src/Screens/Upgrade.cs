@@ -15,7 +15,6 @@ using Burners.DataClient;
 using Burners.Model;
 using Burners.UI.Compounds;
 using ICSharpCode.SharpZipLib.Zip;
-using Burners.UI.Compounds.Geometry;
 
 namespace Burners.UI.Screens {
 	public partial class Upgrade : BaseScreen, IView {		

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Drawing;
 
-using Burners.UI.Forms;
 using Burners.UI.Model;
 using Burners.UI.Compounds;
 using Burners.DataClient;

@@ -9,9 +9,7 @@ using Burners.DataClient;
 using Burners.Diagnostics;
 using Burners.Model;
 using Burners.UI.Dialogs;
-using Burners.UI.Dialogs.Configuration;
 using Burners.UI.Properties;
-using Burners.UI.Resources;
 using Burners.Widgets;
 using Burners.Widgets.Data;
 

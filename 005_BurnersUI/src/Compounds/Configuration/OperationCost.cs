@@ -4,7 +4,6 @@ using System.Linq;
 using Burners.DataClient;
 using Burners.UI.Properties;
 using Burners.Model;
-using Burners.UI.Configuration;
 using Burners.Widgets.Data;
 using Burners.UI.Dialogs;
 

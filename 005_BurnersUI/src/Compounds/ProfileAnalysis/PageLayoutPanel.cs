@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using Burners.UI.Model;
-using Burners.UI.Widgets;
 using Burners.UI.Properties;
 using Burners.Widgets;
 namespace Burners.UI.Compounds.ProfileAnalysis

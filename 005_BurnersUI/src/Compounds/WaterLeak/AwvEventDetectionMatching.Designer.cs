@@ -1,7 +1,5 @@
 using Burners.Widgets;
 using Burners.Widgets.Data;
-using Burners.UI.Compounds.Results;
-using Burners.Widgets.Value_Objects;
 
 namespace Burners.UI.Compounds.WaterLeak
 {

@@ -24,9 +24,6 @@ using Burners.UI.Model;
 using Burners.Data.DataAccess;
 using Burners.Widgets;
 using Burners.Widgets.Data;
-using Burners.UI.Model.Queries;
-using Burners.UI.Compounds.Results;
-using Burners.Widgets.Value_Objects;
 
 namespace Burners.UI.Compounds.WaterLeak
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Burners.UI.Model;
-using Burners.UI.Controls.DataBound.Heat;
 
 namespace Burners.UI.Dialogs.AnalyssiProfile
 {

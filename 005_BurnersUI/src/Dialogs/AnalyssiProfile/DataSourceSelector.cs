@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Burners.UI.Controls.DataBound.Heat;
 
 namespace Burners.UI.Dialogs.AnalyssiProfile
 {

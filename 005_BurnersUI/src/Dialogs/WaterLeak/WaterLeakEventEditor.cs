@@ -7,7 +7,6 @@ using SYNOLIO.CommonUtilities;
 using Burners.DataClient;
 using Burners.Widgets;
 using System.Media;
-using Burners.UI.Dialogs.AbnormalVapor;
 
 namespace Burners.UI.Dialogs.WaterLeak
 {
