@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using ZedGraph;
 using Burners.Widgets;
 using Burners.Widgets.Data;
+using Label = System.Windows.Forms.Label;
 
 namespace Burners.UI.Dialogs
 {

@@ -14,7 +14,6 @@ using Burners.UI.Dialogs.AnalyssiProfile;
 using Kernel.Message;
 using ZedGraph;
 using ColumnStyle=System.Windows.Forms.ColumnStyle;
-using ContentAlignment=Burners.Widgets.ContentAlignment;
 using Label=System.Windows.Forms.Label;
 using TextBox=System.Windows.Forms.TextBox;
 using Burners.UI.Properties;

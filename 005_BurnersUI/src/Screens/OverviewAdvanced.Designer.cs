@@ -1,5 +1,5 @@
 namespace Burners.UI.Screens {
-    public partial class OverviewMock : BaseScreen {
+    public partial class OverviewAdvanced : BaseScreen {
 
         // This method is required for Windows Forms designer support.
         // Do not change the method contents inside the source code editor. The Forms designer might
