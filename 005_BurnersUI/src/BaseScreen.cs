@@ -25,6 +25,16 @@ namespace Burners.UI
         public object TagData { get; set; }
 
         /// <summary>
+        /// The caption of the screen's messages.
+        /// </summary>
+        public string Title { get; set; }
+
+        /// <summary>
+        /// The model path the screen shows.
+        /// </summary>
+        public string Path { get; set; }
+
+        /// <summary>
         /// The anchor of this screen in the users manual.
         /// </summary>
         public string HelpLink { get; set; }

@@ -23,6 +23,7 @@ using CommonUtilities.UOM;
 using Kernel.Message;
 using Burners.Alarms;
 using Burners.Diagnostics;
+using Priority = Burners.Diagnostics.Priority;
 using Burners.UI.Model;
 
 namespace Burners.UI

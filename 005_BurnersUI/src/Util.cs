@@ -1,11 +1,17 @@
 using System;
+using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Resources;
+using System.Text;
 using System.Windows.Forms;
 using Burners.DataClient;
 using Burners.Diagnostics;
+using Burners.UI.Properties;
+using Burners.Widgets;
 using Burners.Widgets.Data;
 using Kernel.Message;
+using ZedGraph;
 
 namespace Burners.UI
 {
@@ -144,6 +150,108 @@ namespace Burners.UI
                 memento = null;
             }
             return memento != null;
+        }
+
+        /// <summary>
+        /// The server file name of an analysis profile: its name with the characters a file name
+        /// cannot hold turned into '_'.
+        /// </summary>
+        public static string EncodeModelName(string name)
+        {
+            foreach (char c in Path.GetInvalidFileNameChars())
+            {
+                name = name.Replace(c, '_');
+            }
+            return name;
+        }
+
+        /// <summary>
+        /// Asks for a file and writes the series to it, one column per series; the columns whose
+        /// name ends in "Timestamp" (chart dates) are written as local dates and times. With
+        /// visual, a popup then offers to open the file.
+        /// </summary>
+        public static void ExportTrends(Dictionary<string, double[]> data, bool visual)
+        {
+            Export(data, visual, true);
+        }
+
+        /// <summary>
+        /// As ExportTrends, with every column written as a number.
+        /// </summary>
+        public static void ExportValues(Dictionary<string, double[]> data, bool visual)
+        {
+            Export(data, visual, false);
+        }
+
+        private static void Export(Dictionary<string, double[]> data, bool visual, bool trends)
+        {
+            if (data == null || data.Count == 0)
+            {
+                MessagePopup.Show(Messages.NoDataToExport);
+                return;
+            }
+
+            using (SaveFileDialog sfd = new SaveFileDialog())
+            {
+                sfd.DefaultExt = "csv";
+                sfd.FileName = trends ? "Trends" : "Values";
+                sfd.Filter = "Comma-separated values File (.csv)|*.csv|Excel File (.xls)|*.xls|All Files|*.*";
+                sfd.Title = Messages.ExportTrends;
+
+                if (sfd.ShowDialog() != DialogResult.OK) { return; }
+
+                // The .xls export is tab-separated text, as in the other exports of the screens.
+                char separator = sfd.FileName.EndsWith(".xls", StringComparison.OrdinalIgnoreCase) ? '\t' : ',';
+                try
+                {
+                    using (StreamWriter sw = new StreamWriter(sfd.FileName))
+                    {
+                        List<string> keys = new List<string>(data.Keys);
+                        sw.WriteLine(string.Join(separator.ToString(), keys.ToArray()));
+
+                        int rows = 0;
+                        foreach (double[] values in data.Values)
+                        {
+                            if (values != null && values.Length > rows) { rows = values.Length; }
+                        }
+
+                        for (int i = 0; i < rows; i++)
+                        {
+                            StringBuilder sb = new StringBuilder();
+                            for (int k = 0; k < keys.Count; k++)
+                            {
+                                if (k > 0) { sb.Append(separator); }
+
+                                double[] values = data[keys[k]];
+                                if (values == null || i >= values.Length) { continue; }
+
+                                if (trends && keys[k].EndsWith("Timestamp", StringComparison.Ordinal))
+                                {
+                                    sb.Append(XDate.XLDateToDateTime(values[i]).ToString(CultureInfo.CurrentUICulture));
+                                }
+                                else
+                                {
+                                    sb.Append(values[i].ToString(CultureInfo.CurrentUICulture));
+                                }
+                            }
+                            sw.WriteLine(sb.ToString());
+                        }
+                    }
+
+                    if (visual)
+                    {
+                        OpenFilePopup.Show(String.Format(CultureInfo.InvariantCulture, Messages.ExportDone, Path.GetFileName(sfd.FileName)), sfd.FileName);
+                    }
+                }
+                catch (IOException)
+                {
+                    MessagePopup.Show(Messages.CannotCreateFile);
+                }
+                catch (Exception)
+                {
+                    MessagePopup.Show(Messages.ErrorTryingCreateFile);
+                }
+            }
         }
 
         private static string GetMementoFilePath(string name)

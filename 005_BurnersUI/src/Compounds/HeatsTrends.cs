@@ -12,6 +12,7 @@ namespace Burners.UI.Compounds
     using Burners.Data.Entities;
 
     using Burners.Diagnostics;
+    using Util = Burners.UI.Util;
 
     using Burners.UI.Dialogs;
     using Burners.UI.Model;

@@ -34,18 +34,11 @@ namespace Burners.UI.Compounds
             // 
             // graph
             // 
-            this.graph.ArrowObjEditor = null;
-            this.graph.BoxObjEditor = null;
-            this.graph.ClickAction = ZedGraph.ClickAction.None;
             this.graph.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.graph.EditingUserCurve = null;
             this.graph.Font = new System.Drawing.Font("Royal Society of Chemistry", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.graph.LineObjEditor = null;
             this.graph.Location = new System.Drawing.Point(0, 0);
             this.graph.Margin = new System.Windows.Forms.Padding(5);
             this.graph.Name = "graph";
-            this.graph.PointEditor = null;
-            this.graph.RulerEditor = null;
             this.graph.ScrollGrace = 0D;
             this.graph.ScrollMaxX = 0D;
             this.graph.ScrollMaxY = 0D;
@@ -55,7 +48,6 @@ namespace Burners.UI.Compounds
             this.graph.ScrollMinY2 = 0D;
             this.graph.Size = new System.Drawing.Size(680, 360);
             this.graph.TabIndex = 0;
-            this.graph.TextObjEditor = null;
             // 
             // SlagAnalysisChart
             // 

@@ -32,7 +32,6 @@ namespace Burners.UI.Compounds
             // Shared styling is applied first so the axis settings below override it.
             CustomZedGraph.ApplySettings(graph, graph.GraphPane);
             CustomZedGraph.SetFont(graph.GraphPane, Font);
-            graph.ClickAction = ZedGraph.ClickAction.None;
             graph.IsEnableZoom = false;
             graph.IsEnableWheelZoom = false;
             graph.IsEnableSelection = false;

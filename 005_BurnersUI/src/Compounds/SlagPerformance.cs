@@ -14,6 +14,7 @@ using System.Windows.Forms;
 using Burners.Data;
     using Burners.DataClient;
 using Burners.Diagnostics;
+using Util = Burners.UI.Util;
     using Burners.LogPackage;
     using Burners.UI.Dialogs;
     using Burners.UI.Model;

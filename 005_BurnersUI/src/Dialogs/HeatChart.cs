@@ -6,6 +6,7 @@ using Burners.Data.Entities;
 using Burners.UI.Compounds;
 using Burners.LogPackage;
 using SYNOLIO.CommonUtilities;
+using Misc = SYNOLIO.CommonUtilities.Misc;
 using static Burners.UI.Screens.Performance;
 using Burners.UI.Model;
 using Burners.Data;

@@ -8,6 +8,7 @@ using Burners.Data.Entities;
 using Burners.DataClient;
 using Burners.Diagnostics;
 using Burners.Model;
+using Burners.LogPackage;
 using Burners.UI.Compounds.ProfileAnalysis;
 using Burners.UI.Compounds.Infrastructure;
 using Burners.UI.Dialogs.AnalyssiProfile;

@@ -11,6 +11,7 @@ using Burners.Data.Entities;
 using Burners.Diagnostics;
 using Burners.DataClient;
 using Burners.Alarms;
+using Priority = Burners.Diagnostics.Priority;
 using Burners.LogPackage;
 using Burners.Model;
 using Burners.UI.Compounds;
@@ -2034,10 +2035,6 @@ namespace Burners.UI.Screens
             // trendsBurners
             // 
             resources.ApplyResources(this.trendsBurners, "trendsBurners");
-            this.trendsBurners.ArrowObjEditor = null;
-            this.trendsBurners.BoxObjEditor = null;
-            this.trendsBurners.ClickAction = ZedGraph.ClickAction.None;
-            this.trendsBurners.EditingUserCurve = null;
             this.trendsBurners.ForeColor = System.Drawing.Color.Black;
             this.trendsBurners.IsAntiAlias = true;
             this.trendsBurners.IsAutoScrollRange = true;
@@ -2045,10 +2042,7 @@ namespace Burners.UI.Screens
             this.trendsBurners.IsShowHScrollBar = true;
             this.trendsBurners.IsShowPointValues = true;
             this.trendsBurners.IsSynchronizeXAxes = true;
-            this.trendsBurners.LineObjEditor = null;
             this.trendsBurners.Name = "trendsBurners";
-            this.trendsBurners.PointEditor = null;
-            this.trendsBurners.RulerEditor = null;
             this.trendsBurners.ScrollGrace = 0D;
             this.trendsBurners.ScrollMaxX = 0D;
             this.trendsBurners.ScrollMaxY = 0D;
@@ -2056,7 +2050,6 @@ namespace Burners.UI.Screens
             this.trendsBurners.ScrollMinX = 0D;
             this.trendsBurners.ScrollMinY = 0D;
             this.trendsBurners.ScrollMinY2 = 0D;
-            this.trendsBurners.TextObjEditor = null;
             this.toolTip.SetToolTip(this.trendsBurners, resources.GetString("trendsBurners.ToolTip"));
             // 
             // pnlOptions

@@ -232,6 +232,41 @@ namespace Burners.UI.Screens
             this.ShowMessageDialog(e.Type, e.Message, e.Tag);
         }
 
+        private bool _isMessageOpen;
+
+        /// <summary>
+        /// Shows one loader message at a time; errors and failures are also logged.
+        /// </summary>
+        private void ShowMessageDialog(MessageType type, string message, object tag = null)
+        {
+            if (!_isMessageOpen)
+            {
+                try
+                {
+                    _isMessageOpen = true;
+                    switch (type)
+                    {
+                        case MessageType.Error:
+                            MessagePopup.Show(Title, message, MessagePopupIcon.Error, System.Media.SystemSounds.Exclamation);
+                            Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "UI.EnergyAndMassBalance", message, tag != null ? tag.ToString() : String.Empty, false, true);
+                            break;
+                        case MessageType.Fail:
+                            MessagePopup.Show(Title, message, MessagePopupIcon.Warning, System.Media.SystemSounds.Exclamation);
+                            Logger.Instance.Publish(Priority.Warning, DateTime.UtcNow, "UI.EnergyAndMassBalance", message, tag != null ? tag.ToString() : String.Empty, false, true);
+                            break;
+                        case MessageType.Delayed:
+                        case MessageType.Info:
+                            MessagePopup.Show(Title, message, MessagePopupIcon.Information, System.Media.SystemSounds.Asterisk);
+                            break;
+                    }
+                }
+                finally
+                {
+                    _isMessageOpen = false;
+                }
+            }
+        }
+
         private void HeatSheetsLoader_PackageToSeriesCompleted(object sender, LoaderResponseEvenArg e)
         {
             // The overlay is hidden first, so it goes away even when no series arrived.

@@ -10,6 +10,7 @@ namespace Burners.UI.Screens
     using Burners.LogPackage;
     using Burners.Widgets;
     using Burners.Diagnostics;
+    using Util = Burners.UI.Util;
     using Burners.DataClient;
     using Burners.UI.Dialogs;
     using Burners.UI.Properties;
@@ -1404,15 +1405,8 @@ namespace Burners.UI.Screens
             // pieEnergyOut
             // 
             resources.ApplyResources(this.pieEnergyOut, "pieEnergyOut");
-            this.pieEnergyOut.ArrowObjEditor = null;
-            this.pieEnergyOut.BoxObjEditor = null;
-            this.pieEnergyOut.ClickAction = ZedGraph.ClickAction.None;
-            this.pieEnergyOut.EditingUserCurve = null;
             this.pieEnergyOut.ForeColor = System.Drawing.Color.Black;
-            this.pieEnergyOut.LineObjEditor = null;
             this.pieEnergyOut.Name = "pieEnergyOut";
-            this.pieEnergyOut.PointEditor = null;
-            this.pieEnergyOut.RulerEditor = null;
             this.pieEnergyOut.ScrollGrace = 0D;
             this.pieEnergyOut.ScrollMaxX = 0D;
             this.pieEnergyOut.ScrollMaxY = 0D;
@@ -1420,7 +1414,6 @@ namespace Burners.UI.Screens
             this.pieEnergyOut.ScrollMinX = 0D;
             this.pieEnergyOut.ScrollMinY = 0D;
             this.pieEnergyOut.ScrollMinY2 = 0D;
-            this.pieEnergyOut.TextObjEditor = null;
             this.toolTip.SetToolTip(this.pieEnergyOut, resources.GetString("pieEnergyOut.ToolTip"));
             // 
             // pnlEnergyOutPlus
@@ -1602,15 +1595,8 @@ namespace Burners.UI.Screens
             // pieEnergyIn
             // 
             resources.ApplyResources(this.pieEnergyIn, "pieEnergyIn");
-            this.pieEnergyIn.ArrowObjEditor = null;
-            this.pieEnergyIn.BoxObjEditor = null;
-            this.pieEnergyIn.ClickAction = ZedGraph.ClickAction.None;
-            this.pieEnergyIn.EditingUserCurve = null;
             this.pieEnergyIn.ForeColor = System.Drawing.Color.Black;
-            this.pieEnergyIn.LineObjEditor = null;
             this.pieEnergyIn.Name = "pieEnergyIn";
-            this.pieEnergyIn.PointEditor = null;
-            this.pieEnergyIn.RulerEditor = null;
             this.pieEnergyIn.ScrollGrace = 0D;
             this.pieEnergyIn.ScrollMaxX = 0D;
             this.pieEnergyIn.ScrollMaxY = 0D;
@@ -1618,7 +1604,6 @@ namespace Burners.UI.Screens
             this.pieEnergyIn.ScrollMinX = 0D;
             this.pieEnergyIn.ScrollMinY = 0D;
             this.pieEnergyIn.ScrollMinY2 = 0D;
-            this.pieEnergyIn.TextObjEditor = null;
             this.toolTip.SetToolTip(this.pieEnergyIn, resources.GetString("pieEnergyIn.ToolTip"));
             // 
             // pnlEnergyInPlus

@@ -727,10 +727,6 @@ namespace Burners.UI.Screens {
             // trendsBurners
             // 
             this.trendsBurners.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            this.trendsBurners.ArrowObjEditor = null;
-            this.trendsBurners.BoxObjEditor = null;
-            this.trendsBurners.ClickAction = ZedGraph.ClickAction.N;
-            this.trendsBurners.EditingUserCurve = null;
             this.trendsBurners.Font = new System.Drawing.Font("Royal Society of Chemistry", 11.25F, System.Drawing.FontStyle.Bold);
             this.trendsBurners.ForeColor = System.Drawing.Color.Black;
             this.trendsBurners.IsAntiAlias = true;
@@ -739,12 +735,9 @@ namespace Burners.UI.Screens {
             this.trendsBurners.IsShowHScrollBar = true;
             this.trendsBurners.IsShowPointValues = true;
             this.trendsBurners.IsSynchronizeXAxes = true;
-            this.trendsBurners.LineObjEditor = null;
             this.trendsBurners.Location = new System.Drawing.Point(266, 33);
             this.trendsBurners.Margin = new System.Windows.Forms.Padding(5, 4, 5, 4);
             this.trendsBurners.Name = "trendsBurners";
-            this.trendsBurners.PointEditor = null;
-            this.trendsBurners.RulerEditor = null;
             this.trendsBurners.ScrollGrace = 0D;
             this.trendsBurners.ScrollMaxX = 0D;
             this.trendsBurners.ScrollMaxY = 0D;
@@ -754,7 +747,6 @@ namespace Burners.UI.Screens {
             this.trendsBurners.ScrollMinY2 = 0D;
             this.trendsBurners.Size = new System.Drawing.Size(993, 268);
             this.trendsBurners.TabIndex = 14;
-            this.trendsBurners.TextObjEditor = null;
             // 
             // customGroupBox1
             // 

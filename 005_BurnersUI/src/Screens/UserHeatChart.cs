@@ -14,6 +14,7 @@ using Kernel.Message;
 using Burners.Data.Entities;
 using Burners.LogPackage;
 using Burners.Alarms;
+using Priority = Burners.Diagnostics.Priority;
 using Burners.Widgets.Data;
 using Burners.UI.Compounds.Infrastructure;
 
