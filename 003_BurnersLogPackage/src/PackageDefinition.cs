@@ -15,7 +15,7 @@ namespace Burners.LogPackage {
     /// are rebuilt by Load when deserialized.
     /// </summary>
     [Serializable]
-    public class PackageDefinition : IEnumerable, IDisposable, ISerializable {
+    public class PackageDefinition : IEnumerable, IDisposable, ISerializable, IPackageDefinition {
         #region Fields
 
         public const ushort Version = 2;
