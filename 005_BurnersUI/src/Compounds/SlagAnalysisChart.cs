@@ -228,7 +228,6 @@ namespace Burners.UI.Compounds
             lineObj.Line.Width = 1.5F;
             lineObj.Location.CoordinateFrame = CoordType.AxisXYScale;
             lineObj.IsClippedToChartRect = true;
-            lineObj.IsSmooth = true;
             lineObj.Line.IsAntiAlias = true;
             graph.GraphPane.GraphObjList.Add(lineObj);
         }
@@ -239,7 +238,6 @@ namespace Burners.UI.Compounds
             lineObj.Line.Width = 1.5F;
             lineObj.Location.CoordinateFrame = CoordType.AxisXYScale;
             lineObj.IsClippedToChartRect = true;
-            lineObj.IsSmooth = true;
             lineObj.Line.IsAntiAlias = true;
             graph.GraphPane.GraphObjList.Add(lineObj);
         }
@@ -261,7 +259,7 @@ namespace Burners.UI.Compounds
             TextObj text = new TextObj("C2S + MW + L", _dualX / 2, _dualY, CoordType.AxisXYScale);
             text.FontSpec = new FontSpec(graph.Font.FontFamily.ToString(), graph.Font.Size, Color.Black, true, false, false);
             text.IsClippedToChartRect = false;
-            text.ZOrder = ZOrder.G_BehindCurves;
+            text.ZOrder = ZOrder.E_BehindCurves;
             graph.GraphPane.GraphObjList.Add(text);
         }
 
@@ -272,7 +270,7 @@ namespace Burners.UI.Compounds
             TextObj text = new TextObj("MW + L", (graph.GraphPane.XAxis.Scale.Max - _dualX) / 2, Point_B_Y, CoordType.AxisXYScale);
             text.FontSpec = new FontSpec(graph.Font.FontFamily.ToString(), graph.Font.Size, Color.Black, true, false, false);
             text.IsClippedToChartRect = false;
-            text.ZOrder = ZOrder.G_BehindCurves;
+            text.ZOrder = ZOrder.E_BehindCurves;
             graph.GraphPane.GraphObjList.Add(text);
         }
 
@@ -282,7 +280,7 @@ namespace Burners.UI.Compounds
             TextObj text = new TextObj("C2S + L", _dualX / 2, 1, CoordType.AxisXYScale);
             text.FontSpec = new FontSpec(graph.Font.FontFamily.ToString(), graph.Font.Size, Color.Black, true, false, false);
             text.IsClippedToChartRect = false;
-            text.ZOrder = ZOrder.G_BehindCurves;
+            text.ZOrder = ZOrder.E_BehindCurves;
             graph.GraphPane.GraphObjList.Add(text);
         }
 
@@ -291,7 +289,7 @@ namespace Burners.UI.Compounds
             TextObj text = new TextObj("L", _dualX + (graph.GraphPane.XAxis.Scale.Max - _dualX) / 2, _dualY / 2, CoordType.AxisXYScale);
             text.FontSpec = new FontSpec(graph.Font.FontFamily.ToString(), graph.Font.Size, Color.Black, true, false, false);
             text.IsClippedToChartRect = false;
-            text.ZOrder = ZOrder.G_BehindCurves;
+            text.ZOrder = ZOrder.E_BehindCurves;
             graph.GraphPane.GraphObjList.Add(text);
         }
     }

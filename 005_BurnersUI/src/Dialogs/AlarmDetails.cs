@@ -371,7 +371,7 @@ namespace Burners.UI.Dialogs
                             }
                             catch (ArgumentOutOfRangeException ex)
                             {
-                                Logger.Instance.Publish(PriorityType.MEDIUM, DateTime.UtcNow, "UI.AlarmDetails", ex, showPopup: false, writeToLog: true);
+                                Logger.Instance.Publish(PriorityType.MEDIUM, DateTime.UtcNow, "UI.AlarmDetails", ex, false, true);
                             }
 
                             // Runs even if adding the items fails, so the overlay never stays on
@@ -394,7 +394,7 @@ namespace Burners.UI.Dialogs
                 // mid-load.
                 if (this.Created)
                 {
-                    Logger.Instance.Publish(PriorityType.MEDIUM, DateTime.UtcNow, "UI.AlarmDetails", ex, showPopup: false, writeToLog: true);
+                    Logger.Instance.Publish(PriorityType.MEDIUM, DateTime.UtcNow, "UI.AlarmDetails", ex, false, true);
                     // Shown through the main screen because this runs on a worker thread.
                     ScreenManager.Instance.MainScreen.Invoke(new MessageDelegate(MessagePopup.Show), Properties.Messages.ErrorAlarmListUpdate);
                 }

@@ -69,7 +69,7 @@ namespace Burners.UI.Dialogs
             // Setup the chart
             ChartMementoModel chartMementoModel = new ChartMementoModel(ChartMementoModel.CreateMemento(
                 xAxisPath, 
-                isTimestampSupported ? ChartType.Table : ChartType.Zoom, 
+                isTimestampSupported ? ChartType.Trend : ChartType.Scatter, 
                 defaultPencilSets, 
                 null, null));
 

@@ -1082,8 +1082,7 @@ namespace Burners.UI.Compounds.Infrastructure
         {
             // Without subscribers the message is silently dropped, so async load errors go unseen.
             if (ShowMessageDialogRequested != null) // Se há assinantes
-                ShowMessageDialogRequested(this,
-                                           message, ex);
+                ShowMessageDialogRequested(message, ex);
 
         }
 

@@ -71,8 +71,8 @@ namespace Burners.UI.Compounds.ProfileAnalysis
         {
             btnHeatNumber.Text = Misc.GetFormatedHeatId(UserSettings.Default.HeatNumberPrefix, (int)UserSettings.Default.HeatNumberMinDigits, HeatDataSource.HeatSheetHeader.HeatNumber);
             // Header times are UTC and are converted here to match the displays' Local kind.
-            dplyStartTime.Value = Burners.Model.Util.ToLocalTime(HeatDataSource.HeatSheetHeader.UtcStartTime);
-            dplyEndTime.Value = Burners.Model.Util.ToLocalTime(HeatDataSource.HeatSheetHeader.UtcEndTime);
+            dplyStartTime.Value = Burners.UI.Util.ToLocalTime(HeatDataSource.HeatSheetHeader.UtcStartTime);
+            dplyEndTime.Value = Burners.UI.Util.ToLocalTime(HeatDataSource.HeatSheetHeader.UtcEndTime);
 
             // With no condition, the filter button text and checkbox keep whatever they showed
             // before.

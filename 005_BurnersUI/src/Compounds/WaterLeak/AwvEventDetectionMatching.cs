@@ -967,9 +967,9 @@ namespace Burners.UI.Compounds.WaterLeak
                     string path = res.Paths[0];
 
                     // Verificando que no se haya agregado aun
-                    foreach (PencilItemRemovable item in _pencilItems.Values)
+                    foreach (PencilItemRemovable added in _pencilItems.Values)
                     {
-                        if (item.Path.Equals(path))
+                        if (added.Path.Equals(path))
                         {
                             MessagePopup.Show(this.pnlRoot.Title, Properties.Messages.VariableAlreadyAdded);
 
