@@ -206,7 +206,7 @@ namespace Burners.Data.DataAccess
             {
                 if (conn != null)
                 {
-                    string strPriority = Enum.GetName(typeof(Priority), priority);
+                    string strPriority = Enum.GetName(typeof(Burners.Alarms.Priority), priority);
                     string query = "INSERT INTO `Alarms` (`TimeStamp`, `Priority`, `Source`, `Message`, `InnerData`) VALUES (@TimeStamp, @Priority, @Source, @Message, @InnerData)";
                     List<SQLiteParameter> parameters = new List<SQLiteParameter>();
                     parameters.Add(new SQLiteParameter("TimeStamp", timestamp));

@@ -1,7 +1,6 @@
 namespace Burners.Data.DataAccess
 {
     using Kernel.Message;
-    using CommonUtilities.Data.StandardQueryStrings;
     using System;
     using System.Collections.Generic;
     using System.Collections.Specialized;

@@ -1,7 +1,6 @@
 namespace Burners.Data.DataAccess
 {
     using Kernel.Message;
-    using CommonUtilities.Data.StandardQueryStrings;
     using System;
     using System.Data.Common;
     using System.Data.SQLite;

@@ -1,8 +1,8 @@
 namespace Burners.Data.Entities
 {
     using System;
+    using System.Linq;
     using SYNOLIO.Utilities;
-    using Burners.Data.Interfaces;
 
     public class AggregateSerie : IAggregateSerie, ISerie
     {

@@ -1,6 +1,7 @@
 using SYNOLIO.Utilities;
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Burners.Data.Entities
 {

@@ -253,11 +253,9 @@ namespace Burners.Data.Entities
             pencil.Line.IsVisible = false;
             pencil.Symbol.IsVisible = true;
             pencil.Symbol.Type = SymbolType.None;
-            pencil.Symbol.CreateSymbolHandler = new CreateSymbolPath(CreateSymbol);
-            pencil.Symbol.Fill = new ZAxisFill(ZAxisFill.ColorBins.Discrete, min, max);
+            pencil.Symbol.Fill = new Fill(new Color[] { Color.Blue, Color.Cyan, Color.Lime, Color.Yellow, Color.Red }) { RangeMin = min, RangeMax = max };
             pencil.Symbol.Fill.IsVisible = true;
             pencil.Symbol.Fill.Type = FillType.GradientByZ;
-            pencil.Symbol.LastSymbolNormalDraw = true;
             pencil.Symbol.Border.IsVisible = false;
             pencil.Symbol.Size = 1.0f;
             return pencil;

@@ -1,7 +1,6 @@
 namespace Burners.Data.Entities
 {
     using System;
-    using Burners.Data.Interfaces;
     using Burners.LogPackage;
 
     public class PromiseSerie: ISerie

@@ -1,5 +1,4 @@
 using System;
-using Burners.Data.Interfaces;
 
 namespace Burners.Data.Entities
 {

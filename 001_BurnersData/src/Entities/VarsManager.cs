@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Text;
+using Burners.LogPackage;
 
 namespace Burners.Data.Entities
 {
@@ -90,11 +91,22 @@ namespace Burners.Data.Entities
             }
         }
 
-        public Dictionary<string, List<string>> Paths
+        public Dictionary<string, List<string>> Items
         {
             // Copies the dictionary only; the path lists are shared, so changing them changes this
             // manager.
             get { return new Dictionary<string, List<string>>(_paths); }
+        }
+
+        public string[] Paths
+        {
+            get
+            {
+                var paths = new List<string>();
+                foreach (var list in _paths.Values)
+                    paths.AddRange(list);
+                return paths.ToArray();
+            }
         }
 
         /// <summary>
@@ -127,7 +139,7 @@ namespace Burners.Data.Entities
         /// <summary>
         /// An unknown id is ignored without error.
         /// </summary>
-        public void SetValues(string id, double min, double max, double step, string format, bool isY2Axis, string units)
+        public void SetValues(string id, double min, double max, double step, string format, bool isY2Axis, string units, bool auto, double freqFilter)
         {
             if (_vars.ContainsKey(id))
             {
@@ -137,6 +149,8 @@ namespace Burners.Data.Entities
                 _vars[id].Format = format;
                 _vars[id].IsY2Axis = isY2Axis;
                 _vars[id].Units = units;
+                _vars[id].Auto = auto;
+                _vars[id].FreqFilter = freqFilter;
             }
         }
 
@@ -163,21 +177,21 @@ namespace Burners.Data.Entities
             }
         }
 
-        public void Add(string id, double min, double max, double step, string format, string units)
+        public void Add(string id, double min, double max, double step, string format, string units, double lei = 0, double les = 0)
         {
             if (!_vars.ContainsKey(id))
             {
-                _vars.Add(id, new VarConfig(id, min, max, step, format, units));
+                _vars.Add(id, new VarConfig(id, min, max, step, format, units) { LEI = lei, LES = les });
                 _paths.Add(id, new List<string>());
             }
         }
 
-        public void Add(string id, double step, string format, string units)
+        public void Add(string id, double step, string format, string units, double lei, double les)
         {
             if (!_vars.ContainsKey(id))
             {
                 // Range fixed at 0 to 100; the true flag goes to the VarConfig constructor.
-                _vars.Add(id, new VarConfig(id, true, 0, 100, step, format, units));
+                _vars.Add(id, new VarConfig(id, true, 0, 100, step, format, units) { LEI = lei, LES = les });
                 _paths.Add(id, new List<string>());
             }
         }
