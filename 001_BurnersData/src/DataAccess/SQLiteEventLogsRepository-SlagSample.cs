@@ -285,7 +285,7 @@ namespace Burners.Data.DataAccess
                             // after the year. Each year therefore attaches its own file under the
                             // same name.
                             command.CommandText = "ATTACH @HeatsPath AS heats";
-                            command.Parameters.AddWithValue("@HeatsPath", pathHeats);
+                            command.Parameters.AddWithValue("@HeatsPath", pathHeats.Replace('\\', Path.DirectorySeparatorChar));
                             command.ExecuteNonQuery();
 
                             string query =

@@ -116,7 +116,9 @@ namespace Burners.Data.DataAccess
         private string GetExternalLogsFile(int utcYear)
         {
             var dir = Path.Combine(Directory.GetParent(Context.BasePath.TrimEnd('\\', '/')).FullName, "ExternalLogs");
-            return string.Format(CultureInfo.InvariantCulture, "{0}\\{1:0000}\\ExternalLogs{1:0000}.sqlite", dir, utcYear);
+            // Built with Path.Combine: the path goes to ATTACH, which SQLite takes as it is.
+            return Path.Combine(Path.Combine(dir, utcYear.ToString("0000", CultureInfo.InvariantCulture)),
+                string.Format(CultureInfo.InvariantCulture, "ExternalLogs{0:0000}.sqlite", utcYear));
         }
 
         #endregion

@@ -68,34 +68,20 @@ namespace Burners.Data.Entities
             var parameters = new List<string>();
             int depth = 0;
             string pendingOperator = null;
+            // True after a condition or a closing parenthesis, where an operator must come before
+            // the next condition or opening parenthesis. Empty elements are unused slots.
+            bool needOperator = false;
 
             foreach (var element in elements)
             {
                 var condition = element as ConditionDescription;
-                if (condition != null)
-                {
-                    if (pendingOperator == string.Empty)
-                    {
-                        error = "Missing operator before " + condition.ToString();
-                        return false;
-                    }
-                    if (pendingOperator != null)
-                    {
-                        expr.Append(" " + pendingOperator + " ");
-                        text.Append(" " + pendingOperator + " ");
-                    }
-                    pendingOperator = null;
-                    expr.Append(condition.ToExpression());
-                    text.Append(condition.ToString());
-                    if (!parameters.Contains(condition.Path))
-                        parameters.Add(condition.Path);
-                    continue;
-                }
-
                 string op = element == null ? string.Empty : element.ToString();
-                if (op.StartsWith("("))
+                if (condition == null && op.Length == 0)
+                    continue;
+
+                if (condition != null || op.StartsWith("("))
                 {
-                    if (pendingOperator == string.Empty)
+                    if (needOperator && pendingOperator == null)
                     {
                         error = "Missing operator before " + op;
                         return false;
@@ -106,14 +92,26 @@ namespace Burners.Data.Entities
                         text.Append(" " + pendingOperator + " ");
                         pendingOperator = null;
                     }
-                    depth += op.Length;
-                    expr.Append(op);
-                    text.Append(op);
+                    if (condition != null)
+                    {
+                        expr.Append(condition.ToExpression());
+                        text.Append(op);
+                        if (!parameters.Contains(condition.Path))
+                            parameters.Add(condition.Path);
+                        needOperator = true;
+                    }
+                    else
+                    {
+                        depth += op.Length;
+                        expr.Append(op);
+                        text.Append(op);
+                        needOperator = false;
+                    }
                 }
                 else if (op.StartsWith(")"))
                 {
                     depth -= op.Length;
-                    if (depth < 0)
+                    if (depth < 0 || pendingOperator != null || !needOperator)
                     {
                         error = "Unbalanced parentheses";
                         return false;
@@ -123,7 +121,11 @@ namespace Burners.Data.Entities
                 }
                 else
                 {
-                    // The operator slot that closes each group of four.
+                    if (!needOperator || pendingOperator != null)
+                    {
+                        error = "Misplaced operator " + op;
+                        return false;
+                    }
                     pendingOperator = op;
                 }
             }
