@@ -8,7 +8,6 @@ namespace Burners.Data.Entities
     /// Display settings of one variable. ToString writes the settings as one ';' separated line
     /// that Parse reads back.
     /// </summary>
-    [Serializable]
     public class VarConfig : IVarConfigurable
     {
         public const int VarConfigVersion = 1;
