@@ -7,6 +7,7 @@ using Burners.Widgets;
 using Kernel.Message;
 using Burners.DataClient;
 using Burners.LogPackage;
+using Burners.Data.Entities;
 
 namespace Burners.UI.Compounds
 {

@@ -2,10 +2,12 @@ namespace Burners.UI.Dialogs {
         using System;
         using System.Windows.Forms;
         using Burners.LogPackage;
+        using Burners.Data.Entities;
         using Burners.Widgets;        
         using Burners.Widgets.Data;
         using System.Collections.Generic;
         using Burners.Diagnostics;
+        using Util = Burners.UI.Util;
         using Burners.Model;
         using Burners.UI.Properties;
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using Burners.Data.Entities;
+using Burners.LogPackage;
 using Burners.Widgets;
 using Burners.UI.Compounds;
 
@@ -99,7 +100,7 @@ namespace Burners.UI.Dialogs
             // Rebuilds both the button panel and the grouped list from _varsManager.Paths, so the
             // two always hold the same groups and paths. Logical mode makes one group per
             // dictionary key. Physical mode regroups every path by its text before the first dot.
-            System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> paths = _varsManager.Paths;
+            System.Collections.Generic.Dictionary<string, System.Collections.Generic.List<string>> paths = _varsManager.Items;
             _groupedVariablesList.Clear();
             _groupedVariablesList.GroupBy = GroupedBy;
             pnlVariables.Controls.Clear();

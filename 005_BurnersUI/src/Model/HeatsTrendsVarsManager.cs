@@ -17,10 +17,10 @@ namespace Burners.UI.Model
         /// then appended, and each path is bound to a base-manager variable if one exists, or to a
         /// new variable named by its path.
         /// </summary>
-        public static Burners.LogPackage.VarsManager CreateHeatsTrendsVarsManager(ICollection<string> variables, ICollection<string> externalVariables, 
+        public static Burners.Data.Entities.VarsManager CreateHeatsTrendsVarsManager(ICollection<string> variables, ICollection<string> externalVariables, 
             StringCollection[] heatLogsColumns, StringCollection[] slagSampleColumns, Burners.LogPackage.IVarsManager baseManager = null)
         {
-            var mgr = new Burners.LogPackage.VarsManager();
+            var mgr = new Burners.Data.Entities.VarsManager();
 
             List<string> varPaths = new List<string>();
 

@@ -17,7 +17,6 @@ using Burners.Model;
 using Burners.UI.Compounds;
 using Burners.UI.Dialogs;
 using Burners.UI.Model;
-using Burners.UI.Model.ViewStateSupport;
 using Burners.UI.Properties;
 using Burners.Widgets;
 using Burners.Widgets.CustomZedGraph;

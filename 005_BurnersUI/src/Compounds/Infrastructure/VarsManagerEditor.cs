@@ -4,6 +4,7 @@ using System.Text;
 using System.Windows.Forms;
 
 using Burners.LogPackage;
+using Burners.Data.Entities;
 
 namespace Burners.UI.Compounds.Infrastructure
 {

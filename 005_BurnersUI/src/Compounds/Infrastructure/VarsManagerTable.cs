@@ -9,6 +9,7 @@ using System.ComponentModel;
 using CommonUtilities.UOM;
 
 using Burners.LogPackage;
+using Burners.Data.Entities;
 using Burners.Diagnostics;
 
 namespace Burners.UI.Compounds.Infrastructure
