@@ -17,6 +17,9 @@ namespace Burners.UI.Screens
         public OverviewAdvanced()
         {
             InitializeComponent();
+            // The layout sets no size of its own; this one holds its panels (the widest ends at
+            // x 1268, the lowest at y 940).
+            Size = new System.Drawing.Size(1272, 944);
             UpdateUOMTags(this);
         }
 
