@@ -28,6 +28,8 @@ namespace Burners.DataClient
     }
     #endregion
 
+    public delegate void MessageReceivedEventHandler(object sender, MessageReceivedEventArgs e);
+
     #region ClientListener
     public class ClientListener : IDisposable
     {

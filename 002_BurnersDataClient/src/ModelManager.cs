@@ -876,7 +876,7 @@ namespace Burners.DataClient
                 LogProcessorConfiguration logProcessorConfiguration = LogProcessorConfiguration.LoadXML(config);
                 LogProcessor.Core.Configuration.ColumnsCollection columnList = logProcessorConfiguration.AppendColumns;
 
-                foreach (Column column in columnList)
+                foreach (LogProcessor.Core.Configuration.Column column in columnList)
                 {
                     string ncalcExpression = Burners.Data.ColumnExtensions.ParseToNcalExpression(column.Expression);
                     NCalc.Expression expression = new Expression(ncalcExpression, EvaluateOptions.None);
