@@ -29,12 +29,13 @@ namespace Burners.Win.ConnMgr
                         return;
                     }
                     break;
+                case "AlarmMessage":
                 case "DiagnosticsMessage":
                     if (args.Length >= 4)
                     {
                         try
                         {
-                            Kernel.Message.Composite message = new Kernel.Message.Composite("DiagnosticsMessage");
+                            Kernel.Message.Composite message = new Kernel.Message.Composite(command);
                             message.Properties["Priority"] = (int)args[0];
                             message.Properties["TimeStamp"] = (DateTime)args[1];
                             message.Properties["Module"] = (string)args[2];

@@ -275,6 +275,19 @@ namespace Burners.Win.ConnMgr
 
                 #endregion
 
+                #region Win.DataServer
+
+                else if (message.Name == "TrendsRequest")
+                {
+                    IRemoteObj obj = Activator.GetObject(typeof(IRemoteObj), @"ipc://DataServerChannel/RemoteObject") as IRemoteObj;
+
+                    this.PostMessage((byte[])obj.Query("TrendsRequest", message.Properties["HmiTimeNow"]));
+
+                    return;
+                }
+
+                #endregion
+
                 #region Configuration Manager
 
                 else if (message.Name == "SpreadMsg")
