@@ -7,7 +7,6 @@ using System.Net.Sockets;
 using System.Threading;
 using Modbus.Data;
 using Modbus.Device;
-using Modbus.Utility;
 using System.Collections.Generic;
 using System.Globalization;
 using Burners.Diagnostics;
