@@ -147,7 +147,7 @@ namespace Burners.DataServer
             }
             using (MemoryStream destinationArchive = new MemoryStream())
             {
-                using (Deflater deflater = new Deflater(3))
+                Deflater deflater = new Deflater(3);
                 {
                     using (DeflaterOutputStream deflaterOutputStream = new DeflaterOutputStream(destinationArchive, deflater))
                     {
