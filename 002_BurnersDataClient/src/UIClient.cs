@@ -241,6 +241,11 @@ namespace Burners.DataClient
             // the 0 Customary / 1 International meaning of _packDefinitionIdx.
             _packDefinitions[0] = new PackageDefinition(WebClient.Instance.GetXMLMap());
             _packDefinitions[1] = new PackageDefinition(WebClient.Instance.GetXMLMap("International"));
+            // The model paths, series and expressions of the map in use; otherwise only a change
+            // of unit system would load the series and expressions, and nothing the map paths.
+            ModelManager.Instance.LoadModbusMap(PackageDefinition.XmlDefinition);
+            ModelManager.ReloadSeries();
+            ModelManager.Instance.ReloadBuiltInExpressionSeries();
         }
 
         /// <summary>
