@@ -13,7 +13,7 @@ namespace Burners.Win.ConnMgr
     {
         private IContainer components;
 
-        private IpcServerChannel _servercCh = new IpcServerChannel("ConnMgrChannel");
+        private IpcServerChannel _servercCh = new IpcServerChannel("ConnMgrChannel", "ConnMgrChannel");
         private IpcClientChannel _clientCh = new IpcClientChannel();
 
         public ConnectionManagerService()
