@@ -52,7 +52,6 @@ namespace Burners.Tests.ScheduledTasks
 		[Fact]
 		public void DataBackupZipsWebFilesChangedWithinTheHoursGivenOrTheLastDay()
 		{
-			bool hadRoot = Directory.Exists("/Burners");
 			string name = Guid.NewGuid().ToString("N");
 			string dir = Path.Combine("/Burners/Web/HeatLogs", name);
 			Directory.CreateDirectory(dir);
@@ -74,7 +73,8 @@ namespace Burners.Tests.ScheduledTasks
 			}
 			finally
 			{
-				Directory.Delete(hadRoot ? dir : "/Burners", true);
+				if (Directory.Exists(dir))
+					Directory.Delete(dir, true);
 			}
 		}
 
