@@ -35,6 +35,7 @@ namespace Burners.Tests.Updater
 		}
 	}
 
+	[Collection("IPC ports")]
 	public class UpdaterJobsTests : IClassFixture<ConnMgrPeer>
 	{
 		private readonly ConnMgrPeer _connMgr;
