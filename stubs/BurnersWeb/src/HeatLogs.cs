@@ -267,6 +267,11 @@ namespace Burners.Web
             return AsyncProcesses.Start(ExternalLogsProcess, process =>
             {
                 string log = Path.Combine(WebRoot.Folder("ExternalLogs"), "ProcLog.txt");
+                if (!File.Exists(Path.Combine(WebRoot.Folder("ExternalLogs"), "output.sqlite")))
+                {
+                    File.AppendAllText(log, string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss} UTC: no LogProcessor output (ExternalLogs/output.sqlite).{1}", DateTime.UtcNow, Environment.NewLine));
+                    return;
+                }
                 using (var repository = WebRoot.ExternalLogs())
                 {
                     Table resume = repository.GetResumeTable();
