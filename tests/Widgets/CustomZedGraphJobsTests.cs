@@ -1,0 +1,121 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using Burners.Data.Entities;
+using Burners.Widgets.CustomZedGraph;
+using Xunit;
+using ZedGraph;
+
+namespace Burners.Tests.Widgets
+{
+	// WinForms on Mono needs an X display (e.g. Xvfb and DISPLAY) even to construct a control.
+	public class CustomZedGraphJobsTests
+	{
+		private static CustomZedGraph Chart()
+		{
+			var graph = new CustomZedGraph();
+			graph.AddSerie(new Serie("Sample", new double[] { 1, 2, 3 }));
+			graph.AddSerie(new Serie("PPM", new double[] { 10, 20, 30 }));
+			graph.XAxisPath = "Sample";
+			return graph;
+		}
+
+		[Fact]
+		public void CurveDrawsPencilSerieAgainstXPathAndFollowsReplacedSerie()
+		{
+			using (var graph = Chart())
+			{
+				graph.AddYAxis("PPM", new VarConfig("ppm"));
+				graph.AddCurve("PPM", "ppm", Pencil.CreateLineTrend("PPM", Color.Red));
+				CurveItem curve = graph.GraphPane.CurveList[0];
+				Assert.Equal(3, curve.Points.Count);
+				Assert.Equal(2, curve.Points[1].X);
+				Assert.Equal(20, curve.Points[1].Y);
+				Assert.Equal(Color.Red, curve.Color);
+
+				graph.AddSerie(new Serie("PPM", new double[] { 5, 6, 7 }));
+				Assert.Equal(6, curve.Points[1].Y);
+
+				// Against another X series than XAxisPath.
+				graph.AddCurve("Fit", "PPM", "ppm", Pencil.CreateLineTrend("Sample", Color.Blue));
+				Assert.Equal(7, graph.GraphPane.CurveList[1].Points[2].X);
+
+				graph.RemoveCurve("ppm", "PPM");
+				Assert.Single(graph.GraphPane.CurveList);
+			}
+		}
+
+		[Fact]
+		public void AxisTakesScaleFromVarConfigAndGoesWithItsCurves()
+		{
+			using (var graph = Chart())
+			{
+				var config = new VarConfig("ppm", 0, 50, 10, "0.0", "ppm");
+				graph.AddY2Axis("PPM", config);
+				graph.AddCurve("PPM", "ppm", Pencil.CreateLineTrend("PPM", Color.Red));
+				graph.UpdateView();
+				Y2Axis axis = graph.GraphPane.Y2AxisList[0];
+				Assert.True(axis.IsVisible);
+				Assert.Equal("PPM [ppm]", axis.Title.Text);
+				Assert.Equal(50, axis.Scale.Max);
+				Assert.Equal(10, axis.Scale.MajorStep);
+				Assert.Equal("0.0", axis.Scale.Format);
+				Assert.True(graph.GraphPane.CurveList[0].IsY2Axis);
+
+				config.MaxLimit = 80;
+				graph.SetAxisConfiguration(config);
+				Assert.Equal(80, axis.Scale.Max);
+
+				graph.RemoveAxis("ppm");
+				Assert.Empty(graph.GraphPane.CurveList);
+				Assert.DoesNotContain(axis, graph.GraphPane.Y2AxisList);
+			}
+		}
+
+		[Fact]
+		public void UpdateInstancesViewRescalesOnlyLiveCharts()
+		{
+			using (var live = Chart())
+			using (var still = Chart())
+			{
+				live.AllowUpdateInstancesView = true;
+				foreach (var graph in new[] { live, still })
+				{
+					graph.CreateControl();
+					graph.AddYAxis("PPM", new VarConfig("ppm") { Auto = true });
+					graph.AddCurve("PPM", "ppm", Pencil.CreateLineTrend("PPM", Color.Red));
+				}
+				Serie sample = new Serie("Sample", 10), ppm = new Serie("PPM", 10);
+				sample.Add(new double[] { 1, 2, 300 });
+				ppm.Add(new double[] { 1, 2, 3 });
+				live.AddSerie(sample); live.AddSerie(ppm);
+				still.AddSerie(sample); still.AddSerie(ppm);
+				sample.Add(900);
+				ppm.Add(4);
+
+				CustomZedGraph.UpdateInstancesView();
+				for (int i = 0; i < 100 && CustomZedGraph.IsBusy; i++)
+					Application.DoEvents();
+
+				Assert.False(CustomZedGraph.IsBusy);
+				Assert.True(live.GraphPane.XAxis.Scale.Max >= 900);
+				Assert.True(still.GraphPane.XAxis.Scale.Max < 900);
+			}
+		}
+
+		[Fact]
+		public void UnzoomAllEmptiesZoomStackAndTellsIt()
+		{
+			using (var graph = Chart())
+			{
+				int changes = 0;
+				graph.ZoomStackChanged += delegate { changes++; };
+				graph.GraphPane.ZoomStack.Push(graph.GraphPane, ZoomState.StateType.Zoom);
+				Assert.True(graph.Zoomed);
+				graph.UnzoomAll();
+				Assert.False(graph.Zoomed);
+				Assert.Equal(1, changes);
+			}
+		}
+	}
+}
