@@ -247,7 +247,7 @@ namespace LogProcessor.Tools
         #endregion
 
         private Core.Configuration.LogProcessorConfiguration _cfg;
-        private LogProcessor.GUI.Configuration.ConfigurationPanel cfgPnl;
+        private LogProcessor.GUI.Configuration.PartialConfigurationPanel cfgPnl;
         private System.Windows.Forms.Panel pnlTop;
         private System.Windows.Forms.Label lblSaveAsPath;
         private System.Windows.Forms.Button btnSaveAs;

@@ -29,6 +29,23 @@ namespace LogProcessor.Tools
         }
 
         /// <summary>
+        /// The same setup around another configuration panel (PartialLogProcessorSetup), which
+        /// takes the place and docking of the designer's one.
+        /// </summary>
+        protected LogProcessorSetup(LogProcessor.GUI.Configuration.PartialConfigurationPanel panel)
+            : this()
+        {
+            panel.Dock = cfgPnl.Dock;
+            panel.Padding = cfgPnl.Padding;
+            panel.ShowOptions = cfgPnl.ShowOptions;
+            Controls.Remove(cfgPnl);
+            cfgPnl.Dispose();
+            cfgPnl = panel;
+            Controls.Add(cfgPnl);
+            cfgPnl.BringToFront();
+        }
+
+        /// <summary>
         /// This is the only place that enables or disables Validate, Save As and Preview. A null
         /// configuration disables all three; a non-null one is loaded into the panel first.
         /// </summary>

@@ -83,7 +83,7 @@ namespace LogProcessor.GUI.Configuration
 					dbManager.CreateTable(Configuration.Columns);
 
 					SchemaViewsBuilder builder = new SQLiteSchemaViewsBuilder(Configuration);
-					SchemaViewsDefinition def = builder.BuildSchemaDefinition(false);
+					SchemaViewsDefinition def = builder.BuildSchemaDefinition(IncludeAggregateColumns);
 					return dbManager.RecreateViews(def, out message);
 				}
 			}
@@ -108,7 +108,7 @@ namespace LogProcessor.GUI.Configuration
 					dbManager.CreateTable(Configuration.Columns);
 
 					SchemaViewsBuilder builder = new SQLiteSchemaViewsBuilder(Configuration);
-					SchemaViewsDefinition def = builder.BuildSchemaDefinition(false);
+					SchemaViewsDefinition def = builder.BuildSchemaDefinition(IncludeAggregateColumns);
 					if (dbManager.RecreateViews(def, out message))
 					{
 						dbManager.GetData("FinalView");
@@ -145,6 +145,24 @@ namespace LogProcessor.GUI.Configuration
 		}
 
 		public LogProcessorConfiguration Configuration { get; protected set; }
+
+		/// <summary>
+		/// Shows the aggregation of each column in the grids.
+		/// </summary>
+		public bool ShowOptions
+		{
+			get { return colAggr.Visible; }
+			set { colAggr.Visible = dataGridViewComboBoxColumn2.Visible = value; }
+		}
+
+		/// <summary>
+		/// This panel edits append columns only; a panel that edits aggregate columns validates
+		/// their views too.
+		/// </summary>
+		protected virtual bool IncludeAggregateColumns
+		{
+			get { return false; }
+		}
 
 		#endregion
 
@@ -280,6 +298,7 @@ namespace LogProcessor.GUI.Configuration
 
 				dgColumns.DataSource = col;
 				dgAppendColumns.DataSource = app;
+				LoadAggregateColumns(aggrCalc);
 				_tmrSearch.Stop();
 			}
 		}
@@ -321,7 +340,7 @@ namespace LogProcessor.GUI.Configuration
 						Column col = dg.Rows[ht.RowIndex].DataBoundItem as Column;
 						if (col != null)
 						{
-							if (columnItem.ItemType == ColumnItemType.Append)
+							if (columnItem.ItemType != ColumnItemType.Column)
 							{
 								if (dg == dgColumns || dg == dgAppendColumns)
 								{
@@ -418,6 +437,7 @@ namespace LogProcessor.GUI.Configuration
 
 				case ColumnItemType.Aggregate:
 					{
+						isok = SaveAggregateColumn();
 						break;
 					}
 			}
@@ -446,6 +466,7 @@ namespace LogProcessor.GUI.Configuration
 
 				case ColumnItemType.Aggregate:
 					{
+						RemoveAggregateColumn();
 						break;
 					}
 			}
@@ -511,7 +532,7 @@ namespace LogProcessor.GUI.Configuration
 			if(e.RowIndex >= 0)
 			{
 				Column col = dgColumns.Rows[e.RowIndex].DataBoundItem as Column;
-				if(col != null && columnItem.ItemType == ColumnItemType.Append)
+				if(col != null && columnItem.ItemType != ColumnItemType.Column)
 				{
 					columnItem.AppendColumn(col.Name);
 				}
@@ -542,6 +563,24 @@ namespace LogProcessor.GUI.Configuration
 			dgColumns.DataSource = Configuration.Columns;
 
 			dgAppendColumns.DataSource = Configuration.AppendColumns;
+			LoadAggregateColumns(Configuration.AggregateColumns);
+		}
+
+		/// <summary>
+		/// Aggregate columns are saved, removed and listed by a panel that edits them; this one
+		/// has none.
+		/// </summary>
+		protected virtual bool SaveAggregateColumn()
+		{
+			return false;
+		}
+
+		protected virtual void RemoveAggregateColumn()
+		{
+		}
+
+		protected virtual void LoadAggregateColumns(ColumnsCollection columns)
+		{
 		}
 
 		#endregion
@@ -854,10 +893,10 @@ namespace LogProcessor.GUI.Configuration
 		private Label lblSearch;
 		private TextBox txtSearch;
 		private Panel pnlProperties;
-		private ColumnItem columnItem;
-		private Button btnSaveColumn;
-		private Button btnRemoveColumn;
-		private Label lblProperties;
+		protected ColumnItem columnItem;
+		protected Button btnSaveColumn;
+		protected Button btnRemoveColumn;
+		protected Label lblProperties;
 		private Panel pnlAvailable;
 		private DataGridView dgColumns;
 		private DataGridViewTextBoxColumn colName;
@@ -873,8 +912,8 @@ namespace LogProcessor.GUI.Configuration
 		private Button btnNewAppendColumn;
 		private ToolTip toolTip;
 		private LinkLabel lnkHelp;
-		private Panel pnlControls;
-		private TableLayoutPanel pnlMain;
+		protected Panel pnlControls;
+		protected TableLayoutPanel pnlMain;
 
 		#endregion
 
