@@ -71,6 +71,8 @@ namespace LogProcessor.GUI.Configuration
 			{
 				Configuration.AggregateColumns.RemoveAt(index);
 			}
+			// As for append columns, so that Mono's list position follows the removal.
+			((CurrencyManager)dgAggregateColumns.BindingContext[Configuration.AggregateColumns]).Refresh();
 			LoadAggregateColumns(Configuration.AggregateColumns);
 		}
 
@@ -183,7 +185,6 @@ namespace LogProcessor.GUI.Configuration
 			// pnlMain
 			// 
 			this.pnlMain.ColumnCount = 4;
-			this.pnlMain.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
 			this.pnlMain.Controls.Add(this.pnlAggregate, 3, 0);
 			// 
 			// ConfigurationPanel

@@ -459,6 +459,8 @@ namespace LogProcessor.GUI.Configuration
 						{
 							Configuration.AppendColumns.RemoveAt(index);
 						}
+						// Mono's list position stays on a removed last row, and rebinding then throws.
+						((CurrencyManager)dgAppendColumns.BindingContext[Configuration.AppendColumns]).Refresh();
 						dgAppendColumns.DataSource = null;
 						dgAppendColumns.DataSource = Configuration.AppendColumns;
 						break;
