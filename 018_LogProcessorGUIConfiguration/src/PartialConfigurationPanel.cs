@@ -174,7 +174,7 @@ namespace LogProcessor.GUI.Configuration
 				_helpWindow = new Help();
 
 			// The guide is looked up in Resources next to the assembly's CodeBase location.
-			string location = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+			string location = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 			_helpWindow.Url = new Uri(Path.Combine(location, "Resources\\SQLite Quick Guide.html"));
 
 			if (_helpWindow.Visible == false)
