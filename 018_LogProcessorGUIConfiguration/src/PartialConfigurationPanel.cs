@@ -83,7 +83,7 @@ namespace LogProcessor.GUI.Configuration
 					dbManager.CreateTable(Configuration.Columns);
 
 					SchemaViewsBuilder builder = new SQLiteSchemaViewsBuilder(Configuration);
-					SchemaViewsDefinition def = builder.BuildSchemaDefinition(false);
+					SchemaViewsDefinition def = builder.BuildSchemaDefinition(IncludeAggregateColumns);
 					return dbManager.RecreateViews(def, out message);
 				}
 			}
@@ -108,7 +108,7 @@ namespace LogProcessor.GUI.Configuration
 					dbManager.CreateTable(Configuration.Columns);
 
 					SchemaViewsBuilder builder = new SQLiteSchemaViewsBuilder(Configuration);
-					SchemaViewsDefinition def = builder.BuildSchemaDefinition(false);
+					SchemaViewsDefinition def = builder.BuildSchemaDefinition(IncludeAggregateColumns);
 					if (dbManager.RecreateViews(def, out message))
 					{
 						dbManager.GetData("FinalView");
@@ -146,6 +146,24 @@ namespace LogProcessor.GUI.Configuration
 
 		public LogProcessorConfiguration Configuration { get; protected set; }
 
+		/// <summary>
+		/// Shows the aggregation of each column in the grids.
+		/// </summary>
+		public bool ShowOptions
+		{
+			get { return colAggr.Visible; }
+			set { colAggr.Visible = dataGridViewComboBoxColumn2.Visible = value; }
+		}
+
+		/// <summary>
+		/// This panel edits append columns only; a panel that edits aggregate columns validates
+		/// their views too.
+		/// </summary>
+		protected virtual bool IncludeAggregateColumns
+		{
+			get { return false; }
+		}
+
 		#endregion
 
 		protected void ShowQuickGuide()
@@ -156,7 +174,7 @@ namespace LogProcessor.GUI.Configuration
 				_helpWindow = new Help();
 
 			// The guide is looked up in Resources next to the assembly's CodeBase location.
-			string location = Path.GetDirectoryName(Assembly.GetExecutingAssembly().GetName().CodeBase);
+			string location = Path.GetDirectoryName(new Uri(Assembly.GetExecutingAssembly().GetName().CodeBase).LocalPath);
 			_helpWindow.Url = new Uri(Path.Combine(location, "Resources\\SQLite Quick Guide.html"));
 
 			if (_helpWindow.Visible == false)
@@ -280,6 +298,7 @@ namespace LogProcessor.GUI.Configuration
 
 				dgColumns.DataSource = col;
 				dgAppendColumns.DataSource = app;
+				LoadAggregateColumns(aggrCalc);
 				_tmrSearch.Stop();
 			}
 		}
@@ -321,7 +340,7 @@ namespace LogProcessor.GUI.Configuration
 						Column col = dg.Rows[ht.RowIndex].DataBoundItem as Column;
 						if (col != null)
 						{
-							if (columnItem.ItemType == ColumnItemType.Append)
+							if (columnItem.ItemType != ColumnItemType.Column)
 							{
 								if (dg == dgColumns || dg == dgAppendColumns)
 								{
@@ -418,6 +437,7 @@ namespace LogProcessor.GUI.Configuration
 
 				case ColumnItemType.Aggregate:
 					{
+						isok = SaveAggregateColumn();
 						break;
 					}
 			}
@@ -439,6 +459,8 @@ namespace LogProcessor.GUI.Configuration
 						{
 							Configuration.AppendColumns.RemoveAt(index);
 						}
+						// Mono's list position stays on a removed last row, and rebinding then throws.
+						((CurrencyManager)dgAppendColumns.BindingContext[Configuration.AppendColumns]).Refresh();
 						dgAppendColumns.DataSource = null;
 						dgAppendColumns.DataSource = Configuration.AppendColumns;
 						break;
@@ -446,6 +468,7 @@ namespace LogProcessor.GUI.Configuration
 
 				case ColumnItemType.Aggregate:
 					{
+						RemoveAggregateColumn();
 						break;
 					}
 			}
@@ -511,7 +534,7 @@ namespace LogProcessor.GUI.Configuration
 			if(e.RowIndex >= 0)
 			{
 				Column col = dgColumns.Rows[e.RowIndex].DataBoundItem as Column;
-				if(col != null && columnItem.ItemType == ColumnItemType.Append)
+				if(col != null && columnItem.ItemType != ColumnItemType.Column)
 				{
 					columnItem.AppendColumn(col.Name);
 				}
@@ -542,6 +565,24 @@ namespace LogProcessor.GUI.Configuration
 			dgColumns.DataSource = Configuration.Columns;
 
 			dgAppendColumns.DataSource = Configuration.AppendColumns;
+			LoadAggregateColumns(Configuration.AggregateColumns);
+		}
+
+		/// <summary>
+		/// Aggregate columns are saved, removed and listed by a panel that edits them; this one
+		/// has none.
+		/// </summary>
+		protected virtual bool SaveAggregateColumn()
+		{
+			return false;
+		}
+
+		protected virtual void RemoveAggregateColumn()
+		{
+		}
+
+		protected virtual void LoadAggregateColumns(ColumnsCollection columns)
+		{
 		}
 
 		#endregion
@@ -854,10 +895,10 @@ namespace LogProcessor.GUI.Configuration
 		private Label lblSearch;
 		private TextBox txtSearch;
 		private Panel pnlProperties;
-		private ColumnItem columnItem;
-		private Button btnSaveColumn;
-		private Button btnRemoveColumn;
-		private Label lblProperties;
+		protected ColumnItem columnItem;
+		protected Button btnSaveColumn;
+		protected Button btnRemoveColumn;
+		protected Label lblProperties;
 		private Panel pnlAvailable;
 		private DataGridView dgColumns;
 		private DataGridViewTextBoxColumn colName;
@@ -873,8 +914,8 @@ namespace LogProcessor.GUI.Configuration
 		private Button btnNewAppendColumn;
 		private ToolTip toolTip;
 		private LinkLabel lnkHelp;
-		private Panel pnlControls;
-		private TableLayoutPanel pnlMain;
+		protected Panel pnlControls;
+		protected TableLayoutPanel pnlMain;
 
 		#endregion
 
