@@ -87,10 +87,10 @@ namespace Burners.UI.Dialogs
                 // These starting values also set the keypad limits of the opposite field.
                 dlg.btnMin.Value = min;
                 dlg.btnMax.Value = max;
-                // The swatches show the first and last bin colours so they match the ends of the
-                // scale. BinColors needs at least one entry, or the last index is -1.
-                dlg.bvlMinColor.BackColor = DiscreteColorScale.BinColors[0];
-                dlg.bvlMaxColor.BackColor = DiscreteColorScale.BinColors[DiscreteColorScale.BinColors.Length-1];
+                // The swatches show the first and last colours of the Z colour scale (Blue to Red,
+                // see Pencil.CreateZFillSymbol) so they match the ends of the scale.
+                dlg.bvlMinColor.BackColor = System.Drawing.Color.Blue;
+                dlg.bvlMaxColor.BackColor = System.Drawing.Color.Red;
 
                 // Min and Max are read after the dialog closes but before the using block disposes
                 // it. They are filled in on Cancel as well, so callers must check DialogResult

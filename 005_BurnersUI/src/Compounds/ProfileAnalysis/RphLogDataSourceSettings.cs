@@ -53,7 +53,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
         private void RphDataSource_MessageEvent(object sender, MessageEventArg e)
         {
             this.txtMessage.Text = e.Message;
-            this.txtMessage.ForeColor = e.Type == eMessageType.Error ? Color.Firebrick : Color.Black;
+            this.txtMessage.ForeColor = e.Type == MessageType.Error ? Color.Firebrick : Color.Black;
         }
 
         private void RphDataSource_DataUpdated(object sender, EventArgs e)
