@@ -427,7 +427,7 @@ namespace Burners.UI.Compounds.Configuration
             this.ckbLedsInAlarms = new Burners.Widgets.Data.CheckBoxDisplay();
             this.lblLedsInAlarms = new Burners.Widgets.CustomLabel();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
-            this.toolBarGeneralSettings = new Burners.UI.Compounds.Configuration.ModelToolBar();
+            this.toolBarGeneralSettings = new Burners.UI.Compounds.ModelToolBar();
             this.dhAccessPrivilege = new Burners.Widgets.Data.DataHolder(this.components);
             this.dhModel = new Burners.Widgets.Data.DataHolder(this.components);
             this.pnlMain.SuspendLayout();
