@@ -1,10 +1,13 @@
+using System;
+
 namespace Burners.UI.Compounds
 {
     /// <summary>
     /// One entry of the time ruler's step table: up to Duration seconds of span, ticks every
-    /// Increment seconds, labelled with TimeFormat and DateFormat (string.Format patterns).
+    /// Increment seconds, labelled with TimeFormat and DateFormat (string.Format patterns). The
+    /// table is sorted by Duration.
     /// </summary>
-    public struct TimeLineStruct
+    public struct TimeLineStruct : IComparable<TimeLineStruct>
     {
         public TimeLineStruct(int duration, int increment, string timeFormat, string dateFormat)
             : this()
@@ -22,5 +25,10 @@ namespace Burners.UI.Compounds
         public string TimeFormat { get; private set; }
 
         public string DateFormat { get; private set; }
+
+        public int CompareTo(TimeLineStruct other)
+        {
+            return Duration.CompareTo(other.Duration);
+        }
     }
 }
