@@ -138,7 +138,7 @@ namespace Burners.UI.Screens
         _heatHeader = null;
       }
 
-      btnHeatNumber.Text = Misc.GetFormatedHeatId(UserSettings.Default.HeatNumberPrefix, (int)UserSettings.Default.HeatNumberMinDigits, ModelManager.Instance.CurrentHeatNumber);
+      btnHeatNumber.Text = Misc.GetFormatedHeatId(UserSettings.Default.HeatNumberPrefix, (int)UserSettings.Default.HeatNumberMinDigits, CurrentHeatNumber);
       btnNextHeat.Enabled = false;
     }
 
@@ -155,7 +155,7 @@ namespace Burners.UI.Screens
       }
 
       HeatSheetHeader header = new HeatSheet(heatSheet).HeatSheetHeader;
-      if (header.HeatNumber == ModelManager.Instance.CurrentHeatNumber)
+      if (header.HeatNumber == CurrentHeatNumber)
       {
         FollowCurrentHeat();
         return;
@@ -177,11 +177,25 @@ namespace Burners.UI.Screens
     }
 
     /// <summary>
+    /// The current heat's number and start (UTC), as the data holders bound to CurrentHeat hold
+    /// them (0 and MinValue until the model gives them).
+    /// </summary>
+    private long CurrentHeatNumber
+    {
+      get { return Convert.ToInt64(dhHeatNumber.Value); }
+    }
+
+    private DateTime CurrentHeatUtcStart
+    {
+      get { return (dhHeatStartTime.Value is DateTime) ? (DateTime)dhHeatStartTime.Value : DateTime.MinValue; }
+    }
+
+    /// <summary>
     /// The start of the heat shown, in UTC.
     /// </summary>
     private DateTime ShownHeatUtcStart
     {
-      get { return (_heatHeader != null) ? _heatHeader.UtcStartTime : ModelManager.Instance.CurrentHeatStartTime; }
+      get { return (_heatHeader != null) ? _heatHeader.UtcStartTime : CurrentHeatUtcStart; }
     }
 
     private bool CheckWebServer()
@@ -227,7 +241,7 @@ namespace Burners.UI.Screens
 
     private void ShowHeat(long heatNumber)
     {
-      if (heatNumber == ModelManager.Instance.CurrentHeatNumber)
+      if (heatNumber == CurrentHeatNumber)
       {
         FollowCurrentHeat();
       }
@@ -272,7 +286,7 @@ namespace Burners.UI.Screens
 
     private void btnHeatNumber_Click(object sender, EventArgs e)
     {
-      long shown = (_heatHeader != null) ? _heatHeader.HeatNumber : ModelManager.Instance.CurrentHeatNumber;
+      long shown = (_heatHeader != null) ? _heatHeader.HeatNumber : CurrentHeatNumber;
       KeypadResult result = Keypad.CaptureLong(0, 1000000000, shown, Resources.HeatNumber);
 
       if (result.DialogResult == DialogResult.OK)
@@ -297,7 +311,7 @@ namespace Burners.UI.Screens
     /// </summary>
     private void btnHeatChart_Click(object sender, EventArgs e)
     {
-      HeatSheetHeader header = _heatHeader ?? new HeatSheetHeader(ModelManager.Instance.CurrentHeatNumber, ModelManager.Instance.CurrentHeatStartTime);
+      HeatSheetHeader header = _heatHeader ?? new HeatSheetHeader(CurrentHeatNumber, CurrentHeatUtcStart);
       SerieCollection series = (_heatHeader == null) ? ModelManager.CurrentHeatSeries : new SerieCollection();
 
       using (HeatChart chart = new HeatChart(ScreenManager.Instance.VarsManager, header, series, new PencilSetCollection()))
@@ -319,7 +333,7 @@ namespace Burners.UI.Screens
     {
       if (_heatHeader == null)
       {
-        btnHeatNumber.Text = Misc.GetFormatedHeatId(UserSettings.Default.HeatNumberPrefix, (int)UserSettings.Default.HeatNumberMinDigits, ModelManager.Instance.CurrentHeatNumber);
+        btnHeatNumber.Text = Misc.GetFormatedHeatId(UserSettings.Default.HeatNumberPrefix, (int)UserSettings.Default.HeatNumberMinDigits, CurrentHeatNumber);
       }
     }
 
