@@ -53,7 +53,9 @@ namespace Burners.DataServer
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(DataServerRemote), "RemoteObject", WellKnownObjectMode.Singleton);
             
 			//Second: DataClient part
-			ChannelServices.RegisterChannel(_clientCh, false);
+			// Under Mono every IPC channel is named "unix": the server channel above then also serves the calls out.
+			if (ChannelServices.GetChannel(_clientCh.ChannelName) == null)
+				ChannelServices.RegisterChannel(_clientCh, false);
 			_log.Debug("Service Started");
         }
 
@@ -61,7 +63,8 @@ namespace Burners.DataServer
         {
 			ModbusServer.Instance.Stop();// остановка сервера modbus
             DataLogger.Instance.Stop();
-			ChannelServices.UnregisterChannel(_clientCh); 
+			if (ChannelServices.GetChannel(_clientCh.ChannelName) == _clientCh)
+				ChannelServices.UnregisterChannel(_clientCh); 
 			ChannelServices.UnregisterChannel(_serverCh); 
         }
 		

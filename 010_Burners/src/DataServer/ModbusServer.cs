@@ -88,8 +88,13 @@ namespace Burners.DataServer
         public void Stop()
 		{
 			_running = false;
-			_thread.Interrupt();
-			_thread.Join(2000);
+			// Run calls Stop from the Modbus thread itself (start failed, or Stop's own interrupt caught there):
+			// that thread must not interrupt and join itself.
+			if (Thread.CurrentThread != _thread)
+			{
+				_thread.Interrupt();
+				_thread.Join(2000);
+			}
 			StopSlave();
 		}
 		#endregion
