@@ -26,9 +26,9 @@ namespace PlcSimulator
             }
             string host = args.Length > 1 ? args[1] : "127.0.0.1";
             int port = args.Length > 2 ? int.Parse(args[2], CultureInfo.InvariantCulture) : 502;
-            string[] lines = File.ReadAllLines(args[0]);
             try
             {
+                string[] lines = File.ReadAllLines(args[0]);
                 using (TcpClient client = new TcpClient(host, port))
                 {
                     NetworkStream stream = client.GetStream();
