@@ -43,12 +43,11 @@ namespace Burners.DataServer
 
         public static readonly string _path = AppDomain.CurrentDomain.BaseDirectory + "HeatLogState.bin";
         /// <summary>
-        /// This resolves to two levels above the base directory. With BaseDirectory
-        /// C:\App\Bin\Server\, the trailing separator makes the first GetParent return Server
-        /// itself, .Parent gives Bin, and the second GetParent gives App, so the models live in
-        /// C:\App\Web\Models.
+        /// This resolves to two levels above the base directory, whether or not BaseDirectory ends
+        /// with a separator (under mono-service it does not). With BaseDirectory C:\App\Bin\Server\,
+        /// the models live in C:\App\Web\Models.
         /// </summary>
-        public static string _modelsDir = Path.Combine(Directory.GetParent(Directory.GetParent(AppDomain.CurrentDomain.BaseDirectory).Parent.FullName).FullName, @"Web\Models");
+        public static string _modelsDir = Path.Combine(Directory.GetParent(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..")).FullName, @"Web\Models");
         /// <summary>
         /// Static initializers run in textual order, so these paths must stay below _modelsDir.
         /// </summary>
