@@ -24,7 +24,7 @@ namespace Burners.DataServer
         public const string MapRootNode = "/BurnersModbusMap";
         
 
-        public readonly string MapFile = System.AppDomain.CurrentDomain.BaseDirectory + "../../Web/BurnersObjectsMap.xml";
+        public readonly string MapFile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../Web/BurnersObjectsMap.xml");
 
         private object _syncObject = new object();
         private char[] param = new char[]{'4'};
@@ -88,8 +88,13 @@ namespace Burners.DataServer
         public void Stop()
 		{
 			_running = false;
-			_thread.Interrupt();
-			_thread.Join(2000);
+			// Run calls Stop from the Modbus thread itself (start failed, or Stop's own interrupt caught there):
+			// that thread must not interrupt and join itself.
+			if (Thread.CurrentThread != _thread)
+			{
+				_thread.Interrupt();
+				_thread.Join(2000);
+			}
 			StopSlave();
 		}
 		#endregion
