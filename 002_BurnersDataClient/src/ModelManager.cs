@@ -92,6 +92,15 @@ namespace Burners.DataClient
             }
         }
 
+        /// <summary>
+        /// A control that is also a display (an input, a LED, a ModelToolBar) is bound as a display,
+        /// as Subscribe(Control) does; Unsubscribe<T> unbinds it the same way, even when it has children.
+        /// </summary>
+        public void Subscribe<T>(T ctrl) where T : Control, IDataDisplay
+        {
+            Subscribe((IDataDisplay)ctrl);
+        }
+
         public void Subscribe(IContainer  components)
         {
             if (components != null)
@@ -304,6 +313,11 @@ namespace Burners.DataClient
             {
                 Unsubscribe(ctrl as IDataDisplay);
             }
+        }
+
+        public void Unsubscribe<T>(T ctrl) where T : Control, IDataDisplay
+        {
+            Unsubscribe((IDataDisplay)ctrl);
         }
 
         public void Unsubscribe(IContainer components)

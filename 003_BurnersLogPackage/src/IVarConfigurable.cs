@@ -37,7 +37,20 @@ namespace Burners.LogPackage
 
         bool ShowLimits { get; set; }
 
+        /// <summary>
+        /// The lower and upper limits the server's trending processor reports for the variable;
+        /// they are not written with the other settings.
+        /// </summary>
+        double L2SL { get; set; }
+
+        double U2SL { get; set; }
+
         void SetConfiguration(IVarConfigurable varConfig);
+
+        /// <summary>
+        /// Sets one setting by its property name, e.g. ("IsY2Axis", true), and returns this object.
+        /// </summary>
+        IVarConfigurable SetConfiguration(string name, object value);
 
         /// <summary>
         /// Suspend before changing several settings, then resume, so listeners are not notified

@@ -43,5 +43,11 @@ namespace Burners.LogPackage
         void Clear();
 
         string ToXML();
+
+        /// <summary>
+        /// A new manager with the variables of both; an id in both takes the attached one's settings
+        /// and paths.
+        /// </summary>
+        IVarsManager AttachVarsManager(IVarsManager varsManager);
     }
 }

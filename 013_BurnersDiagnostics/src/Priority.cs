@@ -32,6 +32,14 @@ namespace Burners.Diagnostics
         Normal,
         Low,
         Info,
-        Informational
+        Informational,
+        ALERT,
+        AUDIT,
+        ELEVATED,
+        EMERGENCY,
+        LOW,
+        MEDIUM,
+        T_CRITICAL,
+        T_ERROR
     }
 }

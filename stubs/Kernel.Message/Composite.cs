@@ -39,7 +39,7 @@ namespace Kernel.Message
                 }
                 return child;
             }
-            internal set
+            set
             {
                 if (_children.ContainsKey(name))
                 {

@@ -1,4 +1,5 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using Burners.LogPackage;
@@ -9,7 +10,7 @@ namespace Burners.Data.Entities
     /// The pencils drawn on one axis, with the axis' display settings. The settings members
     /// forward to VarConfig; the pencils are kept in the order they were added, one per path.
     /// </summary>
-    public class PencilSet : IVarConfigurable
+    public class PencilSet : IVarConfigurable, IEnumerable<Pencil>
     {
         private readonly VarConfig _varConfig;
         private readonly List<Pencil> _pencils = new List<Pencil>();
@@ -47,6 +48,8 @@ namespace Burners.Data.Entities
 
         public Pencil[] Pencils { get { return _pencils.ToArray(); } }
 
+        public int Count { get { return _pencils.Count; } }
+
         public string[] Paths
         {
             get { return _pencils.ConvertAll(p => p.Path).ToArray(); }
@@ -77,6 +80,21 @@ namespace Burners.Data.Entities
             _pencils.RemoveAll(p => p.Path == path);
         }
 
+        public bool Contains(string path)
+        {
+            return _pencils.Exists(p => p.Path == path);
+        }
+
+        public IEnumerator<Pencil> GetEnumerator()
+        {
+            return _pencils.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+
         #region IVarConfigurable
 
         public event EventHandler ConfigurationChange;
@@ -95,10 +113,18 @@ namespace Burners.Data.Entities
         public double LES { get { return _varConfig.LES; } set { _varConfig.LES = value; } }
         public double LEI { get { return _varConfig.LEI; } set { _varConfig.LEI = value; } }
         public bool ShowLimits { get { return _varConfig.ShowLimits; } set { _varConfig.ShowLimits = value; } }
+        public double L2SL { get { return _varConfig.L2SL; } set { _varConfig.L2SL = value; } }
+        public double U2SL { get { return _varConfig.U2SL; } set { _varConfig.U2SL = value; } }
 
         public void SetConfiguration(IVarConfigurable varConfig)
         {
             _varConfig.SetConfiguration(varConfig);
+        }
+
+        public IVarConfigurable SetConfiguration(string name, object value)
+        {
+            _varConfig.SetConfiguration(name, value);
+            return this;
         }
 
         public void SuspendNotifications()

@@ -25,6 +25,8 @@ namespace Burners.Data.Entities
         private double _les;
         private double _lei;
         private bool _showLimits;
+        private double _l2sl;
+        private double _u2sl;
         private int _suspended;
 
         public VarConfig(string id)
@@ -71,6 +73,8 @@ namespace Burners.Data.Entities
         public double LES { get { return _les; } set { _les = value; Changed(); } }
         public double LEI { get { return _lei; } set { _lei = value; Changed(); } }
         public bool ShowLimits { get { return _showLimits; } set { _showLimits = value; Changed(); } }
+        public double L2SL { get { return _l2sl; } set { _l2sl = value; Changed(); } }
+        public double U2SL { get { return _u2sl; } set { _u2sl = value; Changed(); } }
 
         /// <summary>
         /// Copies every setting but the id, raising ConfigurationChange once.
@@ -90,7 +94,16 @@ namespace Burners.Data.Entities
             LES = varConfig.LES;
             LEI = varConfig.LEI;
             ShowLimits = varConfig.ShowLimits;
+            L2SL = varConfig.L2SL;
+            U2SL = varConfig.U2SL;
             ResumeNotifications();
+        }
+
+        public IVarConfigurable SetConfiguration(string name, object value)
+        {
+            var property = typeof(VarConfig).GetProperty(name);
+            property.SetValue(this, Convert.ChangeType(value, property.PropertyType, CultureInfo.InvariantCulture), null);
+            return this;
         }
 
         public void SuspendNotifications()

@@ -253,6 +253,24 @@ namespace Burners.Data.Entities
 
             return sb.ToString();
         }
+
+        /// <summary>
+        /// Neither manager changes: the result holds copies of the settings, those of this manager
+        /// first, then the attached ones, which replace a variable of the same id.
+        /// </summary>
+        public IVarsManager AttachVarsManager(IVarsManager varsManager)
+        {
+            var result = new VarsManager();
+            foreach (var source in new IVarsManager[] { this, varsManager })
+                foreach (var kvp in source.Items)
+                {
+                    result.Remove(kvp.Key);
+                    result.Add(source[kvp.Key].Copy());
+                    result.AddPaths(kvp.Key, kvp.Value.ToArray());
+                }
+
+            return result;
+        }
         #endregion
     }
 }

@@ -25,7 +25,7 @@ namespace SYNOLIO.Utilities {
             // arrays are reordered by the constructor.
             _origXValues=xValues;
             _origYValues=yValues;
-            _fitType=fit;
+            _fitType=(fit==FitType.LeastSquare) ? FitType.Linear : fit;
             // Sorting must precede fitting because fits are computed on the sorted copies and the
             // fitted values follow sorted x order.
             SortSeries();
