@@ -246,6 +246,30 @@ namespace Burners.Tests.Data
 			Assert.Equal(2, done.Series["Timestamp"].Count);
 		}
 
+		// As ScreenManager does with the server's vars config and the user's local one.
+		[Fact]
+		public void AttachedVarsManagerWinsOnASharedIdAndNeitherSourceChanges()
+		{
+			var server = new VarsManager();
+			server.Add("Temp", 0, 100, 10, "0", "C");
+			server.AddPath("Temp", "HeatStatus.Temp");
+			server.Add("Gas", 0, 50, 5, "0.0", "Nm3");
+			var local = new VarsManager();
+			local.Add("Temp", 0, 2000, 100, "0", "F");
+			local.AddPath("Temp", "HeatStatus.TempF");
+
+			IVarsManager both = server.AttachVarsManager(local);
+			Assert.Equal(2000.0, both["Temp"].MaxLimit);
+			Assert.Equal("Temp", both.GetId("HeatStatus.TempF"));
+			Assert.Null(both.GetId("HeatStatus.Temp"));
+			Assert.Equal(50.0, both["Gas"].MaxLimit);
+
+			both["Gas"].MaxLimit = 60;
+			Assert.Equal(50.0, server["Gas"].MaxLimit);
+			Assert.Equal(100.0, server["Temp"].MaxLimit);
+			Assert.False(local.Contains("Gas"));
+		}
+
 		[Fact]
 		public void ConditionExpressionFiltersTheSamplesOfEveryTrackedSerie()
 		{
