@@ -114,9 +114,12 @@ namespace Burners.UI.Compounds
             }
         }
 
+        /// <summary>
+        /// The one column fills the list, leaving room for the vertical scroll bar.
+        /// </summary>
         private void lstVariables_Resize(object sender, EventArgs e)
         {
-            colVariable.Width = lstVariables.ClientSize.Width;
+            colVariable.Width = lstVariables.ClientSize.Width - SystemInformation.VerticalScrollBarWidth;
         }
     }
 }
