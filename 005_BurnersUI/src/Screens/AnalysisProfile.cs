@@ -936,7 +936,7 @@ namespace Burners.UI.Screens{
                         tabPageDataSource.Controls.Clear();
                     }
                     IChartDataSourceControl ctrl = ChartDataSourceFactory.CreateControl(ds);
-                    tabPageDataSource.Controls.Add(ctrl.Control);
+                    if (ctrl != null) tabPageDataSource.Controls.Add(ctrl.Control);
                     tabControlTop.SelectedTab = tabPageDataSource;
                 }
             }

@@ -142,7 +142,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
 
                     // The log text prefers the result's message, then the exception's message, and
                     // is otherwise empty.
-                    Burners.Diagnostics.Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "UI.AnalysisProfile", eError.Result != null ? eError.Result.Message : eError.Error != null ? eError.Error.Message : "");
+                    Burners.Diagnostics.Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "UI.AnalysisProfile", eError.Result != null ? ((MessageEventArg)eError.Result).Message : eError.Error != null ? eError.Error.Message : "");
                 });
             }
             else
@@ -180,7 +180,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
                     this.wsc.Visible = false;
                     Burners.Widgets.MessagePopup.Show("Heat Log Data Source", Burners.UI.Properties.Messages.NotAvailableData, MessagePopupIcon.Error, System.Media.SystemSounds.Asterisk);
 
-                    Burners.Diagnostics.Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "UI.AnalysisProfile", eError.Result != null ? eError.Result.Message : eError.Error != null ? eError.Error.Message : "");
+                    Burners.Diagnostics.Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "UI.AnalysisProfile", eError.Result != null ? ((MessageEventArg)eError.Result).Message : eError.Error != null ? eError.Error.Message : "");
                 });
             }
             else
@@ -210,7 +210,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
                         this.wsc.Visible = false;
                         Burners.Widgets.MessagePopup.Show("Heat Log Data Source", Burners.UI.Properties.Messages.NotAvailableData, MessagePopupIcon.Error, System.Media.SystemSounds.Asterisk);
 
-                        Burners.Diagnostics.Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "UI.AnalysisProfile", eError.Result != null ? eError.Result.Message : eError.Error != null ? eError.Error.Message : "");
+                        Burners.Diagnostics.Logger.Instance.Publish(Priority.Error, DateTime.UtcNow, "UI.AnalysisProfile", eError.Result != null ? ((MessageEventArg)eError.Result).Message : eError.Error != null ? eError.Error.Message : "");
                     });
                 }
             }

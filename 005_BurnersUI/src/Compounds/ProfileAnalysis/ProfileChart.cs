@@ -568,7 +568,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
         private void btnMaximize_Click(object sender, EventArgs e)
         {
             _maximized = !_maximized;
-            btnMaximize.Text = _maximized ? "[-]" : "[+]";
+            btnMaximize.Text = _maximized ? "Restore" : "Maximize";
             EventHandler handler = _maximized ? ChartMaximized : ChartMinimized;
             if (handler != null) { handler(this, EventArgs.Empty); }
         }
