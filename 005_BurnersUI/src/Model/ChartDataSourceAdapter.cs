@@ -68,7 +68,7 @@ namespace Burners.UI.Model
         public int Version { get { return BaseDataSource.Version; } }
 
         /// <summary>
-        /// The chart's filter; when the chart has none, the base source's filter applies.
+        /// The chart's filter (kept in its memento).
         /// </summary>
         public ConditionExpression ConditionExpression
         {
@@ -76,7 +76,8 @@ namespace Burners.UI.Model
         }
 
         /// <summary>
-        /// One filtered serie per serie of the base source, following the chart's filter.
+        /// One filtered serie per filtered serie of the base source, following the chart's filter;
+        /// a chart with no filter shows the base source's series.
         /// </summary>
         public Dictionary<string, IFilteredSerie> FilteredSeries
         {
@@ -91,8 +92,8 @@ namespace Burners.UI.Model
                     Dictionary<string, IFilteredSerie> baseSeries = BaseDataSource.FilteredSeries;
                     foreach (KeyValuePair<string, IFilteredSerie> pair in baseSeries)
                     {
-                        FilteredSerie baseFiltered = pair.Value as FilteredSerie;
-                        ISerie serie = baseFiltered != null ? baseFiltered.BaseSerie : pair.Value;
+                        // The chart's filter applies on top of the source's own filter.
+                        ISerie serie = pair.Value;
                         IFilteredSerie filtered;
                         FilteredSerie current = _filteredSeries.TryGetValue(pair.Key, out filtered) ? filtered as FilteredSerie : null;
                         if (filtered == null || (current != null && current.BaseSerie != serie))

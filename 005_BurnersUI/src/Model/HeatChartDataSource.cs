@@ -67,9 +67,9 @@ namespace Burners.UI.Model
         }
 
         /// <summary>
-        /// The package is read on a pool thread; the callbacks run on the caller's thread. On
-        /// failure the error callback gets the exception in Error and the message (a
-        /// MessageEventArg) in Result.
+        /// The package is read on a pool thread; the series are filled and the callbacks run on
+        /// the caller's thread. On failure the error callback gets the exception in Error and the
+        /// message (a MessageEventArg) in Result.
         /// </summary>
         public override bool RequestDataAsync(object args, CallbackEventHandler succeed, CallbackEventHandler error)
         {
@@ -77,6 +77,8 @@ namespace Burners.UI.Model
             return ThreadPool.QueueUserWorkItem(PerformRequest, new WorkItemArg(args
                 , (sender, e) =>
                     {
+                        Apply((LoadedHeat)e.Result);
+                        e.Result = null;
                         if (succeed != null) { succeed(sender, e); }
                         RiseDataUpdated();
                         RiseWorkingOff();
@@ -121,7 +123,7 @@ namespace Burners.UI.Model
                     throw new DataClientException(Properties.Messages.NotAvailableData);
                 }
 
-                LoadPackage(heat, package);
+                callbackArg.Result = LoadPackage(heat, package);
                 workItemArg.CallSucceedCallback(this, callbackArg);
             }
             catch (Exception ex)
@@ -133,43 +135,56 @@ namespace Burners.UI.Model
         }
 
         /// <summary>
-        /// The series of the previous heat are replaced by those of the package.
+        /// The header and the values of a heat read on the pool thread, put in the series on the
+        /// caller's thread.
         /// </summary>
-        private void LoadPackage(Composite heat, ITimePackage package)
+        private class LoadedHeat
         {
-            HeatSheetHeader header = new HeatSheetHeader();
-            header.HeatNumber = Convert.ToInt64(heat.Properties["HeatNumber"], CultureInfo.InvariantCulture);
-            header.UtcStartTime = DateTime.SpecifyKind(Convert.ToDateTime(heat.Properties["StartTime"], CultureInfo.InvariantCulture), DateTimeKind.Utc);
-            header.UtcEndTime = DateTime.SpecifyKind(Convert.ToDateTime(heat.Properties["EndTime"], CultureInfo.InvariantCulture), DateTimeKind.Utc);
+            public HeatSheetHeader Header;
+            public double[] Times;
+            public Dictionary<string, double[]> Values;
+        }
+
+        private static LoadedHeat LoadPackage(Composite heat, ITimePackage package)
+        {
+            LoadedHeat loaded = new LoadedHeat();
+            loaded.Header = new HeatSheetHeader();
+            loaded.Header.HeatNumber = Convert.ToInt64(heat.Properties["HeatNumber"], CultureInfo.InvariantCulture);
+            loaded.Header.UtcStartTime = DateTime.SpecifyKind(Convert.ToDateTime(heat.Properties["StartTime"], CultureInfo.InvariantCulture), DateTimeKind.Utc);
+            loaded.Header.UtcEndTime = DateTime.SpecifyKind(Convert.ToDateTime(heat.Properties["EndTime"], CultureInfo.InvariantCulture), DateTimeKind.Utc);
             if (heat.Properties.ContainsKey("Duration"))
             {
-                header.TapToTap = Convert.ToDouble(heat.Properties["Duration"], CultureInfo.InvariantCulture);
+                loaded.Header.TapToTap = Convert.ToDouble(heat.Properties["Duration"], CultureInfo.InvariantCulture);
             }
 
             DateTime[] timestamps = package.Timestamps;
-            double[] times = new double[timestamps.Length];
+            loaded.Times = new double[timestamps.Length];
             for (int i = 0; i < timestamps.Length; i++)
             {
-                times[i] = XDate.DateTimeToXLDate(Util.ToLocalTime(DateTime.SpecifyKind(timestamps[i], DateTimeKind.Utc)));
+                loaded.Times[i] = XDate.DateTimeToXLDate(Util.ToLocalTime(DateTime.SpecifyKind(timestamps[i], DateTimeKind.Utc)));
             }
+            loaded.Values = package.GetValues(package.Definition.VariablesName, null);
+            return loaded;
+        }
 
-            Dictionary<string, double[]> values = package.GetValues(package.Definition.VariablesName, null);
-            lock (Series)
+        /// <summary>
+        /// The series of the previous heat are replaced by those of the heat read.
+        /// </summary>
+        private void Apply(LoadedHeat loaded)
+        {
+            SuspendTracking();
+            Series.Clear();
+            Series.Add(TimestampSerieName, loaded.Times);
+            foreach (KeyValuePair<string, double[]> pair in loaded.Values)
             {
-                SuspendTracking();
-                Series.Clear();
-                Series.Add(TimestampSerieName, times);
-                foreach (KeyValuePair<string, double[]> pair in values)
+                if (!Series.Contains(pair.Key))
                 {
-                    if (!Series.Contains(pair.Key))
-                    {
-                        Series.Add(pair.Key, pair.Value);
-                    }
+                    Series.Add(pair.Key, pair.Value);
                 }
-                HeatSheetHeader = header;
-                XAxisFormat = "HH:mm:ss";
-                ResumeTracking();
             }
+            HeatSheetHeader = loaded.Header;
+            XAxisFormat = "HH:mm:ss";
+            ResumeTracking();
         }
 
         public override string ToString()

@@ -90,7 +90,8 @@ namespace Burners.UI.Model
         }
 
         /// <summary>
-        /// The files are read on a pool thread; the callbacks run on the caller's thread. A read
+        /// The files are read on a pool thread; the series are filled and the callbacks run on the
+        /// caller's thread. A read
         /// that fails is told through MessageEvent and the error callback.
         /// </summary>
         public override bool RequestDataAsync(object args, CallbackEventHandler succeed, CallbackEventHandler error = null)
@@ -99,6 +100,8 @@ namespace Burners.UI.Model
             return ThreadPool.QueueUserWorkItem(PerformRequest, new WorkItemArg(args
                 , (sender, e) =>
                     {
+                        Apply((LoadedFiles)e.Result);
+                        e.Result = null;
                         RiseMessageEvent(new MessageEventArg(null, MessageType.Info, string.Format("{0} samples read", Series.Contains(TimestampSerieName) ? Series[TimestampSerieName].Count : 0), null));
                         if (succeed != null) { succeed(sender, e); }
                         RiseDataUpdated();
@@ -142,24 +145,11 @@ namespace Burners.UI.Model
                     ReadFile(file, columns, times);
                 }
 
-                lock (Series)
-                {
-                    SuspendTracking();
-                    Series.Clear();
-                    Series.Add(TimestampSerieName, times.ToArray());
-                    foreach (KeyValuePair<string, List<double>> column in columns)
-                    {
-                        Series.Add(column.Key, column.Value.ToArray());
-                        if (!VarsManager.Contains(column.Key))
-                        {
-                            VarsManager.Add(column.Key);
-                            VarsManager.AddPath(column.Key, column.Key);
-                        }
-                    }
-                    CurrentIdx = idx;
-                    XAxisFormat = Browsable ? "HH:mm:ss" : "yyyy MM/dd HH:mm";
-                    ResumeTracking();
-                }
+                LoadedFiles loaded = new LoadedFiles();
+                loaded.Index = idx;
+                loaded.Times = times.ToArray();
+                loaded.Columns = columns;
+                callbackArg.Result = loaded;
                 workItemArg.CallSucceedCallback(this, callbackArg);
             }
             catch (Exception ex)
@@ -168,6 +158,35 @@ namespace Burners.UI.Model
                 callbackArg.Result = new MessageEventArg(null, MessageType.Error, ex.Message, null);
                 workItemArg.CallErrorCallback(this, callbackArg);
             }
+        }
+
+        /// <summary>
+        /// The samples read on the pool thread, put in the series on the caller's thread.
+        /// </summary>
+        private class LoadedFiles
+        {
+            public int Index;
+            public double[] Times;
+            public Dictionary<string, List<double>> Columns;
+        }
+
+        private void Apply(LoadedFiles loaded)
+        {
+            SuspendTracking();
+            Series.Clear();
+            Series.Add(TimestampSerieName, loaded.Times);
+            foreach (KeyValuePair<string, List<double>> column in loaded.Columns)
+            {
+                Series.Add(column.Key, column.Value.ToArray());
+                if (!VarsManager.Contains(column.Key))
+                {
+                    VarsManager.Add(column.Key);
+                    VarsManager.AddPath(column.Key, column.Key);
+                }
+            }
+            CurrentIdx = loaded.Index;
+            XAxisFormat = Browsable ? "HH:mm:ss" : "yyyy MM/dd HH:mm";
+            ResumeTracking();
         }
 
         /// <summary>
