@@ -290,8 +290,8 @@ namespace Burners.UI.Screens
         {
             double b3Avg = 0;
             // Set x axis min and max
-            this.trendsSlagAnalysis.XAxisScaleMin = ZedGraph.XDate.CalendarDateToXLDate(bwrHeatasAndSamples.TimelineFrom.Year, bwrHeatasAndSamples.TimelineFrom.Month, bwrHeatasAndSamples.TimelineFrom.Day, 0, 0, 0);
-            this.trendsSlagAnalysis.XAxisScaleMax = ZedGraph.XDate.CalendarDateToXLDate(bwrHeatasAndSamples.TimelineTo.Year, bwrHeatasAndSamples.TimelineTo.Month, bwrHeatasAndSamples.TimelineTo.Day, 0, 0, 0);
+            this.trendsSlagAnalysis.XAxisScaleMin = ZedGraph.XDate.DateTimeToXLDate(bwrHeatasAndSamples.TimelineFrom);
+            this.trendsSlagAnalysis.XAxisScaleMax = ZedGraph.XDate.DateTimeToXLDate(bwrHeatasAndSamples.TimelineTo);
 
             // Every series is reset together so they keep the same point count and stay aligned by
             // index with Timestamp.
