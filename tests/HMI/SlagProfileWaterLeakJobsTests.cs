@@ -1,0 +1,171 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Burners.Data.Entities;
+using Burners.Model;
+using Burners.UI.Compounds.Infrastructure;
+using Burners.UI.Model;
+using Kernel.Message;
+using Xunit;
+using WebConfiguration = Burners.Web.Configuration;
+using WebEventLogs = Burners.Web.EventLogs;
+using WebRoot = Burners.Web.WebRoot;
+
+namespace Burners.Tests.HMI
+{
+	// Jobs of the slag analysis, analysis profile and water-leak screens, through the HMI's own classes.
+	public class SlagProfileWaterLeakJobsTests : IDisposable
+	{
+		private readonly string _root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "hmislag-" + Guid.NewGuid().ToString("N"))).FullName;
+
+		public SlagProfileWaterLeakJobsTests()
+		{
+			WebRoot.Path = _root;
+		}
+
+		public void Dispose()
+		{
+			Directory.Delete(_root, true);
+		}
+
+		private static OperatorConditionElement Op(string op)
+		{
+			return new OperatorConditionElement(op);
+		}
+
+		private static ConditionDescription Cond(string path, string condition, double value)
+		{
+			return new ConditionDescription(path) { Condition = condition, Value1 = value };
+		}
+
+		// The samples of FeO that the condition keeps, as the slag performance chart filters its series.
+		private static double[] KeptFeO(ConditionExpression condition)
+		{
+			FilteredSerie feo = new FilteredSerie(new Serie("FeO", new double[] { 25, 22, 15, 30 }));
+			FilteredSerie mgo = new FilteredSerie(new Serie("MgO", new double[] { 12, 8, 5, 9 }));
+			FilteredSerieTracker tracker = new FilteredSerieTracker();
+			tracker.Subscribe(feo);
+			tracker.Subscribe(mgo);
+			tracker.SetConditionExpression(condition);
+			return feo.Items;
+		}
+
+		private static IEnumerable<T> All<T>(Control parent) where T : Control
+		{
+			foreach (Control c in parent.Controls)
+			{
+				if (c is T)
+					yield return (T)c;
+				foreach (T t in All<T>(c))
+					yield return t;
+			}
+		}
+
+		[Fact]
+		public void ConditionsPanelElementsBuildTheExpressionThatFiltersSamples()
+		{
+			ConditionExpression saved = new ConditionExpression();
+			string error;
+			Assert.True(saved.UpdateExpression(new List<IConditionElement> {
+				Op(""), Cond("FeO", ">", 20), Op(""), Op("and"), Op(""), Cond("MgO", "<", 10), Op(""), Op("") }, out error));
+
+			using (ConditionsPanel panel = new ConditionsPanel())
+			{
+				int changes = 0;
+				panel.ConditionChanged += delegate { changes++; };
+				panel.SetConditionExpression(saved);
+				Assert.Equal("FeO > 20 and MgO < 10", panel.ConditionExpression.ToString());
+				Assert.Equal(new double[] { 22, 30 }, KeptFeO(panel.ConditionExpression));
+
+				// The operator button rotates "and" to "or": the expression follows.
+				RotatorButton and = All<RotatorButton>(panel).First(b => b.Tag.ToString() == "and");
+				and.SelectedElementIndex = and.SelectIndexOf("or");
+				Assert.Equal("FeO > 20 or MgO < 10", panel.ConditionExpression.ToString());
+				Assert.Equal(new double[] { 25, 22, 15, 30 }, KeptFeO(panel.ConditionExpression));
+
+				// An opening parenthesis without its closing one is refused: no change is told and
+				// the last valid expression stays.
+				int before = changes;
+				RotatorButton open = All<RotatorButton>(panel).First(b => b.TextElements.Contains("(") && b.Tag.ToString() == "");
+				open.SelectedElementIndex = 1;
+				Assert.Equal(before, changes);
+				Assert.Equal("FeO > 20 or MgO < 10", panel.ConditionExpression.ToString());
+			}
+		}
+
+		private static void AssertSameProfile(AnalysisProfileModel profile, Composite model)
+		{
+			AnalysisProfileModel back = new AnalysisProfileModel(model);
+			Assert.Equal("Slag by FeO", back.Name);
+			Assert.Equal("two rph heats", back.Description);
+			RphChartDataSource source = Assert.IsType<RphChartDataSource>(back.DataSource);
+			Assert.Equal(profile.DataSource.Id, source.Id);
+			Assert.Equal(new[] { "heat1001.rph", "heat1002.rph" }, source.GetFiles());
+			IChartMemento chart = back.Charts.Values.Single();
+			Assert.Equal(profile.Charts.Keys.Single(), chart.Id);
+			Assert.Equal(source.Id, chart.DataSourceId);
+			Assert.Equal("Page 1", ((Table)back.LayoutModel["P1"]).Properties["Title"]);
+		}
+
+		[Fact]
+		public void AnalysisProfileSavedOnTheServerAndInAFileOpensTheSame()
+		{
+			AnalysisProfileModel profile = new AnalysisProfileModel(RphChartDataSource.DataSourceName);
+			profile.Name = "Slag by FeO";
+			profile.Description = "two rph heats";
+			((RphChartDataSource)profile.DataSource).SetFiles(new[] { "heat1001.rph", "heat1002.rph" });
+			profile.NewChartMemento();
+			profile.LayoutModel.Add("P1", AnalysisProfileModel.PageLayoutModel("P1", "Page 1", 0));
+
+			// Server: saved under its file name, found again in the list the open dialog shows.
+			WebConfiguration server = new WebConfiguration();
+			server.SaveAnalysisProfile(profile.FileName, MessageHandler.Serialize(profile.GetModel()));
+			Composite list = MessageHandler.Unserialize(server.ListAnalysisProfiles());
+			AssertSameProfile(profile, (Composite)list[profile.FileName]);
+			server.DeleteAnalysisProfile(profile.FileName);
+			Assert.Empty(MessageHandler.Unserialize(server.ListAnalysisProfiles()).Cast<FrameBase>());
+
+			// File: the .bin that Save As writes and Open reads.
+			string file = Path.Combine(_root, "profile.bin");
+			File.WriteAllBytes(file, MessageHandler.Serialize(profile.GetModel()));
+			using (FileStream fs = File.OpenRead(file))
+			{
+				AssertSameProfile(profile, MessageHandler.Unserialize(fs) as Composite);
+			}
+		}
+
+		[Fact]
+		public void WaterLeakEventModelGoesToATableAndBackThroughTheServer()
+		{
+			DateTime at = new DateTime(2024, 3, 5, 10, 0, 0, DateTimeKind.Utc);
+			Composite model = WaterLeakEventModel.Model;
+			model.Properties["Timestamp"] = at;
+			model.Properties["HeatNumber"] = 125002L;
+			model.Properties["FixForHeatNumber"] = 125001L;
+			model.Properties["EventType"] = 2;
+			model.Properties["LeakSeverity"] = 3;
+			model.Properties["LeakLocation"] = 1;
+			model.Properties["LeakPanel"] = "3, 7, ";
+
+			// As WebClient.SaveWaterLeakEvent sends it.
+			Table table = WaterLeakEventModel.ToTable(model);
+			Composite events = new Composite("WaterLeakEvents");
+			events.Add(table.Name, table);
+			WebEventLogs server = new WebEventLogs();
+			Composite saved = MessageHandler.Unserialize(server.SaveWaterLeakEvent(MessageHandler.Serialize(events)));
+			Assert.Single((Table)saved["WaterLeakEvent"]);
+
+			Table read = new Table();
+			read.Unserialize(new MemoryStream(server.GetWaterLeakEvents(at.AddHours(-1), at.AddHours(1))));
+			Composite back = WaterLeakEventModel.ToModel(read.Single());
+			foreach (string key in new[] { "HeatNumber", "FixForHeatNumber", "EventType", "LeakSeverity", "LeakLocation", "LeakPanel" })
+				Assert.Equal(model.Properties[key], back.Properties[key]);
+			Assert.Equal(at, ((DateTime)back.Properties["Timestamp"]).ToUniversalTime());
+
+			Assert.True(server.DeleteWaterLeakEvent(at));
+			Assert.Null(server.GetWaterLeakEvents(at.AddHours(-1), at.AddHours(1)));
+		}
+	}
+}
