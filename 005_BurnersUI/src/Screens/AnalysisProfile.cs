@@ -370,7 +370,7 @@ namespace Burners.UI.Screens{
                 pnl.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, (float)100 / cols));
             }
             for (int i = 0; i < rows; i++){
-                pnl.RowStyles.Add(new ColumnStyle(SizeType.Percent, (float)100/rows));
+                pnl.RowStyles.Add(new RowStyle(SizeType.Percent, (float)100/rows));
             }
         }
 
