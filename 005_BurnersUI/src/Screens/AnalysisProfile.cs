@@ -677,7 +677,7 @@ namespace Burners.UI.Screens{
 
                 }else if (AnalysisLocation == WebServerLocation){
                     if ( WebClient.Instance.SaveAnalysisProfile(AnalysisProfileModel.FileName, memento, out message)){
-                        MessagePopup.Show(Title, Messages.AnalysisProfileNotSaved,MessagePopupIcon.Information);
+                        MessagePopup.Show(Title, Messages.AnalysisProfileSaved,MessagePopupIcon.Information);
                     }
                     else{
                         MessagePopup.Show(Title, Messages.AnalysisProfileNotSaved+": "+message,MessagePopupIcon.Report);
