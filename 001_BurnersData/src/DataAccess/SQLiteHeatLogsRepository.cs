@@ -642,26 +642,43 @@ namespace Burners.Data.DataAccess
         {
             var heatCols = HeatLogsUtils.Columns;
             var cols = new List<string>();
+            var columnPaths = new Dictionary<string, string>();
             foreach (var path in paths)
             {
                 string column = path.Substring(path.LastIndexOf('.') + 1);
-                if (heatCols.Contains(column) && !cols.Contains("h.`" + column + "`"))
+                if (columnPaths.ContainsKey(column))
+                    continue;
+                if (path.StartsWith("wle.") && column != "LeakEvent" && WaterLeakEventUtils.Columns.Contains(column))
+                    cols.Add("IFNULL(e.`" + column + "`, 0) AS `" + column + "`");
+                else if (heatCols.Contains(column))
                     cols.Add("h.`" + column + "`");
+                else if (column != "LeakEvent")
+                    continue;
+                columnPaths.Add(column, path);
             }
-            cols.Add("e.EventType AS LeakEvent");
+            cols.Add("IFNULL(e.EventType, 0) AS LeakEvent");
 
             string q = "SELECT " + string.Join(", ", cols.ToArray()) + " FROM HeatLogs h " +
                 "LEFT JOIN WaterLeakEvent e ON e.HeatNumber = h.HeatNumber " +
-                "WHERE " + SpanCondition("h.", true) + " GROUP BY h.StartTime ORDER BY h.StartTime ASC";
+                "WHERE " + SpanCondition("h.", true) + " AND h.EndTime IS NOT NULL GROUP BY h.StartTime ORDER BY h.StartTime ASC";
             var data = Query(utcFrom, utcTo, q, Params("From", utcFrom, "To", utcTo)) ?? new Table() { Columns = new ColumnSet() };
             data.Name = "Data";
+            // The client names each column's series by the path it asked for.
+            foreach (var kvp in columnPaths)
+                if (data.Columns.Contains(kvp.Key))
+                    data.Properties[kvp.Key] = kvp.Value;
 
             var stats = new Table("Stats");
             stats.Columns = new ColumnSet();
             stats.Columns.Add("EventsCount", typeof(int));
+            stats.Columns.Add("HeatsCount", typeof(int));
+            stats.Columns.Add("AlarmsCount", typeof(int));
             var events = GetWaterLeakEvents(utcFrom, utcTo);
+            var detections = GetHeatsWLDetection(utcFrom, utcTo);
             var line = stats.NewDataLine();
             line["EventsCount"] = events == null ? 0 : events.Count;
+            line["HeatsCount"] = data.Count;
+            line["AlarmsCount"] = detections == null ? 0 : detections.Count;
             stats.Add(line);
 
             var result = new Composite("HeatsWLEvents");
