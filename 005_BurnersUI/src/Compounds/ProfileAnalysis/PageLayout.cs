@@ -145,7 +145,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
             }
             for (int i = 0; i < rows; i++)
             {
-                this.pnlLayout.RowStyles.Add(new ColumnStyle(SizeType.Percent, 100F / rows));
+                this.pnlLayout.RowStyles.Add(new RowStyle(SizeType.Percent, 100F / rows));
             }
         }
 
