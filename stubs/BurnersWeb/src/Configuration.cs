@@ -135,7 +135,9 @@ namespace Burners.Web
         }
 
         /// <summary>
-        /// The saved vars config, else one made from VarsConfig/{name}.xml (Properties["XML"]), else null.
+        /// The saved vars config, else one made from VarsConfig/{name}.xml (Properties["XML"]), else one
+        /// made from the register map of the name's unit system (a name ending in "International" takes
+        /// BurnersObjectsMapInternational.xml), else null.
         /// </summary>
         [WebMethod]
         public byte[] GetVarsConfigModel(string name)
@@ -144,11 +146,33 @@ namespace Burners.Web
             if (saved != null)
                 return saved;
             string xml = WebRoot.File("VarsConfig", name, ".xml");
-            if (!System.IO.File.Exists(xml))
+            string config = System.IO.File.Exists(xml) ? System.IO.File.ReadAllText(xml) : MapVarsConfig(name.EndsWith("International") ? "International" : string.Empty);
+            if (config == null)
                 return null;
             Composite model = new Composite(name);
-            model.Properties.Add("XML", System.IO.File.ReadAllText(xml));
+            model.Properties.Add("XML", config);
             return MessageHandler.Serialize(model);
+        }
+
+        /// <summary>
+        /// One variable per scalar field of the register map: id and path are the field's name, its
+        /// units, a 0..100 scale, and as many decimals as its divisor gives.
+        /// </summary>
+        private string MapVarsConfig(string postfix)
+        {
+            string map = GetSpecificXMLMap(postfix);
+            if (map == null)
+                return null;
+            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+            doc.LoadXml(map);
+            Burners.Data.Entities.VarsManager vars = new Burners.Data.Entities.VarsManager();
+            foreach (System.Xml.XmlElement field in doc.SelectNodes("//field[@type='s']"))
+            {
+                string div = field.GetAttribute("div");
+                vars.Add(field.InnerText, 0, 100, 10, div.Length > 1 ? "0." + new string('0', div.Length - 1) : "0", field.GetAttribute("units"));
+                vars.AddPath(field.InnerText, field.InnerText);
+            }
+            return vars.ToXML();
         }
 
         [WebMethod]
