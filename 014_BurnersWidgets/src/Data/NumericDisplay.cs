@@ -152,10 +152,18 @@ namespace Burners.Widgets.Data {
 			}
 
 			if (InvokeRequired) {
-				BeginInvoke(new MethodInvoker(delegate { Text = text; }));
+				BeginInvoke(new MethodInvoker(delegate { base.Text = text; }));
 			} else {
-				Text = text;
+				base.Text = text;
 			}
+		}
+
+		/// <summary>
+		/// The value as shown. A text set from outside (the designer's placeholder name) is not kept.
+		/// </summary>
+		public override string Text {
+			get { return base.Text; }
+			set { }
 		}
 
 		protected override void OnPaint(PaintEventArgs e) {
