@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web.Services;
+using Burners.Data.Entities;
 using Burners.Model;
 using Kernel.Message;
 
@@ -135,9 +136,9 @@ namespace Burners.Web
         }
 
         /// <summary>
-        /// The saved vars config, else one made from VarsConfig/{name}.xml (Properties["XML"]), else one
-        /// made from the register map of the name's unit system (a name ending in "International" takes
-        /// BurnersObjectsMapInternational.xml), else null.
+        /// The saved vars config, else one made (Properties["XML"]) of the variables of VarsConfig/{name}.xml
+        /// and one variable per other scalar field of the register map of the name's unit system (a name
+        /// ending in "International" takes BurnersObjectsMapInternational.xml), else null.
         /// </summary>
         [WebMethod]
         public byte[] GetVarsConfigModel(string name)
@@ -146,33 +147,28 @@ namespace Burners.Web
             if (saved != null)
                 return saved;
             string xml = WebRoot.File("VarsConfig", name, ".xml");
-            string config = System.IO.File.Exists(xml) ? System.IO.File.ReadAllText(xml) : MapVarsConfig(name.EndsWith("International") ? "International" : string.Empty);
-            if (config == null)
+            string map = GetSpecificXMLMap(name.EndsWith("International") ? "International" : string.Empty);
+            if (!System.IO.File.Exists(xml) && map == null)
                 return null;
-            Composite model = new Composite(name);
-            model.Properties.Add("XML", config);
-            return MessageHandler.Serialize(model);
-        }
-
-        /// <summary>
-        /// One variable per scalar field of the register map: id and path are the field's name, its
-        /// units, a 0..100 scale, and as many decimals as its divisor gives.
-        /// </summary>
-        private string MapVarsConfig(string postfix)
-        {
-            string map = GetSpecificXMLMap(postfix);
-            if (map == null)
-                return null;
-            System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
-            doc.LoadXml(map);
-            Burners.Data.Entities.VarsManager vars = new Burners.Data.Entities.VarsManager();
-            foreach (System.Xml.XmlElement field in doc.SelectNodes("//field[@type='s']"))
+            VarsManager vars = System.IO.File.Exists(xml) ? new VarsManager(System.IO.File.ReadAllText(xml)) : new VarsManager();
+            if (map != null)
             {
-                string div = field.GetAttribute("div");
-                vars.Add(field.InnerText, 0, 100, 10, div.Length > 1 ? "0." + new string('0', div.Length - 1) : "0", field.GetAttribute("units"));
-                vars.AddPath(field.InnerText, field.InnerText);
+                // Each field is its own variable (id and path its name), with its units, a 0..100
+                // scale and as many decimals as its divisor gives.
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.LoadXml(map);
+                foreach (System.Xml.XmlElement field in doc.SelectNodes("//field[@type='s']"))
+                {
+                    string path = field.InnerText, div = field.GetAttribute("div");
+                    if (vars.GetByPath(path) != null)
+                        continue;
+                    vars.Add(path, 0, 100, 10, div.Length > 1 ? "0." + new string('0', div.Length - 1) : "0", field.GetAttribute("units"));
+                    vars.AddPath(path, path);
+                }
             }
-            return vars.ToXML();
+            Composite model = new Composite(name);
+            model.Properties.Add("XML", vars.ToXML());
+            return MessageHandler.Serialize(model);
         }
 
         [WebMethod]

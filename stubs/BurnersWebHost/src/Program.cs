@@ -184,6 +184,10 @@ namespace Burners.Web.Host
                 _context.Response.ContentLength64 = _body.Length;
                 _body.WriteTo(_context.Response.OutputStream);
             }
+            catch (Exception ex) when (ex is ObjectDisposedException || ex is HttpListenerException)
+            {
+                // The client hung up (its response is gone): nothing to send, the server goes on.
+            }
             finally
             {
                 _context.Response.Close();
