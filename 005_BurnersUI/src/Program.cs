@@ -8,9 +8,10 @@ namespace Burners.UI
     static class Program
     {
         /// <summary>
-        /// Connects the data clients to the server (web services, IO maps, ConnMgr, Modbus), then
-        /// shows the main window on the Overview screen. Without a server the window still
-        /// starts: the header shows the web server as off and the displays stay empty.
+        /// Connects the data clients to the server (web services and the saved general settings, IO
+        /// maps, ConnMgr, Modbus), then shows the main window on the Overview screen. Without a
+        /// server the window still starts: the header shows the web server as off and the
+        /// displays stay empty.
         /// </summary>
         [STAThread]
         static void Main()
@@ -21,6 +22,8 @@ namespace Burners.UI
             try
             {
                 WebClient.Instance.Connect();
+                // The saved general settings (module rules, shortcuts) replace the default ones.
+                WebClient.Instance.RequestModel("GeneralSettings");
                 UIClient.Instance.LoadIOMaps();
                 UIClient.Instance.ServerConnect();
                 ModbusClient.Instance.Connect();
