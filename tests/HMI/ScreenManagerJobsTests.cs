@@ -8,10 +8,19 @@ namespace Burners.Tests.HMI
 	// The real ScreenManager (offline: no web server, ConnMgr or Modbus); WinForms needs an X display.
 	public class ScreenManagerJobsTests
 	{
+		/// <summary>The manager with its main window's handle made, as Program.Main shows it (notices
+		/// from the clients' threads are invoked on it).</summary>
+		private static ScreenManager Screens()
+		{
+			ScreenManager screens = ScreenManager.Instance;
+			Assert.NotEqual(System.IntPtr.Zero, screens.MainScreen.Handle);
+			return screens;
+		}
+
 		[Fact]
 		public void ShowScreenThenBackAndForwardStepThroughTheHistory()
 		{
-			ScreenManager screens = ScreenManager.Instance;
+			ScreenManager screens = Screens();
 			screens.ShowScreen("Alarms");
 			screens.ShowScreen("Upgrade");
 			Assert.Equal("Upgrade", screens.ActualScreenName);
@@ -36,7 +45,7 @@ namespace Burners.Tests.HMI
 		public void LeavingAScreenSavesItsMemento()
 		{
 			string file = Path.Combine(Util.ApplicationDataPath.Replace('\\', '/'), "Alarms.memento");
-			ScreenManager screens = ScreenManager.Instance;
+			ScreenManager screens = Screens();
 			screens.ShowScreen("Alarms");
 			File.Delete(file);
 
