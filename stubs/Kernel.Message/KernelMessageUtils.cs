@@ -9,7 +9,8 @@ namespace Kernel.Message
     /// <summary>
     /// A path is a dot-separated list of segments from a frame: Composite child keys, then a
     /// Collection field or a Properties key. A Table row is "[i]" (position), "[Col=v]" or
-    /// "[A=x&amp;B=y]" (first row whose cells, in invariant text, equal the values), followed by
+    /// "[A=x&amp;B=y]" (first row whose cells, in invariant text, equal the values; "{dot}" in a
+    /// value stands for a dot, e.g. "[Path=Burners{dot}B1]"), followed by
     /// ".Column". A path may also end at a frame or a row. A path naming nothing throws
     /// PathNotFoundException.
     /// </summary>
@@ -119,7 +120,7 @@ namespace Kernel.Message
                     int eq = condition.IndexOf('=');
                     string column = eq < 0 ? null : condition.Substring(0, eq);
                     if (eq < 0 || line.Columns == null || !line.Columns.Contains(column)
-                        || Convert.ToString(line[column], CultureInfo.InvariantCulture) != condition.Substring(eq + 1))
+                        || Convert.ToString(line[column], CultureInfo.InvariantCulture) != condition.Substring(eq + 1).Replace("{dot}", "."))
                     {
                         match = false;
                         break;
