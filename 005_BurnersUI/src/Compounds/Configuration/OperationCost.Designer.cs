@@ -833,7 +833,7 @@ namespace Burners.UI.Compounds.Configuration
             // toolBarOperationCosts
             // 
             resources.ApplyResources(this.toolBarOperationCosts, "toolBarOperationCosts");
-            this.toolBarOperationCosts.BasePath = "Edit.OperationCostsModel";
+            this.toolBarOperationCosts.BasePath = "OperationCostsModel";
             this.toolBarOperationCosts.Editable = true;
             this.toolBarOperationCosts.InputStateBaseControl = null;
             this.toolBarOperationCosts.Name = "toolBarOperationCosts";
