@@ -261,6 +261,7 @@ namespace Burners.UI
             // later by the "Connect" notice.
             if (WebClient.Instance.Connected)
             {
+                WebClient.Instance.RequestModel("GeneralSettings");
                 CheckDefaultUserPreferences();
             }
         }
@@ -314,6 +315,7 @@ namespace Burners.UI
                     bool isServer = (bool) e.AltTag;
                     if (isServer)
                     {
+                        WebClient.Instance.RequestModel("GeneralSettings");
                         CheckDefaultUserPreferences();
                     }
                     break;
