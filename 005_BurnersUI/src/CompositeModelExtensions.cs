@@ -23,6 +23,7 @@ namespace Burners.UI
                 // Produces two lines, each ending in a line break. The second line is indented one
                 // space.
                 case ShortcutType.PencilSet:
+                case ShortcutType.UserHeatChart:
                     string pencilSet = (string)shortcutModel.Properties["PencilSet"];
                     string source = (string)shortcutModel.Properties["Source"];
 

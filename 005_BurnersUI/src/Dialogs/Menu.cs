@@ -125,13 +125,13 @@ namespace Burners.UI.Dialogs
         {
             Composite shortcut = ((sender as CustomButton).Tag as Composite);
             // The type is stored as an int, so it is unboxed to int before the enum cast. Types
-            // other than Trend open nothing, and the menu still closes.
+            // other than UserHeatChart open nothing, and the menu still closes.
             ShortcutType type = (ShortcutType)(int)shortcut.Properties["Type"];
             switch (type)
             {
-            case ShortcutType.Trend:
+            case ShortcutType.UserHeatChart:
                 StringBuilder sb = new StringBuilder();
-                // For PencilSet 3 and Source 2 this builds "$Trend[PencilSet=3,Source=2]". The
+                // For PencilSet 3 and Source 2 this builds "$UserHeatChart[PencilSet=3,Source=2]". The
                 // composite is also passed to the screen.
                 sb.AppendFormat("${0}[", Enum.GetName(typeof(ShortcutType), type));
                 sb.AppendFormat("PencilSet={0},", shortcut.Properties["PencilSet"]);
