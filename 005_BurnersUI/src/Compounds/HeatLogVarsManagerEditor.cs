@@ -100,7 +100,7 @@ namespace Burners.UI.Compounds
             Composite configModel = new Composite(SystemConfigName);
             configModel.Properties.Add("XML", vm.ToXML());
 
-            if (WebClient.Instance.SaveModel(configModel.Name, configModel))
+            if (WebClient.Instance.SaveVarsConfigModel(configModel.Name, configModel))
             {
                 if (MessagePopup.Ask(customGroupBox.Title, Messages.SaveAsUserConfigurationAsk) == DialogResult.Yes)
                 {

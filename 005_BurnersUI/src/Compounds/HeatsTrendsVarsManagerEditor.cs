@@ -215,7 +215,7 @@ namespace Burners.UI.Compounds
             ConfigModel.Properties.Add("XML", vm.ToXML());
 
             // Try to save in database.
-            if (WebClient.Instance.SaveModel(ConfigModel.Name, ConfigModel))
+            if (WebClient.Instance.SaveVarsConfigModel(ConfigModel.Name, ConfigModel))
             {
                 // Reached only when the server save succeeded. On failure the grid and buttons
                 // stay as they were, with no message.
