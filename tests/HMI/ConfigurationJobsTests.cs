@@ -126,7 +126,10 @@ namespace Burners.Tests.HMI
 			VarsManager vars = new VarsManager();
 			vars.Add("kWhTon", 0, 900, 10, "0.0", "kWh/ton");
 			vars.AddPath("kWhTon", "HeatStatus.kWhTon");
-			ScreenManager.Instance.SaveHeatsTrendsVarsConfig(vars.ToXML(), 0);
+			// As the editor does: the grid's configurations, saved as the user's XML.
+			Burners.UI.Compounds.Infrastructure.VarsManagerTable table = new Burners.UI.Compounds.Infrastructure.VarsManagerTable();
+			table.LoadVarsManager(vars);
+			ScreenManager.Instance.SaveHeatsTrendsVarsConfig(table.GetVarsManager().ToXML(), 0);
 
 			IVarsManager loaded = ScreenManager.Instance.LoadLocalVarsConfig(Util.ApplicationDataPath + @"\BurnersHeatsTrendsVarsConfig.xml");
 			Assert.Equal(900, loaded.GetByPath("HeatStatus.kWhTon").MaxLimit);

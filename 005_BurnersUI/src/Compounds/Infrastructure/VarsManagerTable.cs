@@ -172,6 +172,8 @@ namespace Burners.UI.Compounds.Infrastructure
 			foreach (IVarConfigurable config in configList)
 			{
 				vmCfg.Add(config);
+				// The rows hold the configurations only; each keeps the paths it was loaded with.
+				vmCfg.AddPaths(config.Id, VarsManager.Items[config.Id].ToArray());
 			}
 			return vmCfg;
 		}
