@@ -11,8 +11,9 @@ namespace Burners.Model
     public enum ModelStatus { New = 0, Saved, Unsaved, Reset }
 
     /// <summary>
-    /// Access privilege.
+    /// Access privilege. Root is the super administrator under the name the upgrade screen and the
+    /// menu use (MainScreen sets SuperAdministrator from the super master password).
     /// </summary>
-    public enum AccessPrivilege { User = 0, SuperUser, Admin, Low = User, Administrator = Admin, SuperAdministrator = 3, Manager, Engineer, Editor, Author, Root, Upgrade }
+    public enum AccessPrivilege { User = 0, SuperUser, Admin, Low = User, Administrator = Admin, SuperAdministrator = 3, Manager, Engineer, Editor, Author, Upgrade = 9, Root = SuperAdministrator }
 
 }
