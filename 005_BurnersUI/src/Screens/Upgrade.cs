@@ -123,7 +123,7 @@ namespace Burners.UI.Screens {
 							UIClient.Instance.UpgradeSystem(memory.ToArray());
 						}
 						else{
-							ScreenManager.Instance.AddStatusMessage(Properties.Messages.NotValidUpgradeFile);
+							ScreenManager.Instance.AddStatusMessage(string.Format(CultureInfo.InvariantCulture, Properties.Messages.NotValidUpgradeFile, filePath));
 						}
 					}
 					else if (zipEntry.Name.Equals("languages.zip", StringComparison.OrdinalIgnoreCase)){
