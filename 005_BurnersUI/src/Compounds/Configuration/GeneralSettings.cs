@@ -153,12 +153,10 @@ namespace Burners.UI.Compounds.Configuration
         private void dhAccessPrivilege_ValueChanged(object sender, EventArgs e)
         {
             // Only Manager and Administrator may edit. Any other privilege value, including one
-            // outside the enum, turns editing off. This sets only the toolbar's Editable, not the
-            // Editable property of this class, so the shortcut controls keep their current enabled
-            // state.
+            // outside the enum, turns editing off, of the toolbar and of the shortcut controls.
             AccessPrivilege privilege = (AccessPrivilege)(int)dhAccessPrivilege.Value;
             Boolean markEditable = (privilege == AccessPrivilege.Manager || privilege == AccessPrivilege.Administrator);
-            toolBarGeneralSettings.Editable = markEditable;
+            Editable = markEditable;
         }
 
         private void btnAddShortcut_Click(object sender, EventArgs e)
