@@ -9,9 +9,8 @@ namespace Kernel.Message
     /// <summary>
     /// A path is a dot-separated list of segments from a frame: Composite child keys, then a
     /// Collection field or a Properties key. A Table row is "[i]" (position), "[Col=v]" or
-    /// "[A=x&amp;B=y]" (first row whose cells, in invariant text, equal the values; "{dot}" in a
-    /// value stands for a dot, e.g. "[Path=Burners{dot}B1]"), followed by
-    /// ".Column". A path may also end at a frame or a row. A path naming nothing throws
+    /// "[A=x&amp;B=y]" (first row whose cells, in invariant text, equal the values; "{dot}" in a value
+    /// stands for a dot, as the HMI writes "[Path=Burners{dot}B1]"), followed by ".Column". A path may also end at a frame or a row. A path naming nothing throws
     /// PathNotFoundException.
     /// </summary>
     public static class KernelMessageUtils
