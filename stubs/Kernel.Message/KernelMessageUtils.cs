@@ -10,7 +10,8 @@ namespace Kernel.Message
     /// A path is a dot-separated list of segments from a frame: Composite child keys, then a
     /// Collection field or a Properties key. A Table row is "[i]" (position), "[Col=v]" or
     /// "[A=x&amp;B=y]" (first row whose cells, in invariant text, equal the values; "{dot}" in a value
-    /// stands for a dot, as the HMI writes "[Path=Burners{dot}B1]"), followed by ".Column". A path may also end at a frame or a row. A path naming nothing throws
+    /// stands for a dot, as the HMI writes "[Path=Burners{dot}B1]"), followed by ".Column". A path may also end at a frame or a row,
+    /// or at a table's ".@Count". A path naming nothing throws
     /// PathNotFoundException.
     /// </summary>
     public static class KernelMessageUtils
@@ -94,6 +95,11 @@ namespace Kernel.Message
             if (last && frame != null && frame.Properties.ContainsKey(segment))
             {
                 return new Slot(frame.Properties, segment, null);
+            }
+            // "@Count" ends a path at a table's row count (read only), e.g. "PanelsModel.Shell.@Count".
+            if (last && table != null && segment == "@Count")
+            {
+                return new Slot(null, null, table.Count);
             }
             throw new PathNotFoundException("Path '" + path + "' not found at '" + segment + "'.");
         }
