@@ -22,8 +22,6 @@ namespace Burners.UI
             try
             {
                 WebClient.Instance.Connect();
-                // The saved general settings (module rules, shortcuts) replace the default ones.
-                WebClient.Instance.RequestModel("GeneralSettings");
                 UIClient.Instance.LoadIOMaps();
                 UIClient.Instance.ServerConnect();
                 ModbusClient.Instance.Connect();
