@@ -424,7 +424,7 @@ namespace Burners.DataClient
                                         FilteredSerieTracker.SuspendFiltering();
                                     }
 
-                                    if (oldHeat != 0 && oldHeat != ModelManager.Instance.CurrentHeatNumber)
+                                    if (oldHeat != ModelManager.Instance.CurrentHeatNumber)
                                     {
                                         ModelManager.Instance.SetValue("CurrentHeat.HeatNumber", ModelManager.Instance.CurrentHeatNumber);
                                     }
