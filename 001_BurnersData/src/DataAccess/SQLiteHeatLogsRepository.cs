@@ -431,6 +431,8 @@ namespace Burners.Data.DataAccess
                     continue;
                 if (heatCols.Contains(name) || name == "*")
                     heats.Add(name);
+                else if (heatCols.Contains(name.Substring(name.LastIndexOf('.') + 1)))
+                    heats.Add(name);   // a variable path ("HeatStatus.POn") reads its heat column, named by the path
                 else
                     externals.Add(name);
             }
@@ -456,7 +458,7 @@ namespace Burners.Data.DataAccess
 
                 var cols = new List<string>();
                 foreach (var h in heats)
-                    cols.Add(h == "*" ? "a.*" : "a.`" + h + "`");
+                    cols.Add(h == "*" ? "a.*" : "a.`" + h.Substring(h.LastIndexOf('.') + 1) + "` AS `" + h + "`");
                 foreach (var e in externals)
                     cols.Add(attached ? "b.`" + e + "` AS `" + e + "`" : "NULL AS `" + e + "`");
 
