@@ -1,0 +1,163 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using Burners.Alarms;
+using Burners.Data.Entities;
+using Burners.DataClient;
+using Burners.UI;
+using Burners.UI.Compounds;
+using Burners.UI.Model;
+using Burners.UI.Screens;
+using Kernel.Message;
+using Xunit;
+using AlarmsScreen = Burners.UI.Screens.Alarms;
+using Control = System.Windows.Forms.Control;
+
+namespace Burners.Tests.HMI
+{
+	// The operation screens' rules, offline (no web server, ConnMgr or Modbus); WinForms needs an X display.
+	[Collection("HMI model")]
+	public class OperationJobsTests
+	{
+		private static T Field<T>(object owner, string name)
+		{
+			return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
+		}
+
+		private static string WebServerNotAvailable
+		{
+			get
+			{
+				Type messages = typeof(HeatSheetsLoader).Assembly.GetType("Burners.UI.Properties.Messages");
+				return (string)messages.GetProperty("WebServerNotAvailable", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null, null);
+			}
+		}
+
+		[Fact]
+		public void LoadersReportTheWebServerUnavailableWhenOffline()
+		{
+			SynchronizationContext context = SynchronizationContext.Current;
+			SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+			try
+			{
+				MessageEventArg heats = null, samples = null;
+				HeatSheetsLoader heatsLoader = new HeatSheetsLoader();
+				SlagSamplesLoader samplesLoader = new SlagSamplesLoader();
+				using (ManualResetEvent done = new ManualResetEvent(false))
+				{
+					heatsLoader.MessageEvent += (s, e) => { heats = e; if (samples != null) done.Set(); };
+					samplesLoader.MessageEvent += (s, e) => { samples = e; if (heats != null) done.Set(); };
+					Assert.NotNull(heatsLoader.RequestHeatSheetsTable(new[] { "StartTime", "HeatStatus.POn" }, DateTime.UtcNow.AddDays(-7), DateTime.UtcNow));
+					Assert.NotNull(samplesLoader.RequestSlagSamplesTable(new HeatSheet[0]));
+					Assert.True(done.WaitOne(10000));
+				}
+				Assert.Equal(MessageType.Error, heats.Type);
+				Assert.Equal(WebServerNotAvailable, heats.Message);
+				Assert.Equal(MessageType.Error, samples.Type);
+				Assert.Equal(WebServerNotAvailable, samples.Message);
+			}
+			finally
+			{
+				SynchronizationContext.SetSynchronizationContext(context);
+			}
+		}
+
+		[Fact]
+		public void PencilSetsComeBackFromTheirSavedChartMemento()
+		{
+			VarsManager vars = new VarsManager();
+			vars.Add("HeatStatus.POn");
+			vars.AddPaths("HeatStatus.POn", "HeatStatus.POn");
+			vars.Add("HeatStatus.MWh");
+			vars.AddPaths("HeatStatus.MWh", "HeatStatus.MWh");
+			PencilSetCollection sets = new PencilSetCollection();
+			sets.Add(new PencilSet(vars.GetByPath("HeatStatus.POn"), Pencil.CreateSymbolLineTrend("HeatStatus.POn", Color.Green)));
+			sets.Add(new PencilSet(vars.GetByPath("HeatStatus.MWh"), Pencil.CreateSymbolLineTrend("HeatStatus.MWh", Color.Red)));
+
+			// What the web server stores (SaveMemento) and gives back (GetMemento).
+			byte[] saved = MessageHandler.Serialize(ChartMementoModel.CreateMemento("LocalTimestamp", ChartType.Trend, sets));
+			ChartMementoModel loaded = new ChartMementoModel(MessageHandler.Unserialize(saved));
+
+			Assert.Equal("LocalTimestamp", loaded.XPath);
+			Assert.Equal(ChartType.Trend, loaded.ChartType);
+			PencilSet[] back = loaded.PencilSets.ToArray();
+			Assert.Equal(new[] { "HeatStatus.POn" }, back[0].Paths);
+			Assert.Equal(new[] { "HeatStatus.MWh" }, back[1].Paths);
+			Assert.Equal(Color.Red.ToArgb(), back[1].Pencils[0].Line.Color.ToArgb());
+		}
+
+		[Fact]
+		public void QuickRangesStartAtTheDayWeekMonthAndYearOfTheirEnd()
+		{
+			DateTime to = new DateTime(2026, 12, 16, 14, 30, 0);   // a Wednesday
+			Assert.Equal(new DateTime(2026, 12, 16), DateRange.GetFromDate(to, "Today"));
+			Assert.Equal(new DateTime(2026, 12, 13, 14, 30, 0), DateRange.GetFromDate(to, "WTD"));
+			Assert.Equal(new DateTime(2026, 12, 1), DateRange.GetFromDate(to, "MTD"));
+			Assert.Equal(new DateTime(2026, 1, 1), DateRange.GetFromDate(to, "YTD"));
+			Assert.Equal(new DateTime(2026, 12, 16), DateRange.GetFromDate(to, null));
+		}
+
+		// UserSettings is internal to Burners.UI: its Default is set through reflection; the old value comes back.
+		private static object Setting(string name, object value)
+		{
+			Type type = typeof(Overview).Assembly.GetType("Burners.UI.UserSettings");
+			object settings = type.GetProperty("Default", BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).GetValue(null, null);
+			object old = type.GetProperty(name).GetValue(settings, null);
+			type.GetProperty(name).SetValue(settings, value, null);
+			return old;
+		}
+
+		[Fact]
+		public void OverviewShowsTheHeatNumberWithThePrefixAndDigitsOfTheUserSettings()
+		{
+			Assert.NotNull(ScreenManager.Instance);   // its first use reloads the user settings
+			object prefix = Setting("HeatNumberPrefix", "H");
+			object digits = Setting("HeatNumberMinDigits", (short)7);
+			try
+			{
+				using (Overview overview = new Overview())
+				{
+					Field<Burners.Widgets.Data.NumericDisplay>(overview, "dplyHeatNumber").Value = 123456L;
+					System.Windows.Forms.Application.DoEvents();   // ValueChanged is posted to the UI thread
+					Assert.Equal("H0123456", Field<Control>(overview, "dplyHeatNumber2").Text);
+				}
+			}
+			finally
+			{
+				Setting("HeatNumberPrefix", prefix);
+				Setting("HeatNumberMinDigits", digits);
+			}
+		}
+
+		[Fact]
+		public void AcknowledgeAllStopsTheBlinkAndOnlyNewerAlarmsBlinkAgain()
+		{
+			ScreenManager screens = ScreenManager.Instance;
+			screens.ShowScreen("Alarms");
+			AlarmsScreen alarms = screens.MainScreen.Body.Controls.OfType<AlarmsScreen>().Single();
+			System.Windows.Forms.Timer blink = Field<System.Windows.Forms.Timer>(screens.MainScreen, "tmrBlinkAlarmBtn");
+			MethodInfo received = typeof(MainScreen).GetMethod("Logger_MessageReceived", BindingFlags.Instance | BindingFlags.NonPublic);
+			AlarmsReceivedEventArgs rescan = new AlarmsReceivedEventArgs(Priority.Information);
+
+			AlarmsLogger.Instance.Publish(Priority.Critical, DateTime.UtcNow, "Tests", "High CO concentration", "", false);
+			screens.MainScreen.BlinkAlarmButton(Priority.Critical);
+			Assert.True(blink.Enabled);
+
+			DateTime before = DateTime.UtcNow;
+			alarms.GetType().GetMethod("btnAknowledgeAll_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(alarms, new object[] { null, EventArgs.Empty });
+			Assert.False(blink.Enabled);
+			Assert.True(UIClient.Instance.LastAknowledgeTime >= before);
+
+			// A rescan of the logged alarms blinks only for one newer than the acknowledge.
+			received.Invoke(screens.MainScreen, new object[] { null, rescan });
+			Assert.False(blink.Enabled);
+			AlarmsLogger.Instance.Publish(Priority.Warning, DateTime.UtcNow.AddMinutes(1), "Tests", "Sample recommended", "", false);
+			received.Invoke(screens.MainScreen, new object[] { null, rescan });
+			Assert.True(blink.Enabled);
+			screens.MainScreen.StopBlinkAlarmButton();
+		}
+	}
+}
