@@ -120,11 +120,6 @@ namespace Burners.UI
             // holders receive model values.
             ModelManager.Instance.Subscribe(pnlHeader);
             ModelManager.Instance.Subscribe(components);
-            // The module rules, alarm gates and sound durations come from the server's general settings.
-            if (WebClient.Instance.Connected)
-            {
-                WebClient.Instance.RequestModel("GeneralSettings");
-            }
 
             tmrDateTimeUpdate.Enabled = true;
             AlarmsLogger.Instance.MessageReceived += Logger_MessageReceived;
