@@ -4,6 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Web.Services;
+using Burners.Data.Entities;
 using Burners.Model;
 using Kernel.Message;
 
@@ -135,7 +136,9 @@ namespace Burners.Web
         }
 
         /// <summary>
-        /// The saved vars config, else one made from VarsConfig/{name}.xml (Properties["XML"]), else null.
+        /// The saved vars config, else one made (Properties["XML"]) of the variables of VarsConfig/{name}.xml
+        /// and one variable per other scalar field of the register map of the name's unit system (a name
+        /// ending in "International" takes BurnersObjectsMapInternational.xml), else null.
         /// </summary>
         [WebMethod]
         public byte[] GetVarsConfigModel(string name)
@@ -144,10 +147,27 @@ namespace Burners.Web
             if (saved != null)
                 return saved;
             string xml = WebRoot.File("VarsConfig", name, ".xml");
-            if (!System.IO.File.Exists(xml))
+            string map = GetSpecificXMLMap(name.EndsWith("International") ? "International" : string.Empty);
+            if (!System.IO.File.Exists(xml) && map == null)
                 return null;
+            VarsManager vars = System.IO.File.Exists(xml) ? new VarsManager(System.IO.File.ReadAllText(xml)) : new VarsManager();
+            if (map != null)
+            {
+                // Each field is its own variable (id and path its name), with its units, a 0..100
+                // scale and as many decimals as its divisor gives.
+                System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
+                doc.LoadXml(map);
+                foreach (System.Xml.XmlElement field in doc.SelectNodes("//field[@type='s']"))
+                {
+                    string path = field.InnerText, div = field.GetAttribute("div");
+                    if (vars.GetByPath(path) != null)
+                        continue;
+                    vars.Add(path, 0, 100, 10, div.Length > 1 ? "0." + new string('0', div.Length - 1) : "0", field.GetAttribute("units"));
+                    vars.AddPath(path, path);
+                }
+            }
             Composite model = new Composite(name);
-            model.Properties.Add("XML", System.IO.File.ReadAllText(xml));
+            model.Properties.Add("XML", vars.ToXML());
             return MessageHandler.Serialize(model);
         }
 
