@@ -141,7 +141,7 @@ namespace Burners.UI.Compounds
             int packIndex = -1;
             // The refresh window starts 10 rows above the first displayed row, clamped at 0. This
             // keeps rows just scrolled into view current.
-            int i = dataGrid.FirstDisplayedCell.RowIndex;
+            int i = dataGrid.FirstDisplayedScrollingRowIndex;
             int visibleRows = dataGrid.DisplayedRowCount(true);
 
             // update effective rows +/- 10
