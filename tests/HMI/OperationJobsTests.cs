@@ -14,7 +14,6 @@ using Burners.UI.Screens;
 using Kernel.Message;
 using Xunit;
 using AlarmsScreen = Burners.UI.Screens.Alarms;
-using Control = System.Windows.Forms.Control;
 
 namespace Burners.Tests.HMI
 {
@@ -122,7 +121,7 @@ namespace Burners.Tests.HMI
 				{
 					Field<Burners.Widgets.Data.NumericDisplay>(overview, "dplyHeatNumber").Value = 123456L;
 					System.Windows.Forms.Application.DoEvents();   // ValueChanged is posted to the UI thread
-					Assert.Equal("H0123456", Field<Control>(overview, "dplyHeatNumber2").Text);
+					Assert.Equal("H0123456", Field<Burners.Widgets.Data.StringDisplay>(overview, "dplyHeatNumber2").Value);
 				}
 			}
 			finally

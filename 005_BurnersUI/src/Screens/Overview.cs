@@ -174,7 +174,7 @@ namespace Burners.UI.Screens
         {
              // Convert.ToInt64 throws if the value is not numeric.
              string formatedHeat = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(UserSettings.Default.HeatNumberPrefix, (int)UserSettings.Default.HeatNumberMinDigits, Convert.ToInt64(dplyHeatNumber.Value));
-            dplyHeatNumber2.Text = formatedHeat;
+            dplyHeatNumber2.Value = formatedHeat;
         }
     }
 }
