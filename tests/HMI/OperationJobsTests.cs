@@ -119,9 +119,11 @@ namespace Burners.Tests.HMI
 			{
 				using (Overview overview = new Overview())
 				{
+					Burners.Widgets.Data.StringDisplay shown = Field<Burners.Widgets.Data.StringDisplay>(overview, "dplyHeatNumber2");
 					Field<Burners.Widgets.Data.NumericDisplay>(overview, "dplyHeatNumber").Value = 123456L;
-					System.Windows.Forms.Application.DoEvents();   // ValueChanged is posted to the UI thread
-					Assert.Equal("H0123456", Field<Burners.Widgets.Data.StringDisplay>(overview, "dplyHeatNumber2").Value);
+					// The display posts ValueChanged to its context; the handler is called here in line.
+					overview.GetType().GetMethod("dplyHeatNumber_ValueChanged", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(overview, new object[] { null, EventArgs.Empty });
+					Assert.Equal("H0123456", shown.Value);
 				}
 			}
 			finally
