@@ -17,7 +17,8 @@ namespace Burners.DataServer
         private readonly ILog _log = LogManager.GetLogger(Assembly.GetCallingAssembly(), "DataServer");
 
 		private System.Runtime.Remoting.Channels.Ipc.IpcServerChannel _serverCh = null;
-		private System.Runtime.Remoting.Channels.Ipc.IpcClientChannel _clientCh = new System.Runtime.Remoting.Channels.Ipc.IpcClientChannel(); 
+		// Named, because under Mono both IPC channels would otherwise be named "unix" and the second registration fails.
+		private System.Runtime.Remoting.Channels.Ipc.IpcClientChannel _clientCh = new System.Runtime.Remoting.Channels.Ipc.IpcClientChannel(new Hashtable { { "name", "DataServerClient" } }, null); 
         private System.ComponentModel.IContainer components = null;
         public DataServer()
         {
@@ -53,9 +54,7 @@ namespace Burners.DataServer
             RemotingConfiguration.RegisterWellKnownServiceType(typeof(DataServerRemote), "RemoteObject", WellKnownObjectMode.Singleton);
             
 			//Second: DataClient part
-			// Under Mono every IPC channel is named "unix": the server channel above then also serves the calls out.
-			if (ChannelServices.GetChannel(_clientCh.ChannelName) == null)
-				ChannelServices.RegisterChannel(_clientCh, false);
+			ChannelServices.RegisterChannel(_clientCh, false);
 			_log.Debug("Service Started");
         }
 
@@ -63,8 +62,7 @@ namespace Burners.DataServer
         {
 			ModbusServer.Instance.Stop();// остановка сервера modbus
             DataLogger.Instance.Stop();
-			if (ChannelServices.GetChannel(_clientCh.ChannelName) == _clientCh)
-				ChannelServices.UnregisterChannel(_clientCh); 
+			ChannelServices.UnregisterChannel(_clientCh); 
 			ChannelServices.UnregisterChannel(_serverCh); 
         }
 		
