@@ -143,12 +143,12 @@ public class CustomComboBox : ComboBox
     vS.Alignment = StringAlignment.Center;
     vS.LineAlignment = StringAlignment.Center;
     object vO = Items[e.Index];
-    string vString = (vO == null ) ? string.Empty : vO.ToString();
+    string vString = (vO == null ) ? string.Empty : GetItemText(vO);
     // A null item yields an empty string just above, but this GetType call still dereferences it.
     if (vO.GetType().IsGenericType)
     {
       // Only KeyValuePair<string, string> shows its Value; every other item, generic or not, shows
-      // ToString().
+      // its DisplayMember text (ToString() without one).
       if (vO.GetType() == typeof(KeyValuePair<string, string>))
         vString = ((KeyValuePair<string, string>)vO).Value;
     }
