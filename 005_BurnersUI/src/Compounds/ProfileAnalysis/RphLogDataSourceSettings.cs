@@ -101,8 +101,10 @@ namespace Burners.UI.Compounds.ProfileAnalysis
                     this.btnNext.Visible = this.RphDataSource.Browsable;
                     this.lblInfo.Text = this.lstFiles.Items.Count + " files selected";
                     // Selecting the first item raises SelectedIndexChanged, which loads the first
-                    // file when the data source is browsable.
+                    // file when the data source is browsable; day and month reports load at once.
                     this.lstFiles.SelectedIndex = 0;
+                    if (!this.RphDataSource.Browsable)
+                        this.RphDataSource.RequestDataAsync(null, null);
                 }
             }
         }
