@@ -180,7 +180,8 @@ namespace Burners.UI.Model
                 Series.Add(column.Key, column.Value.ToArray());
                 if (!VarsManager.Contains(column.Key))
                 {
-                    VarsManager.Add(column.Key);
+                    // A file's column has no configured range: its axis scales to the values.
+                    VarsManager.Add(new VarConfig(column.Key, true, 0, 100, 10, "0.00", string.Empty));
                     VarsManager.AddPath(column.Key, column.Key);
                 }
             }
