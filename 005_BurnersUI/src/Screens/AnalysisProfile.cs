@@ -138,8 +138,20 @@ namespace Burners.UI.Screens{
             foreach (IChartDataSource ds in profile.DataSources.Values){
                 // Loading is asynchronous per data source. Charts appear only when their source
                 // answers, and a source that fails creates none of its charts but still leaves
-                // them in profile.Charts.
-                ds.RequestDataAsync(null, (sender, e) =>{
+                // them in profile.Charts. The request names the paths its charts draw (a reopened
+                // heats trends source holds no series yet, so it would load none of them); a trend's
+                // X is the source's own timestamp.
+                List<string> paths = new List<string>();
+                foreach (IChartMemento memento in profile.Charts.Values){
+                    if (memento.DataSourceId == ds.Id){
+                        foreach (PencilSet pset in memento.PencilSets){ paths.AddRange(pset.Paths); }
+                        if (memento.ChartType != ChartType.Trend && !string.IsNullOrEmpty(memento.XPath)){ paths.Add(memento.XPath); }
+                        if (!string.IsNullOrEmpty(memento.ZPath)){ paths.Add(memento.ZPath); }
+                    }
+                }
+                Composite args = new Composite();
+                args.Properties.Add("Paths", paths.ToArray());
+                ds.RequestDataAsync(args, (sender, e) =>{
                                                   foreach (IChartMemento memento in profile.Charts.Values){
                                                       if (memento.DataSourceId == ds.Id){
                                                           funcCreateChart(ds, memento);
