@@ -184,7 +184,7 @@ namespace Burners.UI.Compounds.Configuration
             // ckbShowCostPerTon
             // 
             resources.ApplyResources(this.ckbShowCostPerTon, "ckbShowCostPerTon");
-            this.ckbShowCostPerTon.DataSourcePath = "OperationCostsModel.CostPerTon";
+            this.ckbShowCostPerTon.DataSourcePath = "Edit.OperationCostsModel.CostPerTon";
             this.ckbShowCostPerTon.Name = "ckbShowCostPerTon";
             this.ckbShowCostPerTon.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
@@ -623,7 +623,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnTopFeedLime
             // 
             resources.ApplyResources(this.btnTopFeedLime, "btnTopFeedLime");
-            this.btnTopFeedLime.DataSourcePath = "OperationCostsModel.CostFactors.TopFeedLime";
+            this.btnTopFeedLime.DataSourcePath = "Edit.OperationCostsModel.CostFactors.TopFeedLime";
             this.btnTopFeedLime.Format = "0.00";
             this.btnTopFeedLime.MaxValue = "10000000";
             this.btnTopFeedLime.Name = "btnTopFeedLime";
@@ -640,7 +640,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnO2
             // 
             resources.ApplyResources(this.btnO2, "btnO2");
-            this.btnO2.DataSourcePath = "OperationCostsModel.CostFactors.O2";
+            this.btnO2.DataSourcePath = "Edit.OperationCostsModel.CostFactors.O2";
             this.btnO2.Format = "0.00";
             this.btnO2.MaxValue = "10000000";
             this.btnO2.Name = "btnO2";
@@ -650,7 +650,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnLimeInj
             // 
             resources.ApplyResources(this.btnLimeInj, "btnLimeInj");
-            this.btnLimeInj.DataSourcePath = "OperationCostsModel.CostFactors.LimeInj";
+            this.btnLimeInj.DataSourcePath = "Edit.OperationCostsModel.CostFactors.LimeInj";
             this.btnLimeInj.Format = "0.00";
             this.btnLimeInj.MaxValue = "10000000";
             this.btnLimeInj.Name = "btnLimeInj";
@@ -660,7 +660,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnGas
             // 
             resources.ApplyResources(this.btnGas, "btnGas");
-            this.btnGas.DataSourcePath = "OperationCostsModel.CostFactors.Gas";
+            this.btnGas.DataSourcePath = "Edit.OperationCostsModel.CostFactors.Gas";
             this.btnGas.Format = "0.00";
             this.btnGas.MaxValue = "10000000";
             this.btnGas.Name = "btnGas";
@@ -670,7 +670,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnLimeCharge
             // 
             resources.ApplyResources(this.btnLimeCharge, "btnLimeCharge");
-            this.btnLimeCharge.DataSourcePath = "OperationCostsModel.CostFactors.LimeCharge";
+            this.btnLimeCharge.DataSourcePath = "Edit.OperationCostsModel.CostFactors.LimeCharge";
             this.btnLimeCharge.Format = "0.00";
             this.btnLimeCharge.MaxValue = "10000000";
             this.btnLimeCharge.Name = "btnLimeCharge";
@@ -680,7 +680,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnChargeCarb
             // 
             resources.ApplyResources(this.btnChargeCarb, "btnChargeCarb");
-            this.btnChargeCarb.DataSourcePath = "OperationCostsModel.CostFactors.ChargeCarb";
+            this.btnChargeCarb.DataSourcePath = "Edit.OperationCostsModel.CostFactors.ChargeCarb";
             this.btnChargeCarb.Format = "0.00";
             this.btnChargeCarb.MaxValue = "10000000";
             this.btnChargeCarb.Name = "btnChargeCarb";
@@ -690,7 +690,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnTopFeedDolo
             // 
             resources.ApplyResources(this.btnTopFeedDolo, "btnTopFeedDolo");
-            this.btnTopFeedDolo.DataSourcePath = "OperationCostsModel.CostFactors.TopFeedDolo";
+            this.btnTopFeedDolo.DataSourcePath = "Edit.OperationCostsModel.CostFactors.TopFeedDolo";
             this.btnTopFeedDolo.Format = "0.00";
             this.btnTopFeedDolo.MaxValue = "10000000";
             this.btnTopFeedDolo.Name = "btnTopFeedDolo";
@@ -700,7 +700,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnCarbInj
             // 
             resources.ApplyResources(this.btnCarbInj, "btnCarbInj");
-            this.btnCarbInj.DataSourcePath = "OperationCostsModel.CostFactors.CarbInj";
+            this.btnCarbInj.DataSourcePath = "Edit.OperationCostsModel.CostFactors.CarbInj";
             this.btnCarbInj.Format = "0.00";
             this.btnCarbInj.MaxValue = "10000000";
             this.btnCarbInj.Name = "btnCarbInj";
@@ -710,7 +710,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnDoloInj
             // 
             resources.ApplyResources(this.btnDoloInj, "btnDoloInj");
-            this.btnDoloInj.DataSourcePath = "OperationCostsModel.CostFactors.DoloInj";
+            this.btnDoloInj.DataSourcePath = "Edit.OperationCostsModel.CostFactors.DoloInj";
             this.btnDoloInj.Format = "0.00";
             this.btnDoloInj.MaxValue = "10000000";
             this.btnDoloInj.Name = "btnDoloInj";
@@ -720,7 +720,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnTopFeedCarb
             // 
             resources.ApplyResources(this.btnTopFeedCarb, "btnTopFeedCarb");
-            this.btnTopFeedCarb.DataSourcePath = "OperationCostsModel.CostFactors.TopFeedCarb";
+            this.btnTopFeedCarb.DataSourcePath = "Edit.OperationCostsModel.CostFactors.TopFeedCarb";
             this.btnTopFeedCarb.Format = "0.00";
             this.btnTopFeedCarb.MaxValue = "10000000";
             this.btnTopFeedCarb.Name = "btnTopFeedCarb";
@@ -730,7 +730,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnDoloCharge
             // 
             resources.ApplyResources(this.btnDoloCharge, "btnDoloCharge");
-            this.btnDoloCharge.DataSourcePath = "OperationCostsModel.CostFactors.DoloCharge";
+            this.btnDoloCharge.DataSourcePath = "Edit.OperationCostsModel.CostFactors.DoloCharge";
             this.btnDoloCharge.Format = "0.00";
             this.btnDoloCharge.MaxValue = "10000000";
             this.btnDoloCharge.Name = "btnDoloCharge";
@@ -740,7 +740,7 @@ namespace Burners.UI.Compounds.Configuration
             // btnMWh
             // 
             resources.ApplyResources(this.btnMWh, "btnMWh");
-            this.btnMWh.DataSourcePath = "OperationCostsModel.CostFactors.MWh";
+            this.btnMWh.DataSourcePath = "Edit.OperationCostsModel.CostFactors.MWh";
             this.btnMWh.Format = "0.00";
             this.btnMWh.MaxValue = "10000000";
             this.btnMWh.Name = "btnMWh";
@@ -833,7 +833,7 @@ namespace Burners.UI.Compounds.Configuration
             // toolBarOperationCosts
             // 
             resources.ApplyResources(this.toolBarOperationCosts, "toolBarOperationCosts");
-            this.toolBarOperationCosts.BasePath = "OperationCostsModel";
+            this.toolBarOperationCosts.BasePath = "Edit.OperationCostsModel";
             this.toolBarOperationCosts.Editable = true;
             this.toolBarOperationCosts.InputStateBaseControl = null;
             this.toolBarOperationCosts.Name = "toolBarOperationCosts";
