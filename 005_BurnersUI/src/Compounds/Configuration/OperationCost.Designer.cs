@@ -628,6 +628,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnTopFeedLime.MaxValue = "10000000";
             this.btnTopFeedLime.Name = "btnTopFeedLime";
             this.btnTopFeedLime.ValueChanged += new System.EventHandler(this.TopFeedLime_ValueChanged);
+            this.btnTopFeedLime.ValueChangedUI += new System.EventHandler(this.TopFeedLime_ValueChanged);
             this.btnTopFeedLime.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // customLabel1
@@ -645,6 +646,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnO2.MaxValue = "10000000";
             this.btnO2.Name = "btnO2";
             this.btnO2.ValueChanged += new System.EventHandler(this.O2_ValueChanged);
+            this.btnO2.ValueChangedUI += new System.EventHandler(this.O2_ValueChanged);
             this.btnO2.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnLimeInj
@@ -655,6 +657,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnLimeInj.MaxValue = "10000000";
             this.btnLimeInj.Name = "btnLimeInj";
             this.btnLimeInj.ValueChanged += new System.EventHandler(this.LimeInj_ValueChanged);
+            this.btnLimeInj.ValueChangedUI += new System.EventHandler(this.LimeInj_ValueChanged);
             this.btnLimeInj.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnGas
@@ -665,6 +668,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnGas.MaxValue = "10000000";
             this.btnGas.Name = "btnGas";
             this.btnGas.ValueChanged += new System.EventHandler(this.Gas_ValueChanged);
+            this.btnGas.ValueChangedUI += new System.EventHandler(this.Gas_ValueChanged);
             this.btnGas.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnLimeCharge
@@ -675,6 +679,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnLimeCharge.MaxValue = "10000000";
             this.btnLimeCharge.Name = "btnLimeCharge";
             this.btnLimeCharge.ValueChanged += new System.EventHandler(this.LimeCharge_ValueCahnged);
+            this.btnLimeCharge.ValueChangedUI += new System.EventHandler(this.LimeCharge_ValueCahnged);
             this.btnLimeCharge.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnChargeCarb
@@ -685,6 +690,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnChargeCarb.MaxValue = "10000000";
             this.btnChargeCarb.Name = "btnChargeCarb";
             this.btnChargeCarb.ValueChanged += new System.EventHandler(this.ChargeCarb_ValueChanged);
+            this.btnChargeCarb.ValueChangedUI += new System.EventHandler(this.ChargeCarb_ValueChanged);
             this.btnChargeCarb.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnTopFeedDolo
@@ -695,6 +701,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnTopFeedDolo.MaxValue = "10000000";
             this.btnTopFeedDolo.Name = "btnTopFeedDolo";
             this.btnTopFeedDolo.ValueChanged += new System.EventHandler(this.TopFeedDolo_ValueChanged);
+            this.btnTopFeedDolo.ValueChangedUI += new System.EventHandler(this.TopFeedDolo_ValueChanged);
             this.btnTopFeedDolo.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnCarbInj
@@ -705,6 +712,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnCarbInj.MaxValue = "10000000";
             this.btnCarbInj.Name = "btnCarbInj";
             this.btnCarbInj.ValueChanged += new System.EventHandler(this.CarbonInj_ValueChanged);
+            this.btnCarbInj.ValueChangedUI += new System.EventHandler(this.CarbonInj_ValueChanged);
             this.btnCarbInj.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnDoloInj
@@ -715,6 +723,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnDoloInj.MaxValue = "10000000";
             this.btnDoloInj.Name = "btnDoloInj";
             this.btnDoloInj.ValueChanged += new System.EventHandler(this.DoloInj_ValueChanged);
+            this.btnDoloInj.ValueChangedUI += new System.EventHandler(this.DoloInj_ValueChanged);
             this.btnDoloInj.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnTopFeedCarb
@@ -725,6 +734,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnTopFeedCarb.MaxValue = "10000000";
             this.btnTopFeedCarb.Name = "btnTopFeedCarb";
             this.btnTopFeedCarb.ValueChanged += new System.EventHandler(this.TopFeedCarb_ValueChanged);
+            this.btnTopFeedCarb.ValueChangedUI += new System.EventHandler(this.TopFeedCarb_ValueChanged);
             this.btnTopFeedCarb.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnDoloCharge
@@ -735,6 +745,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnDoloCharge.MaxValue = "10000000";
             this.btnDoloCharge.Name = "btnDoloCharge";
             this.btnDoloCharge.ValueChanged += new System.EventHandler(this.DoloCharge_ValueChanged);
+            this.btnDoloCharge.ValueChangedUI += new System.EventHandler(this.DoloCharge_ValueChanged);
             this.btnDoloCharge.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // btnMWh
@@ -745,6 +756,7 @@ namespace Burners.UI.Compounds.Configuration
             this.btnMWh.MaxValue = "10000000";
             this.btnMWh.Name = "btnMWh";
             this.btnMWh.ValueChanged += new System.EventHandler(this.MWh_ValueChanged);
+            this.btnMWh.ValueChangedUI += new System.EventHandler(this.MWh_ValueChanged);
             this.btnMWh.ValueChangedUI += new System.EventHandler(this.btn_ValueChangedUI);
             // 
             // lblMWh

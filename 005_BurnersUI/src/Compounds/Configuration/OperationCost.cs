@@ -59,7 +59,8 @@ namespace Burners.UI.Compounds.Configuration
             {
                 // Each cost is consumption times unit price, e.g. 2.5 × 40.00 shows 100.00 with
                 // the "0.00" format. The handler is wired to both the consumption display and the
-                // price input, so a change on either side refreshes the cost.
+                // price input (its ValueChanged and, for a keypad entry, ValueChangedUI), so a change on
+                // either side refreshes the cost.
                 dplyMWhCost.Value = dplyMWhCons.DoubleValue * btnMWh.DoubleValue;
             }
 
