@@ -358,7 +358,7 @@ namespace Burners.DataClient
                             // method never creates one.
                             if (ModelManager.Instance.Contains(editName))
                             {
-                                ModelManager.Instance.SetValue(editName, model);
+                                ModelManager.Instance.SetValue(editName, MessageHandler.Unserialize(buff));
                                 ModelManager.Instance.ForceNotifyChilds(editName);
                             }
                             RiseWebServerNotification("ModelUpdated", model.Name);
