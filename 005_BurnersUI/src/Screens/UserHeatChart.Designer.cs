@@ -74,6 +74,7 @@ namespace Burners.UI.Screens {
 			// UserHeatChart
 			// 
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Inherit;
+			this.Size = new System.Drawing.Size(1272, 940);
 			this.Controls.Add(this.pnlRoot);
 			this.Name = "UserHeatChart";
 			this.Padding = new System.Windows.Forms.Padding(1, 40, 1, 1);
