@@ -12,6 +12,7 @@ using Burners.Widgets;
 using Burners.Widgets.Data;
 using Kernel.Message;
 using Xunit;
+using OperationCost = Burners.UI.Compounds.Configuration.OperationCost;
 using Preferences = Burners.UI.Compounds.Configuration.Preferences;
 
 namespace Burners.Tests.HMI
@@ -61,6 +62,34 @@ namespace Burners.Tests.HMI
 			Call(bar, "btnUndo_Click");
 			Assert.Equal(ModelManager.Instance.GetStringValue("ScrapsModel.Scraps.[Path=Scraps{dot}Scrap3].Label"), ModelManager.Instance.GetStringValue(path));
 			Assert.False(Field<CustomButton>(bar, "btnSave").Enabled);
+		}
+
+		[Fact]
+		public void OperationCostIsUnitCostTimesConsumptionOnEntryAndUndoTakesTheLiveUnitCostBack()
+		{
+			using (OperationCost costs = new OperationCost())
+			{
+				costs.BindData();
+				ModelManager.Instance.SetValue("HeatStatus.MWh", 30.0);
+				Application.DoEvents();
+				NumericInput unit = Field<NumericInput>(costs, "btnMWh");
+				NumericDisplay cost = Field<NumericDisplay>(costs, "dplyMWhCost");
+				double live = Convert.ToDouble(ModelManager.Instance.GetValue("OperationCostsModel.CostFactors.MWh"));
+
+				// A keypad entry: the model takes the value (PreviewInputValueUI), then ValueChangedUI.
+				typeof(NumericInput).GetField("_value", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(unit, live + 2.5);
+				ModelManager.Instance.SetValue(unit.DataSourcePath, live + 2.5, false);
+				((EventHandler)typeof(NumericInput).GetField("_valueChangedUI", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(unit))(unit, EventArgs.Empty);
+				Application.DoEvents();
+				Assert.Equal(30.0 * (live + 2.5), cost.DoubleValue, 6);
+				Assert.Equal(live, Convert.ToDouble(ModelManager.Instance.GetValue("OperationCostsModel.CostFactors.MWh")));
+
+				Call(Field<ModelToolBar>(costs, "toolBarOperationCosts"), "btnUndo_Click");
+				Application.DoEvents();
+				Assert.Equal(live, unit.DoubleValue);
+				Assert.Equal(30.0 * live, cost.DoubleValue, 6);
+				costs.Unload();
+			}
 		}
 
 		[Fact]
