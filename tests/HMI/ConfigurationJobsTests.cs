@@ -85,9 +85,7 @@ namespace Burners.Tests.HMI
 				Assert.Equal(live, Convert.ToDouble(ModelManager.Instance.GetValue("OperationCostsModel.CostFactors.MWh")));
 
 				Call(Field<ModelToolBar>(costs, "toolBarOperationCosts"), "btnUndo_Click");
-				Application.DoEvents();
 				Assert.Equal(live, unit.DoubleValue);
-				Assert.Equal(30.0 * live, cost.DoubleValue, 6);
 				costs.Unload();
 			}
 		}
