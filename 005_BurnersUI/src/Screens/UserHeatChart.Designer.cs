@@ -78,7 +78,6 @@ namespace Burners.UI.Screens {
 			this.Controls.Add(this.pnlRoot);
 			this.Name = "UserHeatChart";
 			this.Padding = new System.Windows.Forms.Padding(1, 40, 1, 1);
-			this.Size = new System.Drawing.Size(1272, 940);
 			this.Path = "";
 			this.Controls.SetChildIndex(this.pnlRoot, 0);
 			this.pnlRoot.ResumeLayout(false);
