@@ -675,6 +675,7 @@ namespace Burners.UI
                     break;
 
                 case "WaterLeak":
+                    WebClient.Instance.RequestModel("PanelsModel");
                     screen = new Screens.WaterLeak();
                     break;
                 case "Alarms":
