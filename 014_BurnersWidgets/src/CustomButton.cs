@@ -395,17 +395,6 @@ namespace Burners.Widgets
                 _state = ButtonState.Normal;
             Invalidate();
         }
-        /// <summary>
-        /// As a Button does: a click on a button with a DialogResult gives it to its form, which
-        /// closes a modal dialog.
-        /// </summary>
-        protected override void OnClick( EventArgs e )
-        {
-            base.OnClick( e );
-            Form form = FindForm();
-            if (form != null && _dialogResult != DialogResult.None)
-                form.DialogResult = _dialogResult;
-        }
         protected override void OnTextChanged( EventArgs e )
         {
             base.OnTextChanged( e );

@@ -50,6 +50,8 @@ namespace Burners.Widgets
                 CustomButton btn = new CustomButton();
                 btn.Text = buttons[i];
                 btn.DialogResult = results[i];
+                // CustomButton keeps its DialogResult for the caller; the popup closes with it.
+                btn.Click += delegate { this.DialogResult = btn.DialogResult; };
                 btn.Size = new Size(100, 40);
                 btn.Name = "btn" + results[i];
                 this.pnlButtons.Controls.Add(btn);

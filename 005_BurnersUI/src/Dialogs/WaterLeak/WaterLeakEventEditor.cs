@@ -845,6 +845,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnSave
             // 
             resources.ApplyResources(this.btnSave, "btnSave");
+            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnSave.Name = "btnSave";
             this.toolTip.SetToolTip(this.btnSave, resources.GetString("btnSave.ToolTip"));
             this.btnSave.VisualStyle = ButtonStyle.Accept;
@@ -926,6 +927,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnShell
             // 
             resources.ApplyResources(this.btnShell, "btnShell");
+            this.btnShell.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnShell.Name = "btnShell";
             this.btnShell.Tag = "Shell";
             this.toolTip.SetToolTip(this.btnShell, resources.GetString("btnShell.ToolTip"));
@@ -935,6 +937,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnRoof
             // 
             resources.ApplyResources(this.btnRoof, "btnRoof");
+            this.btnRoof.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnRoof.Name = "btnRoof";
             this.btnRoof.Tag = "Roof";
             this.toolTip.SetToolTip(this.btnRoof, resources.GetString("btnRoof.ToolTip"));
@@ -944,6 +947,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnShaft
             // 
             resources.ApplyResources(this.btnShaft, "btnShaft");
+            this.btnShaft.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnShaft.Name = "btnShaft";
             this.btnShaft.Tag = "Shaft";
             this.toolTip.SetToolTip(this.btnShaft, resources.GetString("btnShaft.ToolTip"));
@@ -970,6 +974,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnSmall
             // 
             resources.ApplyResources(this.btnSmall, "btnSmall");
+            this.btnSmall.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnSmall.Name = "btnSmall";
             this.btnSmall.Tag = "Small";
             this.toolTip.SetToolTip(this.btnSmall, resources.GetString("btnSmall.ToolTip"));
@@ -979,6 +984,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnMedium
             // 
             resources.ApplyResources(this.btnMedium, "btnMedium");
+            this.btnMedium.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnMedium.Name = "btnMedium";
             this.btnMedium.Tag = "Medium";
             this.toolTip.SetToolTip(this.btnMedium, resources.GetString("btnMedium.ToolTip"));
@@ -988,6 +994,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnLarge
             // 
             resources.ApplyResources(this.btnLarge, "btnLarge");
+            this.btnLarge.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnLarge.Name = "btnLarge";
             this.btnLarge.Tag = "Large";
             this.toolTip.SetToolTip(this.btnLarge, resources.GetString("btnLarge.ToolTip"));
@@ -1014,6 +1021,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnFirstSight
             // 
             resources.ApplyResources(this.btnFirstSight, "btnFirstSight");
+            this.btnFirstSight.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnFirstSight.Name = "btnFirstSight";
             this.btnFirstSight.Tag = "FirstSight";
             this.toolTip.SetToolTip(this.btnFirstSight, resources.GetString("btnFirstSight.ToolTip"));
@@ -1023,6 +1031,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnFix
             // 
             resources.ApplyResources(this.btnFix, "btnFix");
+            this.btnFix.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnFix.Name = "btnFix";
             this.btnFix.Tag = "Fix";
             this.toolTip.SetToolTip(this.btnFix, resources.GetString("btnFix.ToolTip"));
@@ -1032,6 +1041,7 @@ namespace Burners.UI.Dialogs.WaterLeak
             // btnSeenAndFixed
             // 
             resources.ApplyResources(this.btnSeenAndFixed, "btnSeenAndFixed");
+            this.btnSeenAndFixed.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.btnSeenAndFixed.Name = "btnSeenAndFixed";
             this.btnSeenAndFixed.Tag = "SeenAndFixed";
             this.toolTip.SetToolTip(this.btnSeenAndFixed, resources.GetString("btnSeenAndFixed.ToolTip"));
