@@ -94,10 +94,10 @@ namespace Burners.Tests.Widgets
 				ppm.Add(4);
 
 				CustomZedGraph.UpdateInstancesView();
-				for (int i = 0; i < 100 && CustomZedGraph.IsBusy; i++)
+				// Charts of other tests may still be alive on other threads, so wait for this one's redraw.
+				for (int i = 0; i < 100 && live.GraphPane.XAxis.Scale.Max < 900; i++)
 					Application.DoEvents();
 
-				Assert.False(CustomZedGraph.IsBusy);
 				Assert.True(live.GraphPane.XAxis.Scale.Max >= 900);
 				Assert.True(still.GraphPane.XAxis.Scale.Max < 900);
 			}
