@@ -154,6 +154,7 @@ namespace Burners.Tests.DataClient
 			typeof(UIClient).GetField("_packDefinitions", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(ui, defs);
 			ApplicationSettingsBase settings = (ApplicationSettingsBase)typeof(UIClient).Assembly
 				.GetType("Burners.DataClient.Properties.Settings").GetProperty("Default").GetValue(null, null);
+			settings["ServerIP"] = "127.0.0.1";
 			settings["ModbusPort"] = ((IPEndPoint)listener.LocalEndpoint).Port;
 			List<PackageDefinition> changes = new List<PackageDefinition>();
 			UIClient.UOMEventHandler onChange = (s, d) => { lock (changes) changes.Add(d); };
