@@ -78,14 +78,17 @@ namespace Burners.Tests.HMI
 
 				// A keypad entry: the model takes the value (PreviewInputValueUI), then ValueChangedUI.
 				typeof(NumericInput).GetField("_value", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(unit, live + 2.5);
-				ModelManager.Instance.SetValue(unit.DataSourcePath, live + 2.5, false);
+				((PreviewInputValueUIEventHandler)typeof(NumericInput).GetField("_previewInputValueUI", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(unit))(unit, new PreviewInputValueUIEventArgs(live + 2.5));
 				((EventHandler)typeof(NumericInput).GetField("_valueChangedUI", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(unit))(unit, EventArgs.Empty);
 				Application.DoEvents();
 				Assert.Equal(30.0 * (live + 2.5), cost.DoubleValue, 6);
 				Assert.Equal(live, Convert.ToDouble(ModelManager.Instance.GetValue("OperationCostsModel.CostFactors.MWh")));
+				Assert.True(unit.HasChange);
 
+				// Undo also takes the change mark off the input.
 				Call(Field<ModelToolBar>(costs, "toolBarOperationCosts"), "btnUndo_Click");
 				Assert.Equal(live, unit.DoubleValue);
+				Assert.False(unit.HasChange);
 				costs.Unload();
 			}
 		}

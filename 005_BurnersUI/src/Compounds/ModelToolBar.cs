@@ -86,8 +86,8 @@ namespace Burners.UI.Compounds
         }
 
         /// <summary>
-        /// The control whose inputs follow Editable when UpdateDataInputState is set; null means
-        /// the toolbar's parent.
+        /// The control whose inputs follow Editable when UpdateDataInputState is set, and whose
+        /// inputs lose their change mark on Save and Undo; null means the toolbar's parent.
         /// </summary>
         public Control InputStateBaseControl { get; set; }
 
@@ -158,10 +158,7 @@ namespace Burners.UI.Compounds
                     ModelManager.Instance.SetValue(ModelName, MessageHandler.Unserialize(MessageHandler.Serialize(model)));
                     ModelManager.Instance.ForceNotifyChilds(ModelName);
                     _modified = false;
-                    if (UpdateDataInputState)
-                    {
-                        ClearInputsChange(InputStateBaseControl ?? Parent);
-                    }
+                    ClearInputsChange(InputStateBaseControl ?? Parent);
                     UpdateButtons();
                 }
                 else
@@ -244,10 +241,7 @@ namespace Burners.UI.Compounds
         {
             CopyLiveModel();
             _modified = false;
-            if (UpdateDataInputState)
-            {
-                ClearInputsChange(InputStateBaseControl ?? Parent);
-            }
+            ClearInputsChange(InputStateBaseControl ?? Parent);
             UpdateButtons();
         }
 
