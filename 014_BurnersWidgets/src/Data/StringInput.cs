@@ -120,7 +120,7 @@ namespace Burners.Widgets.Data {
             Color fc = _foreColor;
 
             // HasChange inverts the scheme: text in the first back colour on a flat fill of the
-            // fore colour. The setter does not repaint, so the change appears on the next paint.
+            // fore colour.
             if (_hasChange) {
                 fc = _backColor1;
                 bk1 = _foreColor;
@@ -383,7 +383,7 @@ namespace Burners.Widgets.Data {
         [DefaultValue(false)]
         public bool HasChange {
             get { return _hasChange; }
-            set { _hasChange = value; }
+            set { _hasChange = value; Invalidate(); }
         }
     }
 }
