@@ -125,6 +125,19 @@ namespace Burners.Tests.DataClient
 			server.Stop();
 		}
 
+		// A save of one setting (the alarms acknowledge time) keeps the others: the next start (a new
+		// settings instance reading the saved file) finds the server address and connection name this one uses.
+		[Fact]
+		public void SavingTheAcknowledgeTimeKeepsTheServerAddressForTheNextStart()
+		{
+			string serverIP = UIClient.Instance.ServerIP, connectionName = UIClient.Instance.ConnectionName;
+			UIClient.Instance.LastAknowledgeTime = DateTime.UtcNow;
+			ApplicationSettingsBase next = (ApplicationSettingsBase)Activator.CreateInstance(
+				typeof(UIClient).Assembly.GetType("Burners.DataClient.Properties.Settings"), true);
+			Assert.Equal(serverIP, next["ServerIP"]);
+			Assert.Equal(connectionName, next["ConnectionName"]);
+		}
+
 		// A map of 130 registers from 40001 is read in blocks of 120 and 10; bit 0 of map register
 		// first+17 picks the unit system, and a change switches the package definition.
 		[Fact]
