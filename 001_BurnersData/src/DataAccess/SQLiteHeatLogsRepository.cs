@@ -237,9 +237,13 @@ namespace Burners.Data.DataAccess
 
         #region HeatLogs
 
+        /// <summary>
+        /// The heats of a span (a heat's own span gives that heat's packages, not its neighbours',
+        /// whose stamped ends and starts overlap it by a moment); at one instant, the heat running then.
+        /// </summary>
         public override Table GetLogsTable(string fieldNames, DateTime utcFrom, DateTime utcTo)
         {
-            return GetLogsTable(fieldNames, utcFrom, utcTo, true);
+            return GetLogsTable(fieldNames, utcFrom, utcTo, utcFrom == utcTo);
         }
 
         public override Table GetLogsTable(string fieldNames, DateTime utcFrom, DateTime utcTo, bool partialInclusive)
@@ -250,11 +254,13 @@ namespace Burners.Data.DataAccess
         }
 
         /// <summary>
-        /// The heat running at the timestamp.
+        /// The heat running at the timestamp: the one started last (the heat before it is stamped
+        /// as ended a moment after the next one started).
         /// </summary>
         public override Table GetLogsTable(DateTime utcTimestamp)
         {
-            return GetLogsTable("*", utcTimestamp, utcTimestamp, true);
+            string q = "SELECT * FROM HeatLogs WHERE " + SpanCondition("", true) + " ORDER BY StartTime DESC";
+            return Query(utcTimestamp, utcTimestamp, q, Params("From", utcTimestamp, "To", utcTimestamp));
         }
 
         /// <summary>
