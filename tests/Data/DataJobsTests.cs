@@ -68,6 +68,28 @@ namespace Burners.Tests.Data
 		}
 
 		[Fact]
+		public void PastHeatIsFoundAtItsStartAndGetsOnlyItsOwnPackage()
+		{
+			// 010 stamps a heat's end with the clock, a moment after the next heat started.
+			IHeatLogsRepository heats = RepositoryFactory.CreateHeatLogsRepository(DataSourceType.SQLite, Ctx("HeatLogs"));
+			for (int i = 0; i < 3; i++)
+			{
+				DateTime start = T0.AddMinutes(30 * i).AddMilliseconds(123);
+				heats.NewHeatLog(start);
+				heats.SaveHeatNumber(start, 1001 + i);
+				heats.SaveHeatResume(start, Resume(start.AddMinutes(30).AddMilliseconds(11), 1800, i));
+				Composite package = new Composite("HeatLog");
+				package.Properties.Add("StartTime", start);
+				package.Properties.Add("Duration", 1800.0);
+				heats.SaveHeatLogFile(package);
+			}
+
+			DateTime second = T0.AddMinutes(30).AddMilliseconds(123);
+			Assert.Equal(1002.0, heats.GetLogsTable(second)[0]["HeatNumber"]);
+			Assert.Single(heats.GetPackages(second, second.AddMinutes(30).AddMilliseconds(11)));
+		}
+
+		[Fact]
 		public void HeatResumeIsReadBackByTimeSpanAndByHeatNumber()
 		{
 			IHeatLogsRepository heats = HeatWithTwoHeats();
