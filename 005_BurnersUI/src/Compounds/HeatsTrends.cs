@@ -1289,13 +1289,14 @@ namespace Burners.UI.Compounds
             this.cmbViewAs.SelectedItem = new Item(Resources.ResourceManager.GetString(System.Enum.GetName(typeof(ViewAsEnum), enumViewAs)), enumViewAs);
 
             // A pencil set that fails to load is logged and skipped, and the chart is still
-            // refreshed with what it has.
-            if (memento.ContainsKey("ChartMomento"))
+            // refreshed with what it has. A memento without a chart memento (the default state)
+            // takes the pencils of the set it names, as saved on the server.
+            if (memento.ContainsKey("ChartMomento") || !string.IsNullOrEmpty(psetName))
             {
                 try
                 {
 
-                    Composite mementoChart = (Composite)memento["ChartMomento"];
+                    Composite mementoChart = memento.ContainsKey("ChartMomento") ? (Composite)memento["ChartMomento"] : WebClient.Instance.GetMemento("HeatsTrendsPencilSetCollections", psetName);
 
                     Binary psetCollectionSerialized = mementoChart["PencilSets"] as Binary;
                     
@@ -1305,6 +1306,9 @@ namespace Burners.UI.Compounds
                     _psetCollection = newPsetCollection;
 
                     ApplyPencils(_psetCollection);
+                    // The time span set above has sent its request before these pencils were
+                    // here, so the heats are requested again with their paths.
+                    RequestHeats(_psetCollection, _from, _to);
                 }
                 catch (Exception ex)
                 {
@@ -1388,7 +1392,8 @@ namespace Burners.UI.Compounds
             {
                 Composite memento = new Composite(HeatsTrendsSourceName);
 
-                // The default state has no chart memento, so SetMemento keeps the current pencils.
+                // The default state has no chart memento, so SetMemento takes the pencils of the
+                // named set from the server.
                 memento.Properties.Add("PencilSetCollection", "HeatSheet.BurnersEnergy");
                 memento.Properties.Add("ViewAs", (int)ViewAsEnum.Line);
                 memento.Properties.Add("TimeSpan", (int)TimeSpanEnum.OneWeek);
