@@ -22,6 +22,15 @@ namespace Burners.UI.Screens
 		private void printHeatSheetDoc_PrintPage(Object sender, System.Drawing.Printing.PrintPageEventArgs e)
 		{
 			var grapics = e.Graphics;
+			// This layout and the page bounds are in the printer's Display unit (1/100 inch). Mono's printer
+			// graphics draw text in points whatever the page unit, so unscaled the right-hand column (energy
+			// balance, carbon estimate) fell past the edge of the page: there, shapes and text both draw in
+			// points scaled to 1/100 inch.
+			if (Type.GetType("Mono.Runtime") != null)
+			{
+				grapics.PageUnit = GraphicsUnit.Point;
+				grapics.ScaleTransform(0.72f, 0.72f);
+			}
 			
 			// Worked example: with PageBounds.Top = 0, the header top is 40 and posY starts at 60.
 			// The title is drawn at y = 15 and the rule under it at y = 47.
@@ -288,12 +297,12 @@ namespace Burners.UI.Screens
 				grapics.DrawString(string.Format(CultureInfo.CurrentCulture, "{0:0.00}", dplyTempSample.Value), dataFont, Brushes.Black, pos2 + 300 + GetSpecificIdent(specificidentcrest, dplyTempSample, grapics, dataFont), posY2t1n2);
 				grapics.DrawString(lblTempEstimUnits.Text, dataFont, Brushes.Black, pos2 + 380, posY2t1n2);
 				posY2t1n2 += 20;
-				grapics.DrawString(lblTempSample.Text, dataFont, Brushes.Black, pos2, posY2t1n2);
+				grapics.DrawString(lblPPMSample.Text, dataFont, Brushes.Black, pos2, posY2t1n2);
 				grapics.DrawString(string.Format(CultureInfo.CurrentCulture, "{0:0.00}", dplyPPMEstim.Value), dataFont, Brushes.Black, pos2 + 200 + GetSpecificIdent(specificidentcrest, dplyPPMEstim, grapics, dataFont), posY2t1n2);
 				grapics.DrawString(string.Format(CultureInfo.CurrentCulture, "{0:0.00}", dplyPPMSample.Value), dataFont, Brushes.Black, pos2 + 300 + GetSpecificIdent(specificidentcrest, dplyPPMSample, grapics, dataFont), posY2t1n2);
 				grapics.DrawString(lblPPMEstimUnits.Text, dataFont, Brushes.Black, pos2 + 380, posY2t1n2);
 				posY2t1n2 += 20;
-				grapics.DrawString(lblTempSample.Text, dataFont, Brushes.Black, pos2, posY2t1n2);
+				grapics.DrawString(lblCarbSample.Text, dataFont, Brushes.Black, pos2, posY2t1n2);
 				grapics.DrawString(string.Format(CultureInfo.CurrentCulture, "{0:0.00}", dplyCarbEstim.Value), dataFont, Brushes.Black, pos2 + 200 + GetSpecificIdent(specificidentcrest, dplyCarbEstim, grapics, dataFont), posY2t1n2);
 				grapics.DrawString(string.Format(CultureInfo.CurrentCulture, "{0:0.00}", dplyCarbSample.Value), dataFont, Brushes.Black, pos2 + 300 + GetSpecificIdent(specificidentcrest, dplyCarbSample, grapics, dataFont), posY2t1n2);
 				grapics.DrawString(lblCarbEstimUnits.Text, dataFont, Brushes.Black, pos2 + 380, posY2t1n2);
