@@ -88,6 +88,73 @@ namespace Burners.Tests.HMI
 			Assert.Equal(Color.Red.ToArgb(), back[1].Pencils[0].Line.Color.ToArgb());
 		}
 
+		// The default state only names the system set: its pencils are the server's memento of that name, and the heats
+		// are requested again with their paths. A loopback listener stands for the web server.
+		[Fact]
+		public void HeatTrendsDefaultStateLoadsTheNamedSystemSetFromTheServerAndRequestsItsPaths()
+		{
+			VarsManager vars = new VarsManager();
+			vars.Add("HeatStatus.POn");
+			vars.AddPaths("HeatStatus.POn", "HeatStatus.POn");
+			PencilSetCollection sets = new PencilSetCollection();
+			sets.Add(new PencilSet(vars.GetByPath("HeatStatus.POn"), Pencil.CreateSymbolLineTrend("POn", Color.Green)));
+			string memento = "<GetMomentoResult>" + Convert.ToBase64String(MessageHandler.Serialize(ChartMementoModel.CreateMemento("LocalTimestamp", ChartType.Trend, sets))) + "</GetMomentoResult>";
+			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			free.Start();
+			string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
+			free.Stop();
+			string asked = null;
+			ManualResetEvent requested = new ManualResetEvent(false);
+			System.Net.HttpListener web = new System.Net.HttpListener();
+			web.Prefixes.Add(url);
+			web.Start();
+			new Thread(() =>
+			{
+				try
+				{
+					while (true)
+					{
+						System.Net.HttpListenerContext c = web.GetContext();
+						string action = c.Request.Headers["SOAPAction"].Trim('"');
+						string method = action.Substring(action.LastIndexOf('/') + 1);
+						string body = new StreamReader(c.Request.InputStream).ReadToEnd();
+						if (method == "GetMomento") asked = body;
+						if (body.Contains("<columns>StartTime, POn</columns>")) requested.Set();
+						byte[] reply = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
+							+ method + "Response xmlns=\"http://www.synolio.com/Burners\">" + (method == "GetMomento" ? memento : "") + "</" + method + "Response></soap:Body></soap:Envelope>");
+						c.Response.ContentType = "text/xml; charset=utf-8";
+						c.Response.OutputStream.Write(reply, 0, reply.Length);
+						c.Response.Close();
+					}
+				}
+				catch (Exception) { }
+			}) { IsBackground = true }.Start();
+
+			object[] proxies = { Field<object>(WebClient.Instance, "_configuration"), Field<object>(WebClient.Instance, "_heatLogs") };
+			object[] urls = proxies.Select(p => p.GetType().GetProperty("Url").GetValue(p, null)).ToArray();
+			FieldInfo connected = typeof(WebClient).GetField("_connected", BindingFlags.Instance | BindingFlags.NonPublic);
+			try
+			{
+				foreach (object proxy in proxies)
+					proxy.GetType().GetProperty("Url").SetValue(proxy, url + proxy.GetType().Name + ".asmx", null);
+				connected.SetValue(WebClient.Instance, true);
+				using (HeatsTrends trends = new HeatsTrends())
+				{
+					trends.SetMemento(trends.DefaultState);
+					Assert.Contains("<name>HeatSheet.BurnersEnergy</name>", asked);
+					Assert.Equal(new[] { "POn" }, Field<PencilSetCollection>(trends, "_psetCollection").Single().Paths);
+					Assert.True(requested.WaitOne(10000));
+				}
+			}
+			finally
+			{
+				connected.SetValue(WebClient.Instance, false);
+				for (int i = 0; i < proxies.Length; i++)
+					proxies[i].GetType().GetProperty("Url").SetValue(proxies[i], urls[i], null);
+				web.Close();
+			}
+		}
+
 		[Fact]
 		public void QuickRangesStartAtTheDayWeekMonthAndYearOfTheirEnd()
 		{
