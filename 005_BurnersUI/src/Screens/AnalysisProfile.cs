@@ -727,6 +727,9 @@ namespace Burners.UI.Screens{
                }
                IChartMemento memento = AnalysisProfileModel.NewChartMemento();
             ChartDataSourceAdapter adapter = new ChartDataSourceAdapter(ds, memento);
+               // As in LoadProfile, the chart's adapter is listened to, so a reload of the shared
+               // source for another chart redraws this one too.
+               ListenChartDataSourceEvents(adapter);
                ProfileChart chart = new ProfileChart(memento, adapter);
                // A new chart starts with every ruler already stored on its source.
                foreach (Ruler ruler in chart.DataSource.Rulers){
@@ -832,6 +835,7 @@ namespace Burners.UI.Screens{
             IChartMemento memento = AnalysisProfileModel.NewChartMemento(Guid.NewGuid().ToString(),
                                                                          chart.ChartMemento.GetModel());
             ProfileChart pc = new ProfileChart(memento, new ChartDataSourceAdapter(chartDataSourceAdapter.BaseDataSource, memento));
+            ListenChartDataSourceEvents(pc.DataSource);
             pc.DataSource.SetConditionExpression(chartDataSourceAdapter.ConditionExpression == null ? new ConditionExpression() : chartDataSourceAdapter.ConditionExpression);
             AddChart(pc);
             pc.UpdateChart();

@@ -538,6 +538,16 @@ namespace Burners.UI.Compounds.ProfileAnalysis
             graph.Invalidate();
         }
 
+        /// <summary>
+        /// The screen repaints the other charts over a source when one of its rulers is dragged
+        /// (they share the ruler): the lines are drawn again at the rulers' values.
+        /// </summary>
+        protected override void OnInvalidated(InvalidateEventArgs e)
+        {
+            base.OnInvalidated(e);
+            DrawRulers();
+        }
+
         #endregion
 
         #region Event handlers
@@ -580,9 +590,10 @@ namespace Burners.UI.Compounds.ProfileAnalysis
 
         /// <summary>
         /// A right click on a time axis chart adds a ruler there; a left click near a ruler starts
-        /// dragging it.
+        /// dragging it. ZedGraphControl hides the plain mouse events (never raised) behind these;
+        /// true tells it the click is handled (no zoom box while a ruler is dragged).
         /// </summary>
-        private void graph_MouseDown(object sender, MouseEventArgs e)
+        private bool graph_MouseDown(ZedGraphControl sender, MouseEventArgs e)
         {
             PerformSelectChart();
             double x, y;
@@ -605,23 +616,26 @@ namespace Burners.UI.Compounds.ProfileAnalysis
                     }
                 }
             }
+            return _draggedRuler != null;
         }
 
-        private void graph_MouseMove(object sender, MouseEventArgs e)
+        private bool graph_MouseMove(ZedGraphControl sender, MouseEventArgs e)
         {
-            if (_draggedRuler == null) { return; }
+            if (_draggedRuler == null) { return false; }
             double x, y;
             graph.GraphPane.ReverseTransform(new PointF(e.X, e.Y), out x, out y);
             _draggedRuler.Value = x;
             DrawRulers();
+            return true;
         }
 
-        private void graph_MouseUp(object sender, MouseEventArgs e)
+        private bool graph_MouseUp(ZedGraphControl sender, MouseEventArgs e)
         {
-            if (_draggedRuler == null) { return; }
+            if (_draggedRuler == null) { return false; }
             Ruler ruler = _draggedRuler;
             _draggedRuler = null;
             if (RulerDragged != null) { RulerDragged(this, ruler); }
+            return true;
         }
 
         #endregion
@@ -685,9 +699,9 @@ namespace Burners.UI.Compounds.ProfileAnalysis
             this.graph.IsShowContextMenu = false;
             resources.ApplyResources(this.graph, "graph");
             this.graph.Name = "graph";
-            this.graph.MouseDown += new System.Windows.Forms.MouseEventHandler(this.graph_MouseDown);
-            this.graph.MouseMove += new System.Windows.Forms.MouseEventHandler(this.graph_MouseMove);
-            this.graph.MouseUp += new System.Windows.Forms.MouseEventHandler(this.graph_MouseUp);
+            this.graph.MouseDownEvent += new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseDown);
+            this.graph.MouseMoveEvent += new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseMove);
+            this.graph.MouseUpEvent += new ZedGraphControl.ZedMouseEventHandler(this.graph_MouseUp);
             // 
             // ProfileChart
             // 
