@@ -402,6 +402,12 @@ namespace Burners.UI.Screens{
             System.Windows.Forms.TableLayoutPanel pnlLayout = new TableLayoutPanel();
             pnlLayout.Dock = DockStyle.Fill;
             switch (layout){
+                // The page layouts that LayoutEditorDialog sets share the grids below.
+                case AnalysisProfile_PageLayout.SqrtChart:
+                case AnalysisProfile_PageLayout.SpanLeftChart:
+                case AnalysisProfile_PageLayout.SpanRightChart:
+                case AnalysisProfile_PageLayout.SpanTopChart:
+                case AnalysisProfile_PageLayout.SpanBottomChart:
                 case AnalysisProfile_PageLayout.SixChartsPerPage:
                     SetTablePanelLayout(pnlLayout, 2, 2);
                     break;
@@ -417,9 +423,11 @@ namespace Burners.UI.Screens{
                 case AnalysisProfile_PageLayout.SevenChartsPerPage:
                     SetTablePanelLayout(pnlLayout, 2, 2);
                     break;
+                case AnalysisProfile_PageLayout.SplitHorizChart:
                 case AnalysisProfile_PageLayout.DualVertical:
                     SetTablePanelLayout(pnlLayout, 1, 2);
                     break;
+                case AnalysisProfile_PageLayout.SplitVertChart:
                 case AnalysisProfile_PageLayout.DualHorizontal:
                     SetTablePanelLayout(pnlLayout, 2, 1);
                     break;
@@ -898,6 +906,12 @@ namespace Burners.UI.Screens{
                     AnalysisProfile_PageLayout layout = (AnalysisProfile_PageLayout)(int)page.Properties["Layout"];
                     TableLayoutPanel pnlLayout = _pagesControls[pageId].Controls[0] as TableLayoutPanel;
                     switch (layout){
+                        // The page layouts that LayoutEditorDialog sets share the grids below.
+                        case AnalysisProfile_PageLayout.SqrtChart:
+                        case AnalysisProfile_PageLayout.SpanLeftChart:
+                        case AnalysisProfile_PageLayout.SpanRightChart:
+                        case AnalysisProfile_PageLayout.SpanTopChart:
+                        case AnalysisProfile_PageLayout.SpanBottomChart:
                         case AnalysisProfile_PageLayout.SixChartsPerPage:
                             SetTablePanelLayout(pnlLayout, 2, 2);
                             break;
@@ -913,9 +927,11 @@ namespace Burners.UI.Screens{
                         case AnalysisProfile_PageLayout.SevenChartsPerPage:
                             SetTablePanelLayout(pnlLayout, 2, 2);
                             break;
+                        case AnalysisProfile_PageLayout.SplitHorizChart:
                         case AnalysisProfile_PageLayout.DualVertical:
                             SetTablePanelLayout(pnlLayout, 1, 2);
                             break;
+                        case AnalysisProfile_PageLayout.SplitVertChart:
                         case AnalysisProfile_PageLayout.DualHorizontal:
                             SetTablePanelLayout(pnlLayout, 2, 1);
                             break;
