@@ -299,6 +299,9 @@ namespace Burners.UI.Compounds.ProfileAnalysis
             lblTitle.Text = ChartMemento.Title;
             graph.ZAxisPath = null;
             string xPath = ChartMemento.XPath;
+            // A trend sets its own date format; any other type picks its tick format again (the
+            // trend's "HH:mm:ss" would be kept on a value axis).
+            graph.GraphPane.XAxis.Scale.FormatAuto = true;
             switch (ChartMemento.ChartType)
             {
                 case ChartType.Trend:
