@@ -1171,9 +1171,11 @@ namespace Burners.UI.Screens{
             string fileName = memento.Properties.ContainsKey("FileName")
                                   ? memento.Properties["FileName"].ToString()
                                   : string.Empty;
+            // The default state names no location: the profile stays on the web server, as the
+            // constructor sets (an empty location made Save do nothing).
             AnalysisLocation = ( memento.Properties.ContainsKey("ProfileLocation")
                                                                ? memento.Properties["ProfileLocation"].ToString()
-                                                               : string.Empty);
+                                                               : WebServerLocation);
             Composite memento_ = null;
             if (AnalysisLocation == WebServerLocation){
                 if (!string.IsNullOrEmpty(fileName)){
