@@ -2,13 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Burners.Data.Entities;
 using Burners.Model;
 using Burners.UI.Compounds.Infrastructure;
+using Burners.UI.Compounds.ProfileAnalysis;
 using Burners.UI.Model;
 using Kernel.Message;
 using Xunit;
+using ZedGraph;
 using WebConfiguration = Burners.Web.Configuration;
 using WebEventLogs = Burners.Web.EventLogs;
 using WebRoot = Burners.Web.WebRoot;
@@ -133,6 +136,57 @@ namespace Burners.Tests.HMI
 			using (FileStream fs = File.OpenRead(file))
 			{
 				AssertSameProfile(profile, MessageHandler.Unserialize(fs) as Composite);
+			}
+		}
+
+		// A mouse event as the control gets it from the window system.
+		private static void Mouse(Control control, string on, MouseButtons button, int x, int y)
+		{
+			typeof(Control).GetMethod(on, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(control, new object[] { new MouseEventArgs(button, 1, x, y, 0) });
+		}
+
+		[Fact]
+		public void RightClickOnATrendChartAddsARulerThatALeftDragMoves()
+		{
+			AnalysisProfileModel profile = new AnalysisProfileModel(RphChartDataSource.DataSourceName);
+			IChartMemento memento = profile.NewChartMemento();
+			using (ProfileChart chart = new ProfileChart(memento, new ChartDataSourceAdapter(profile.DataSource, memento)))
+			{
+				GraphPane pane = chart.Chart.GraphPane;
+				chart.Chart.XAxisType = AxisType.Date;
+				pane.Chart.Rect = new System.Drawing.RectangleF(50, 20, 300, 200);
+				Ruler created = null, dragged = null;
+				chart.TimestampRulerCreated += (s, e) => created = e.Ruler;
+				chart.RulerDragged += (s, r) => dragged = r;
+
+				Mouse(chart.Chart, "OnMouseDown", MouseButtons.Right, 150, 100);
+				Assert.NotNull(created);
+				Assert.Single(pane.GraphObjList, o => o.Tag == created);
+
+				double at = created.Value;
+				Mouse(chart.Chart, "OnMouseDown", MouseButtons.Left, 150, 100);
+				Mouse(chart.Chart, "OnMouseMove", MouseButtons.Left, 250, 100);
+				Mouse(chart.Chart, "OnMouseUp", MouseButtons.Left, 250, 100);
+				Assert.Same(created, dragged);
+				Assert.True(created.Value > at);
+			}
+		}
+
+		[Fact]
+		public void PageLaidOutInTheLayoutEditorGetsItsGridOnTheScreen()
+		{
+			using (Burners.UI.Screens.AnalysisProfile screen = new Burners.UI.Screens.AnalysisProfile())
+			{
+				MethodInfo create = screen.GetType().GetMethod("CreatePageControl", BindingFlags.Instance | BindingFlags.NonPublic);
+				Table page = AnalysisProfileModel.PageLayoutModel("P1", "Page 1", 0);
+				foreach (var grid in new[] { new { Layout = AnalysisProfile_PageLayout.SplitHorizChart, Cols = 1, Rows = 2 },
+					new { Layout = AnalysisProfile_PageLayout.SplitVertChart, Cols = 2, Rows = 1 }, new { Layout = AnalysisProfile_PageLayout.SpanTopChart, Cols = 2, Rows = 2 } })
+				{
+					page.Properties["Layout"] = (int)grid.Layout;
+					TableLayoutPanel panel = (TableLayoutPanel)((TabPage)create.Invoke(screen, new object[] { page })).Controls[0];
+					Assert.Equal(grid.Cols, panel.ColumnStyles.Count);
+					Assert.Equal(grid.Rows, panel.RowStyles.Count);
+				}
 			}
 		}
 
