@@ -402,6 +402,12 @@ namespace Burners.UI.Screens{
             System.Windows.Forms.TableLayoutPanel pnlLayout = new TableLayoutPanel();
             pnlLayout.Dock = DockStyle.Fill;
             switch (layout){
+                // The page layouts that LayoutEditorDialog sets share the grids below.
+                case AnalysisProfile_PageLayout.SqrtChart:
+                case AnalysisProfile_PageLayout.SpanLeftChart:
+                case AnalysisProfile_PageLayout.SpanRightChart:
+                case AnalysisProfile_PageLayout.SpanTopChart:
+                case AnalysisProfile_PageLayout.SpanBottomChart:
                 case AnalysisProfile_PageLayout.SixChartsPerPage:
                     SetTablePanelLayout(pnlLayout, 2, 2);
                     break;
@@ -417,9 +423,11 @@ namespace Burners.UI.Screens{
                 case AnalysisProfile_PageLayout.SevenChartsPerPage:
                     SetTablePanelLayout(pnlLayout, 2, 2);
                     break;
+                case AnalysisProfile_PageLayout.SplitHorizChart:
                 case AnalysisProfile_PageLayout.DualVertical:
                     SetTablePanelLayout(pnlLayout, 1, 2);
                     break;
+                case AnalysisProfile_PageLayout.SplitVertChart:
                 case AnalysisProfile_PageLayout.DualHorizontal:
                     SetTablePanelLayout(pnlLayout, 2, 1);
                     break;
@@ -727,6 +735,9 @@ namespace Burners.UI.Screens{
                }
                IChartMemento memento = AnalysisProfileModel.NewChartMemento();
             ChartDataSourceAdapter adapter = new ChartDataSourceAdapter(ds, memento);
+               // As in LoadProfile, the chart's adapter is listened to, so a reload of the shared
+               // source for another chart redraws this one too.
+               ListenChartDataSourceEvents(adapter);
                ProfileChart chart = new ProfileChart(memento, adapter);
                // A new chart starts with every ruler already stored on its source.
                foreach (Ruler ruler in chart.DataSource.Rulers){
@@ -832,6 +843,7 @@ namespace Burners.UI.Screens{
             IChartMemento memento = AnalysisProfileModel.NewChartMemento(Guid.NewGuid().ToString(),
                                                                          chart.ChartMemento.GetModel());
             ProfileChart pc = new ProfileChart(memento, new ChartDataSourceAdapter(chartDataSourceAdapter.BaseDataSource, memento));
+            ListenChartDataSourceEvents(pc.DataSource);
             pc.DataSource.SetConditionExpression(chartDataSourceAdapter.ConditionExpression == null ? new ConditionExpression() : chartDataSourceAdapter.ConditionExpression);
             AddChart(pc);
             pc.UpdateChart();
@@ -894,6 +906,12 @@ namespace Burners.UI.Screens{
                     AnalysisProfile_PageLayout layout = (AnalysisProfile_PageLayout)(int)page.Properties["Layout"];
                     TableLayoutPanel pnlLayout = _pagesControls[pageId].Controls[0] as TableLayoutPanel;
                     switch (layout){
+                        // The page layouts that LayoutEditorDialog sets share the grids below.
+                        case AnalysisProfile_PageLayout.SqrtChart:
+                        case AnalysisProfile_PageLayout.SpanLeftChart:
+                        case AnalysisProfile_PageLayout.SpanRightChart:
+                        case AnalysisProfile_PageLayout.SpanTopChart:
+                        case AnalysisProfile_PageLayout.SpanBottomChart:
                         case AnalysisProfile_PageLayout.SixChartsPerPage:
                             SetTablePanelLayout(pnlLayout, 2, 2);
                             break;
@@ -909,9 +927,11 @@ namespace Burners.UI.Screens{
                         case AnalysisProfile_PageLayout.SevenChartsPerPage:
                             SetTablePanelLayout(pnlLayout, 2, 2);
                             break;
+                        case AnalysisProfile_PageLayout.SplitHorizChart:
                         case AnalysisProfile_PageLayout.DualVertical:
                             SetTablePanelLayout(pnlLayout, 1, 2);
                             break;
+                        case AnalysisProfile_PageLayout.SplitVertChart:
                         case AnalysisProfile_PageLayout.DualHorizontal:
                             SetTablePanelLayout(pnlLayout, 2, 1);
                             break;
@@ -1151,9 +1171,11 @@ namespace Burners.UI.Screens{
             string fileName = memento.Properties.ContainsKey("FileName")
                                   ? memento.Properties["FileName"].ToString()
                                   : string.Empty;
+            // The default state names no location: the profile stays on the web server, as the
+            // constructor sets (an empty location made Save do nothing).
             AnalysisLocation = ( memento.Properties.ContainsKey("ProfileLocation")
                                                                ? memento.Properties["ProfileLocation"].ToString()
-                                                               : string.Empty);
+                                                               : WebServerLocation);
             Composite memento_ = null;
             if (AnalysisLocation == WebServerLocation){
                 if (!string.IsNullOrEmpty(fileName)){
