@@ -45,13 +45,13 @@ namespace Burners.Tests.HMI
 				MessageEventArg heats = null, samples = null;
 				HeatSheetsLoader heatsLoader = new HeatSheetsLoader();
 				SlagSamplesLoader samplesLoader = new SlagSamplesLoader();
-				using (ManualResetEvent done = new ManualResetEvent(false))
+				using (ManualResetEvent heatsDone = new ManualResetEvent(false), samplesDone = new ManualResetEvent(false))
 				{
-					heatsLoader.MessageEvent += (s, e) => { heats = e; if (samples != null) done.Set(); };
-					samplesLoader.MessageEvent += (s, e) => { samples = e; if (heats != null) done.Set(); };
+					heatsLoader.MessageEvent += (s, e) => { heats = e; heatsDone.Set(); };
+					samplesLoader.MessageEvent += (s, e) => { samples = e; samplesDone.Set(); };
 					Assert.NotNull(heatsLoader.RequestHeatSheetsTable(new[] { "StartTime", "HeatStatus.POn" }, DateTime.UtcNow.AddDays(-7), DateTime.UtcNow));
 					Assert.NotNull(samplesLoader.RequestSlagSamplesTable(new HeatSheet[0]));
-					Assert.True(done.WaitOne(10000));
+					Assert.True(heatsDone.WaitOne(10000) && samplesDone.WaitOne(10000));
 				}
 				Assert.Equal(MessageType.Error, heats.Type);
 				Assert.Equal(WebServerNotAvailable, heats.Message);
