@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Burners.Data.Entities;
 using Burners.Model;
+using Burners.UI.Compounds;
 using Burners.UI.Compounds.Infrastructure;
 using Burners.UI.Model;
 using Kernel.Message;
@@ -166,6 +169,34 @@ namespace Burners.Tests.HMI
 
 			Assert.True(server.DeleteWaterLeakEvent(at));
 			Assert.Null(server.GetWaterLeakEvents(at.AddHours(-1), at.AddHours(1)));
+		}
+
+		[Fact]
+		public void TimelineMarksTheHeatsOfFirstSightAndFixEvents()
+		{
+			using (TimeLineHeatsEventsBrowser browser = new TimeLineHeatsEventsBrowser())
+			{
+				// As its loader hands the browser the heats of its window and the events made in the editor.
+				Action<string, object> loaded = (name, result) => typeof(TimeLineHeatsEventsBrowser).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance)
+					.Invoke(browser, new object[] { null, new LoaderResponseEvenArg(new HeatSheetsLoader.GenericResponse(null, result)) });
+				List<HeatSheetWaterLeak> heats = new List<HeatSheetWaterLeak>();
+				List<WaterLeakEvent> events = new List<WaterLeakEvent>();
+				foreach (WL_EventType type in new[] { WL_EventType.FirstSight, WL_EventType.Fix })
+				{
+					DateTime start = DateTime.Today.AddHours(2 * heats.Count + 1).ToUniversalTime();
+					heats.Add(new HeatSheetWaterLeak(new HeatSheetHeader(125001 + heats.Count, start, start.AddMinutes(50), 50)));
+					Composite model = WaterLeakEventModel.Model;
+					model.Properties["Timestamp"] = start.AddMinutes(20);
+					model.Properties["HeatNumber"] = 125000L + heats.Count;
+					model.Properties["EventType"] = (int)type;
+					events.Add(new WaterLeakEvent(model));
+				}
+				loaded("_heatSheetLoader_WaterLeakHeatsLoaded", heats);
+				loaded("_heatSheetLoader_HeatWaterLeakEventsLoaded", events);
+
+				TimeLineHeatsBrowser timeLine = (TimeLineHeatsBrowser)typeof(TimeLineHeatsEventsBrowser).GetField("timeLine", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(browser);
+				Assert.Equal(new[] { Color.IndianRed, Color.Green }, timeLine.HeatControls.Select(l => l.BackColor));
+			}
 		}
 	}
 }

@@ -455,9 +455,10 @@ namespace Burners.UI.Compounds
         }
         private void timeLine_HeatChanged(object sender, EventArgs e)
         {
-            // A timeline click selects the model object already attached to that item. No server
-            // call is made.
+            // A timeline click selects the model object already attached to that item. The click
+            // lays the labels out anew, so their event colours are applied again.
             SelectHeat((HeatSheetWaterLeak)timeLine.SelectedItem.Model);
+            UpdateHeatItems();
         }
         private void timeLine_DateRangeChanged(object sender, EventArgs e)
         {
@@ -599,16 +600,16 @@ namespace Burners.UI.Compounds
                     {
                         switch (wle.EventType)
                         {
-                            case Burners.Model.WL_EventType.OFF:
+                            case Burners.Model.WL_EventType.Fix:
                                 active = false;
                                 lbl.BackColor = ghb.AbnormalVaporAlarm ? Color.Orange : Color.Green;
                                 lbl.BackColor2 = Color.Green;
                                 break;
-                            case Burners.Model.WL_EventType.DETECT:
-                            case Burners.Model.WL_EventType.ON:
-                                // ON and DETECT both paint the heat red, but only DETECT keeps the
-                                // leak active for the heats that follow.
-                                active = wle.EventType == Burners.Model.WL_EventType.DETECT;
+                            case Burners.Model.WL_EventType.FirstSight:
+                            case Burners.Model.WL_EventType.SeenAndFixed:
+                                // Both paint the heat red, but only FirstSight keeps the leak
+                                // active for the heats that follow.
+                                active = wle.EventType == Burners.Model.WL_EventType.FirstSight;
                                 lbl.BackColor = ghb.AbnormalVaporAlarm ? Color.Orange : Color.IndianRed;
                                 lbl.BackColor2 = Color.IndianRed;
                                 break;
