@@ -175,7 +175,7 @@ namespace Burners.Web
         /// <summary>
         /// One row per water-leak event of the heats of the span that had a detection or an event: the
         /// heat (HeatNumber, StartTime, EndTime, Duration, Detected) and the event columns. A heat with
-        /// a detection and no reported event gets one row of type DETECT at its detection time.
+        /// a detection and no reported event gets one row of type Unknown (0) at its detection time.
         /// </summary>
         [WebMethod]
         public byte[] GetWaterLeakData(DateTime utcFrom, DateTime utcTo)
@@ -207,7 +207,7 @@ namespace Burners.Web
                         DataLine detection = WaterLeakEventUtils.New.NewDataLine();
                         detection["Timestamp"] = heat["Detected"] ?? heat["StartTime"];
                         detection["HeatNumber"] = heatNumber;
-                        detection["EventType"] = (int)WL_EventType.DETECT;
+                        detection["EventType"] = (int)WL_EventType.Unknown;
                         rows.Add(detection);
                     }
                     foreach (DataLine row in rows)
