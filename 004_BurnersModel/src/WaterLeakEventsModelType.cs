@@ -23,13 +23,7 @@ namespace Burners.Model
         /// <summary>
         /// Water spraying first noticed and correspondingly fixed.
         /// </summary>
-        SeenAndFixed = 3,
-
-        DETECT = 4,
-
-        ON = 5,
-
-        OFF = 6
+        SeenAndFixed = 3
     }
 
     /// <summary>
