@@ -1291,6 +1291,7 @@ namespace Burners.UI.Compounds.WaterLeak
         {
             // Initializing data holder.
             ModelManager.Instance.Subscribe(dhHeatSeq);
+            this.RequestStatistics(dateRangePanel.To.ToUniversalTime());
         }
 
         /// <summary>
@@ -1373,6 +1374,7 @@ namespace Burners.UI.Compounds.WaterLeak
             // uses Date and "f1".
             this.graph.XAxisType = rdbHeats.Checked ? AxisType.LinearAsOrdinal : AxisType.DateAsOrdinal;
             this.graph.XTickValuesFormat = rdbHeats.Checked ? "" : "MM/dd HH:mm";
+            this.graph.XAxisScaleAuto = true;
 
             // Estableciendo eje principal
             this.graph.XAxisPath = this.XAxisPath;
