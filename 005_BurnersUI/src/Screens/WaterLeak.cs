@@ -48,7 +48,7 @@ namespace Burners.UI.Screens
             // 
             this.bwrHeats.Dock = System.Windows.Forms.DockStyle.Top;
             this.bwrHeats.Name = "bwrHeats";
-            this.bwrHeats.Size = new System.Drawing.Size(1274, 172);
+            this.bwrHeats.Size = new System.Drawing.Size(1274, 210);
             // 
             // pnlEvents
             // 
