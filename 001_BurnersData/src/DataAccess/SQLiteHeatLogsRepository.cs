@@ -611,11 +611,11 @@ namespace Burners.Data.DataAccess
 
         /// <summary>
         /// Heats starting in the span with a leak detection or a reported event; Detected is the
-        /// time of the heat's first detection (MinValue when none).
+        /// time of the heat's first detection (MinValue when none), AbnormalVapor the heat's alarm.
         /// </summary>
         public override Table GetHeatsWLDetectionAndEvents(DateTime utcFrom, DateTime utcTo)
         {
-            string q = "SELECT h.HeatNumber, h.StartTime, h.EndTime, h.Duration, d.Timestamp AS Detected FROM HeatLogs h " +
+            string q = "SELECT h.HeatNumber, h.StartTime, h.EndTime, h.Duration, h.AbnormalVapor, d.Timestamp AS Detected FROM HeatLogs h " +
                 "LEFT JOIN WaterLeakDetection d ON d.HeatNumber = h.HeatNumber " +
                 "WHERE h.StartTime >= @From AND h.StartTime <= @To " +
                 "AND (d.Timestamp IS NOT NULL OR EXISTS (SELECT 1 FROM WaterLeakEvent e WHERE e.HeatNumber = h.HeatNumber)) " +
