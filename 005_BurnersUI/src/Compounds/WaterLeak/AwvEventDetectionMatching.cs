@@ -804,8 +804,9 @@ namespace Burners.UI.Compounds.WaterLeak
         void dateRangePanel_DateRangeSelected(object sender, DateRangeSelectedEventArg e)
         {
             // The scale is set right after the request starts, so the time axis follows the chosen
-            // range even before the data arrives.
+            // range even before the data arrives. The counters are counted up to the range's end.
             this.Request(this.dateRangePanel.From, this.dateRangePanel.To);
+            this.RequestStatistics(this.dateRangePanel.To.ToUniversalTime());
 
             if (rdbTimestamp.Checked)
             {
