@@ -804,8 +804,9 @@ namespace Burners.UI.Compounds.WaterLeak
         void dateRangePanel_DateRangeSelected(object sender, DateRangeSelectedEventArg e)
         {
             // The scale is set right after the request starts, so the time axis follows the chosen
-            // range even before the data arrives.
+            // range even before the data arrives. The counters are counted up to the range's end.
             this.Request(this.dateRangePanel.From, this.dateRangePanel.To);
+            this.RequestStatistics(this.dateRangePanel.To.ToUniversalTime());
 
             if (rdbTimestamp.Checked)
             {
@@ -1291,6 +1292,7 @@ namespace Burners.UI.Compounds.WaterLeak
         {
             // Initializing data holder.
             ModelManager.Instance.Subscribe(dhHeatSeq);
+            this.RequestStatistics(dateRangePanel.To.ToUniversalTime());
         }
 
         /// <summary>
@@ -1373,6 +1375,7 @@ namespace Burners.UI.Compounds.WaterLeak
             // uses Date and "f1".
             this.graph.XAxisType = rdbHeats.Checked ? AxisType.LinearAsOrdinal : AxisType.DateAsOrdinal;
             this.graph.XTickValuesFormat = rdbHeats.Checked ? "" : "MM/dd HH:mm";
+            this.graph.XAxisScaleAuto = true;
 
             // Estableciendo eje principal
             this.graph.XAxisPath = this.XAxisPath;
