@@ -942,9 +942,9 @@ namespace Burners.DataClient
             expressions.Add(pathExp, exp);
 
             string path;
-            // Each burner row's Path is joined to the suffix with no separator ("FreeO2",
-            // "O2mainCons"), so the stored Path carries its own trailing separator. For example,
-            // "Burners.B1." gives "Burners.B1.FreeO2".
+            // Each burner row's Path ("Burners.B1") names its registers with a dot
+            // ("Burners.B1.O2mainCons") and its expression variables without one
+            // ("ExpressionVariables.Burners.B1FreeO2").
             foreach (DataLine row in BurnersModel.Burners)
             {
                 path = Convert.ToString(row["Path"]);
@@ -958,10 +958,10 @@ namespace Burners.DataClient
                             _FreeO2ExpressionStrings[UIClient.Instance.PackageDefinitionIdx],
                             path));
 
-                exp.Parameters[path + "O2mainCons"] = 0.0;
-                exp.Parameters[path + "O2shroudCons"] = 0.0;
-                exp.Parameters[path + "GasCons"] = 0.0;
-                exp.Parameters[path + "CarbonCons"] = 0.0;
+                exp.Parameters[path + ".O2mainCons"] = 0.0;
+                exp.Parameters[path + ".O2shroudCons"] = 0.0;
+                exp.Parameters[path + ".GasCons"] = 0.0;
+                exp.Parameters[path + ".CarbonCons"] = 0.0;
                 exp.Parameters["HeatStatus.HeatWt"] = 0.0;
 
                 expressions.Add(pathExp, exp);
@@ -972,7 +972,7 @@ namespace Burners.DataClient
                             _MWExpressionStrings[UIClient.Instance.PackageDefinitionIdx],
                             path));
 
-                exp.Parameters[path + "GasCons"] = 0.0;
+                exp.Parameters[path + ".GasCons"] = 0.0;
 
                 expressions.Add(pathExp, exp);
             }
@@ -1125,23 +1125,23 @@ namespace Burners.DataClient
         /// into 0.
         /// </summary>
         public static string[] _FreeO2ExpressionStrings = new string[] {
-                        "([{0}O2mainCons]*1000)"
-                        + "+([{0}O2shroudCons]*1000)-([{0}GasCons]*2*1000)"
-                        + "-(([{0}CarbonCons]*32.20223/2)*0.92"
-                        + "+([{0}CarbonCons]*32.20223*0.08))"
+                        "([{0}.O2mainCons]*1000)"
+                        + "+([{0}.O2shroudCons]*1000)-([{0}.GasCons]*2*1000)"
+                        + "-(([{0}.CarbonCons]*32.20223/2)*0.92"
+                        + "+([{0}.CarbonCons]*32.20223*0.08))"
                         + "/[HeatStatus.HeatWt]",
-                    "[{0}O2mainCons]+[{0}O2shroudCons]" +
-                        "-([{0}GasCons]*2)"
-                        + "-(([{0}CarbonCons]*1.9/2)*0.92"
-                        + "+([{0}CarbonCons]*1.9*0.08))"
+                    "[{0}.O2mainCons]+[{0}.O2shroudCons]" +
+                        "-([{0}.GasCons]*2)"
+                        + "-(([{0}.CarbonCons]*1.9/2)*0.92"
+                        + "+([{0}.CarbonCons]*1.9*0.08))"
                         + " / [HeatStatus.HeatWt]"
         };
 
         // Energy.MWh =(Energy.GasTotal*0.294117)
         // Energy.MWh =(Energy.GasTotal*10.94)
         public static string[] _MWExpressionStrings = new string[] {         
-                        "[{0}GasCons]*0.294117",
-                     "[{0}GasCons]*10.94"
+                        "[{0}.GasCons]*0.294117",
+                     "[{0}.GasCons]*10.94"
         };
 
         /// <summary>

@@ -75,6 +75,22 @@ namespace Burners.Tests.DataClient
 			Assert.Equal(0.0, ModelManager.Instance.GetDoubleValue("ExpressionVariables.Test.PerTon"));
 		}
 
+		// The built-in per-burner expressions read the burner's own registers ("Burners.B2.GasCons").
+		[Fact]
+		public void ABurnersFreeO2AndMWhAreComputedFromItsRegisters()
+		{
+			StringBuilder map = new StringBuilder("<BurnersModbusMap><object name='B2' startAddress='40001' logged='y'>");
+			foreach (string f in new[] { "Burners.B2.O2mainCons", "Burners.B2.O2shroudCons", "Burners.B2.GasCons", "Burners.B2.CarbonCons", "HeatStatus.HeatWt" })
+				map.Append("<field type='s' datatype='short'>" + f + "</field>");
+			IPackage pack = new Package(2, new PackageDefinition(map.Append("</object></BurnersModbusMap>").ToString()), new ushort[] { 50, 10, 20, 0, 100 });
+			ModelManager.Instance.ReloadBuiltInExpressionSeries();
+			SerieCollection series = new SerieCollection();
+			series.LoadExpressionsFromPackage(ModelManager.Instance.Expressions, pack, ModelManager.Instance.HmiModel);
+
+			Assert.Equal(20000.0, series["ExpressionVariables.Burners.B2FreeO2"][0], 6);
+			Assert.Equal(20 * 0.294117, series["ExpressionVariables.Burners.B2MWh"][0], 6);
+		}
+
 		[Fact]
 		public void ClientListenerJoinsAMessageSplitAcrossReadsAndPostsFramedMessages()
 		{
