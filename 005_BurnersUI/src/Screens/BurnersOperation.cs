@@ -460,7 +460,9 @@ namespace Burners.UI.Screens
         private void PerformShowVariable(GraphPane pane, String burnerPath, PencilItem penItem)
         {
             BurnersYAxis axis = (BurnersYAxis)Enum.Parse(typeof(BurnersYAxis), penItem.Tag.ToString());
-            String varPath = burnerPath + penItem.Path;
+            // A burner's registers are named with a dot after its path ("Burners.B1.O2mainFlow");
+            // heat-level pens (empty path) and its expression variables ("Burners.B1MWh") have none.
+            String varPath = burnerPath + (burnerPath.StartsWith("Burners.") ? "." : String.Empty) + penItem.Path;
             String varLabel = Util.Translate(Variables.ResourceManager, varPath);
 
             // A variable missing under its plain path is looked up again under
@@ -468,7 +470,7 @@ namespace Burners.UI.Screens
             // so a pen can be checked without drawing anything.
             if (!_series.Contains(varPath))
             {
-                varPath = "ExpressionVariables." + varPath;
+                varPath = "ExpressionVariables." + burnerPath + penItem.Path;
                 if (!_series.Contains(varPath))
                 {
                     Logger.Instance.Publish(Priority.High, DateTime.UtcNow, "UI.BurnersOperation", "Variable does not exist: " + varPath);
@@ -1065,7 +1067,7 @@ namespace Burners.UI.Screens
                 // this pen is, so unchecking one of three pens keeps the shared axis visible.
                 PerformShowHideAxis(pane, axis, IsShowAxis(penItem.Parent as Panel));
                 
-                String varPath = burnerPath + path;
+                String varPath = burnerPath + "." + path;
                 // The old curve is removed by its translated label before a new one is added, so
                 // toggling or restyling never stacks duplicate curves.
                 PerformHideVariable(pane, varPath);
@@ -1125,7 +1127,7 @@ namespace Burners.UI.Screens
                 BurnersYAxis axis = (BurnersYAxis)Enum.Parse(typeof(BurnersYAxis), penItem.Tag.ToString());
                 PerformShowHideAxis(pane, axis, IsShowAxis(penItem.Parent as Panel));
                 
-                String varPath = burnerPath + path;
+                String varPath = burnerPath + "." + path;
                 PerformHideVariable(pane, varPath);
 
                 if (penItem.Checked)
