@@ -434,6 +434,9 @@ namespace Burners.UI.Screens
                     if (penPPMEstim.Checked)
                         PerformShowVariable(burner.Value, String.Empty, penPPMEstim);
 
+                    if (penFreeO2.Checked)
+                        PerformShowVariable(burner.Value, String.Empty, penFreeO2);
+
                     burner.Value.AxisChange();
                 }
 
@@ -724,10 +727,10 @@ namespace Burners.UI.Screens
                 PerformShowAllVariables(pane, this.pnlLime, burnerPath);            
 
             if (penFreeO2.Checked)
-                PerformShowVariable(pane, burnerPath, penFreeO2);
+                PerformShowVariable(pane, String.Empty, penFreeO2);
 
-            // The MWh pen is looked up under the expression-variable path of this burner. The Temp
-            // and PPM estimates and the heat values use no burner prefix.
+            // The MWh pen is looked up under the expression-variable path of this burner. Free O2
+            // (CarbEstim.FreeO2PerTon), the Temp and PPM estimates and the heat values use no burner prefix.
             if (penMWh.Checked)
                 PerformShowVariable(pane, "ExpressionVariables." + burnerPath, penMWh);
             
