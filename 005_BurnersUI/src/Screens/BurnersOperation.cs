@@ -466,7 +466,6 @@ namespace Burners.UI.Screens
             // A burner's registers are named with a dot after its path ("Burners.B1.O2mainFlow");
             // heat-level pens (empty path) and its expression variables ("Burners.B1MWh") have none.
             String varPath = burnerPath + (burnerPath.StartsWith("Burners.") ? "." : String.Empty) + penItem.Path;
-            String varLabel = Util.Translate(Variables.ResourceManager, varPath);
 
             // A variable missing under its plain path is looked up again under
             // "ExpressionVariables.". If neither exists, the miss is logged and no curve is added,
@@ -480,6 +479,8 @@ namespace Burners.UI.Screens
                     return;
                 }
             }
+            // The curve is labelled with the series it shows, the name PerformHideVariable is given.
+            String varLabel = Util.Translate(Variables.ResourceManager, varPath);
 
             // Every curve pairs the selected x-axis series with the variable's series. Switching
             // the x-axis to kWh/Ton or MWh therefore plots the variable against that value instead
