@@ -434,6 +434,9 @@ namespace Burners.UI.Screens
                     if (penPPMEstim.Checked)
                         PerformShowVariable(burner.Value, String.Empty, penPPMEstim);
 
+                    if (penFreeO2.Checked)
+                        PerformShowVariable(burner.Value, String.Empty, penFreeO2);
+
                     burner.Value.AxisChange();
                 }
 
@@ -460,21 +463,24 @@ namespace Burners.UI.Screens
         private void PerformShowVariable(GraphPane pane, String burnerPath, PencilItem penItem)
         {
             BurnersYAxis axis = (BurnersYAxis)Enum.Parse(typeof(BurnersYAxis), penItem.Tag.ToString());
-            String varPath = burnerPath + penItem.Path;
-            String varLabel = Util.Translate(Variables.ResourceManager, varPath);
+            // A burner's registers are named with a dot after its path ("Burners.B1.O2mainFlow");
+            // heat-level pens (empty path) and its expression variables ("Burners.B1MWh") have none.
+            String varPath = burnerPath + (burnerPath.StartsWith("Burners.") ? "." : String.Empty) + penItem.Path;
 
             // A variable missing under its plain path is looked up again under
             // "ExpressionVariables.". If neither exists, the miss is logged and no curve is added,
             // so a pen can be checked without drawing anything.
             if (!_series.Contains(varPath))
             {
-                varPath = "ExpressionVariables." + varPath;
+                varPath = "ExpressionVariables." + burnerPath + penItem.Path;
                 if (!_series.Contains(varPath))
                 {
                     Logger.Instance.Publish(Priority.High, DateTime.UtcNow, "UI.BurnersOperation", "Variable does not exist: " + varPath);
                     return;
                 }
             }
+            // The curve is labelled with the series it shows, the name PerformHideVariable is given.
+            String varLabel = Util.Translate(Variables.ResourceManager, varPath);
 
             // Every curve pairs the selected x-axis series with the variable's series. Switching
             // the x-axis to kWh/Ton or MWh therefore plots the variable against that value instead
@@ -722,10 +728,10 @@ namespace Burners.UI.Screens
                 PerformShowAllVariables(pane, this.pnlLime, burnerPath);            
 
             if (penFreeO2.Checked)
-                PerformShowVariable(pane, burnerPath, penFreeO2);
+                PerformShowVariable(pane, String.Empty, penFreeO2);
 
-            // The MWh pen is looked up under the expression-variable path of this burner. The Temp
-            // and PPM estimates and the heat values use no burner prefix.
+            // The MWh pen is looked up under the expression-variable path of this burner. Free O2
+            // (CarbEstim.FreeO2PerTon), the Temp and PPM estimates and the heat values use no burner prefix.
             if (penMWh.Checked)
                 PerformShowVariable(pane, "ExpressionVariables." + burnerPath, penMWh);
             
@@ -1065,7 +1071,7 @@ namespace Burners.UI.Screens
                 // this pen is, so unchecking one of three pens keeps the shared axis visible.
                 PerformShowHideAxis(pane, axis, IsShowAxis(penItem.Parent as Panel));
                 
-                String varPath = burnerPath + path;
+                String varPath = burnerPath + "." + path;
                 // The old curve is removed by its translated label before a new one is added, so
                 // toggling or restyling never stacks duplicate curves.
                 PerformHideVariable(pane, varPath);
@@ -1125,7 +1131,7 @@ namespace Burners.UI.Screens
                 BurnersYAxis axis = (BurnersYAxis)Enum.Parse(typeof(BurnersYAxis), penItem.Tag.ToString());
                 PerformShowHideAxis(pane, axis, IsShowAxis(penItem.Parent as Panel));
                 
-                String varPath = burnerPath + path;
+                String varPath = burnerPath + "." + path;
                 PerformHideVariable(pane, varPath);
 
                 if (penItem.Checked)
