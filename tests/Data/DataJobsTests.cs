@@ -90,6 +90,18 @@ namespace Burners.Tests.Data
 		}
 
 		[Fact]
+		public void HeatsWhoseStartsDifferOnlyInTheFractionAreComparedInTimeOrder()
+		{
+			// Heats started at ":00" and ":00.015": at ":00.010" the first one runs.
+			IHeatLogsRepository heats = RepositoryFactory.CreateHeatLogsRepository(DataSourceType.SQLite, Ctx("HeatLogs"));
+			heats.SaveHeatNumber(T0, 1001);
+			heats.SaveHeatNumber(T0.AddMilliseconds(15), 1002);
+
+			Assert.Equal(1001.0, heats.GetLogsTable(T0.AddMilliseconds(10))[0]["HeatNumber"]);
+			Assert.Equal(1002.0, heats.GetNextHeat(T0)[0]["HeatNumber"]);
+		}
+
+		[Fact]
 		public void HeatResumeIsReadBackByTimeSpanAndByHeatNumber()
 		{
 			IHeatLogsRepository heats = HeatWithTwoHeats();

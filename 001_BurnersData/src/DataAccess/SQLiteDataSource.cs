@@ -51,11 +51,11 @@ namespace Burners.Data.DataAccess
 
         /// <summary>
         /// The database string is put straight into the connection string as its Data Source, with
-        /// no further handling.
+        /// no further handling. Times are written as fixed-width text, so SQL compares them in time order.
         /// </summary>
         public override IDbConnection GetConnection(string database, Dictionary<string, CreateTableHandler> createTableHandlers)
         {
-            string connStr = string.Format("Data Source={0}", database);
+            string connStr = string.Format("Data Source={0};DateTimeFormatString=yyyy-MM-dd HH:mm:ss.fffffff;DateTimeKind=Utc", database);
             SQLiteConnection conn = new SQLiteConnection(connStr);
 
             // A null handler map hands back the connection with no table checks.
