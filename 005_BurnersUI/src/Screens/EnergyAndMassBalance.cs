@@ -71,6 +71,12 @@ namespace Burners.UI.Screens
             // instance is passed to every chart, data source and dialog so that they all resolve
             // variables the same way.
             _varsManager = ScreenManager.Instance.VarsManager.AttachVarsManager(ScreenManager.Instance.HeatTrendsVarsManager);
+            // The 3x3 grid shares pnlCharts evenly (the designer's LayoutSettings cannot be set from resources under Mono).
+            for (int i = 0; i < 3; i++)
+            {
+                pnlCharts.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F / 3));
+                pnlCharts.RowStyles.Add(new RowStyle(SizeType.Percent, 100F / 3));
+            }
             foreach (ChartViewInfo info in ChartViewInfos)
             {
                 bool shouldDisplayChart = true;
