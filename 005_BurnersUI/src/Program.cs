@@ -26,6 +26,10 @@ namespace Burners.UI
                 UIClient.Instance.ServerConnect();
                 ModbusClient.Instance.Connect();
                 ModbusClient.Instance.Start();
+                // The saved general settings are read before the first screen is built, which picks
+                // Overview or OverviewAdvanced by the SlagAnalysis module (ScreenManager's own request
+                // answers only after the window runs).
+                ModelManager.Instance.SetValue("GeneralSettings", WebClient.Instance.GetModel("GeneralSettings"));
             }
             catch (Exception ex)
             {
