@@ -227,6 +227,8 @@ namespace Burners.UI.Screens{
                 chart.Dispose();
             }
             _lstCharts.Clear();
+            // No chart is selected any more: the chart settings tab is hidden until one is added or selected.
+            tabControlTop.TabPages.Remove(tabPageChart);
         }
 
         /// <summary>
@@ -322,6 +324,8 @@ namespace Burners.UI.Screens{
                     // The page still holds other charts, so it is kept and nothing further is done
                     // to the tab pages.
                     if (pnlLayout.Controls.Count > 0){break;}
+                    // A neighbour is selected first: Mono shows no page when the selected one is removed.
+                    if (tabControl.SelectedTab == _pagesControls[key] && tabControl.TabCount > 1){ tabControl.SelectedIndex = tabControl.SelectedIndex + 1 < tabControl.TabCount ? tabControl.SelectedIndex + 1 : tabControl.SelectedIndex - 1; }
                     _pagesControls[key].Controls.Remove(pnlLayout);
                     pnlLayout.Dispose();
                     tabControl.TabPages.Remove(_pagesControls[key]);
@@ -845,6 +849,10 @@ namespace Burners.UI.Screens{
             ProfileChart pc = new ProfileChart(memento, new ChartDataSourceAdapter(chartDataSourceAdapter.BaseDataSource, memento));
             ListenChartDataSourceEvents(pc.DataSource);
             pc.DataSource.SetConditionExpression(chartDataSourceAdapter.ConditionExpression == null ? new ConditionExpression() : chartDataSourceAdapter.ConditionExpression);
+            // As a new chart, the copy starts with every ruler stored on its source.
+            foreach (Ruler ruler in pc.DataSource.Rulers){
+                pc.AddRuler(ruler, ruler.AxisTitle == null ? pc.Chart.XAxisPath : ruler.AxisTitle);
+            }
             AddChart(pc);
             pc.UpdateChart();
             if (!tabControlTop.TabPages.Contains(tabPageChart)){

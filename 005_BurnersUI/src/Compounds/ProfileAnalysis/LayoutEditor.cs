@@ -106,6 +106,8 @@ namespace Burners.UI.Compounds.ProfileAnalysis
         {
             TabPage tab = tabPages.SelectedTab;
             if (tab == null) { return; }
+            // A neighbour is selected first: Mono shows no page when the selected one is removed.
+            if (tabPages.TabCount > 1) { tabPages.SelectedIndex = tabPages.SelectedIndex + 1 < tabPages.TabCount ? tabPages.SelectedIndex + 1 : tabPages.SelectedIndex - 1; }
             tabPages.TabPages.Remove(tab);
             tab.Dispose();
             List<Table> pages = new List<Table>();

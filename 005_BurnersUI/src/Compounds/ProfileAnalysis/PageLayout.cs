@@ -124,6 +124,8 @@ namespace Burners.UI.Compounds.ProfileAnalysis
                 {
                     this._mapPanels[k].AddClick -= new PageLayoutPanelEventHandler(this.pnl_AddClick);
                     this._mapPanels[k].RemoveClick -= new PageLayoutPanelEventHandler(this.pnl_RemoveClick);
+                    // A chart leaving the page with its cell is offered again in the unassigned list.
+                    if (this._mapPanels[k].Chart != null) { this._lstUnassignedCharts.Items.Add(this._mapPanels[k].Chart); }
                     this._mapPanels[k].Dispose();
                 }
             }
@@ -237,6 +239,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
                 {
                     // The chart id must exist in the profile's Charts for this lookup to succeed.
                     control = this.CreatePagePanel(key, this.AnalysisProfile.Charts[id]);
+                    this._lstUnassignedCharts.Items.Remove(control.Chart);
                     this.pnlLayout.Controls.Add(control, col, row);
                     this.pnlLayout.SetColumnSpan(control, colSpan);
                     this.pnlLayout.SetRowSpan(control, rowSpan);
@@ -279,15 +282,16 @@ namespace Burners.UI.Compounds.ProfileAnalysis
         #region Events
 
         /// <summary>
-        /// The dictionary entry is cleared only when the panel holds a chart; the return value is
-        /// always true.
+        /// The chart of the panel goes back to the unassigned list; the panel stays in its cell (so
+        /// ClearPanels releases it) and GetModel skips it once its chart is cleared. The return value
+        /// is always true.
         /// </summary>
         private bool pnl_RemoveClick(object sender, EventArgs e)
         {
             PageLayoutPanel pnl = (PageLayoutPanel)sender;
             if (pnl.Chart != null)
             {
-                this._mapPanels[pnl.Cell] = null;
+                this._lstUnassignedCharts.Items.Add(pnl.Chart);
             }
 
             return true;
@@ -306,6 +310,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
             // Returns false when no chart is chosen, leaving the cell as it was.
             if (chart != null)
             {
+                this._lstUnassignedCharts.Items.Remove(chart);
                 this._mapPanels[pnl.Cell] = pnl;
                 pnl.Chart = chart;
                 return true;
