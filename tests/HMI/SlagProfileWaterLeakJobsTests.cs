@@ -193,6 +193,35 @@ namespace Burners.Tests.HMI
 		}
 
 		[Fact]
+		public void ChartTakenOutOfALayoutCellIsOfferedAgainUntilACellHoldsIt()
+		{
+			AnalysisProfileModel profile = new AnalysisProfileModel(RphChartDataSource.DataSourceName);
+			IChartMemento placed = profile.NewChartMemento(), free = profile.NewChartMemento();
+			Table page = AnalysisProfileModel.PageLayoutModel("P1", "Page 1", 0);
+			DataLine line = page.NewDataLine();
+			line["ChartId"] = placed.Id; line["Column"] = 0; line["Row"] = 0; line["ColumnSpan"] = 1; line["RowSpan"] = 1;
+			page.Add(line);
+			profile.LayoutModel.Add("P1", page);
+			using (LayoutEditor editor = new LayoutEditor())
+			{
+				editor.SetModel(profile);
+				ListBox unassigned = All<ListBox>(editor).Single();
+				PageLayout layout = All<PageLayout>(editor).Single();
+				Action<string, object> click = (handler, sender) => typeof(PageLayout).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(layout, new[] { sender, EventArgs.Empty });
+				Assert.Equal(new[] { free }, unassigned.Items.Cast<IChartMemento>());
+				// The cell's Remove, answered Yes: the layout is told, then the cell drops its chart.
+				PageLayoutPanel cell = All<PageLayoutPanel>(layout).Single(p => p.Chart == placed);
+				click("pnl_RemoveClick", cell);
+				cell.Chart = null;
+				Assert.Equal(new[] { free, placed }, unassigned.Items.Cast<IChartMemento>());
+				// Two cells: the page's model puts the chart back in the first, the emptied cell goes.
+				click("btnLayout_Click", new Button { Tag = "SplitVertChart" });
+				Assert.Equal(new[] { free }, unassigned.Items.Cast<IChartMemento>());
+				Assert.Equal(new[] { placed, null }, All<PageLayoutPanel>(layout).Select(p => p.Chart));
+			}
+		}
+
+		[Fact]
 		public void WaterLeakEventModelGoesToATableAndBackThroughTheServer()
 		{
 			DateTime at = new DateTime(2024, 3, 5, 10, 0, 0, DateTimeKind.Utc);
