@@ -117,5 +117,35 @@ namespace Burners.Tests.Widgets
 				Assert.Equal(1, changes);
 			}
 		}
+
+		[Fact]
+		public void DragZoomsChartAndUnzoomRestoresIt()
+		{
+			// The drag draws ZedGraph's rubber-band frame through gdi32 (stubs/gdi32 under Mono).
+			using (var graph = Chart())
+			{
+				graph.AddYAxis("PPM", new VarConfig("ppm") { Auto = true });
+				graph.AddCurve("PPM", "ppm", Pencil.CreateLineTrend("PPM", Color.Red));
+				graph.Size = new Size(400, 300);
+				graph.CreateControl();
+				graph.AxisChange();
+				using (var bitmap = new Bitmap(400, 300))
+				using (var g = Graphics.FromImage(bitmap))
+					graph.GraphPane.Draw(g);
+				RectangleF chart = graph.GraphPane.Chart.Rect;
+				double max = graph.GraphPane.XAxis.Scale.Max;
+				foreach (var step in new[] { "MouseDown", "MouseMove", "MouseMove", "MouseUp" })
+				{
+					float f = step == "MouseDown" ? 0.25f : step == "MouseUp" ? 0.5f : 0.4f;
+					var e = new MouseEventArgs(MouseButtons.Left, 1, (int)(chart.Left + chart.Width * f), (int)(chart.Top + chart.Height * f), 0);
+					typeof(ZedGraphControl).GetMethod("ZedGraphControl_" + step, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+						.Invoke(graph, new object[] { graph, e });
+				}
+				Assert.True(graph.Zoomed);
+				Assert.True(graph.GraphPane.XAxis.Scale.Max < max);
+				graph.UnzoomAll();
+				Assert.Equal(max, graph.GraphPane.XAxis.Scale.Max);
+			}
+		}
 	}
 }
