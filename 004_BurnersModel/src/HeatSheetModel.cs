@@ -36,6 +36,7 @@ namespace Burners.Model
                 // EndTime and HeatNumber also keep them when their cells are null.
                 model.Properties.Add("StartTime", DateTime.MinValue);
                 model.Properties.Add("EndTime", DateTime.MinValue);
+                model.Properties.Add("Duration", 0.0);
                 // The cast boxes an Int64, which matches the Convert.ToInt64 value ToModel writes
                 // later. A plain 0 would box an Int32, so the default and a filled value would
                 // have different runtime types.
@@ -417,6 +418,8 @@ namespace Burners.Model
                 // null.
                 if (data["EndTime"] != null)
                     KernelMessageUtils.SetValue(model, "EndTime", data["EndTime"]);
+                if (data.Columns.Contains("Duration") && data["Duration"] != null)
+                    KernelMessageUtils.SetValue(model, "Duration", Convert.ToDouble(data["Duration"]));
                 // Convert.ToInt64 rounds a floating value to the nearest even integer. For
                 // example, 12.5 becomes 12 and 13.5 becomes 14. A value outside the Int64 range
                 // throws an OverflowException.

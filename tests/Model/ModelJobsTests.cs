@@ -27,7 +27,7 @@ namespace Burners.Tests.Model
 			Table heats = new Table("HeatLogs");
 			foreach (string column in HeatSheetModel.ColumnPath.Keys)
 				heats.Columns.Add(column, typeof(double));
-			foreach (string column in new[] { "HeatNumber", "ChCarbO2Req", "IronLosses" })
+			foreach (string column in new[] { "HeatNumber", "ChCarbO2Req", "IronLosses", "Duration" })
 				heats.Columns.Add(column, typeof(double));
 			heats.Columns.Add("StartTime", typeof(DateTime));
 			heats.Columns.Add("EndTime", typeof(DateTime));
@@ -41,6 +41,7 @@ namespace Burners.Tests.Model
 			Dictionary<string, object> all = ModelUtil.GetAll(null, ref model);
 			Assert.Equal(2L, all["HeatNumber"]);
 			Assert.Equal(row["EndTime"], all["EndTime"]);
+			Assert.Equal(2.0, all["Duration"]);
 			Assert.Equal(2.0, all["HeatStatus.POn"]);
 			Assert.Equal(true, all["Burners.BurnerProgram"]);
 			Assert.Equal((ushort)2, all["SlagAnalysis.ChargeNumber"]);
