@@ -313,6 +313,8 @@ namespace Burners.UI.Screens
     {
       HeatSheetHeader header = _heatHeader ?? new HeatSheetHeader(CurrentHeatNumber, CurrentHeatUtcStart);
       SerieCollection series = (_heatHeader == null) ? ModelManager.CurrentHeatSeries : new SerieCollection();
+      if (_heatHeader != null)
+        series.LoadMapSeries(UIClient.Instance.PackageDefinition, "Timestamp");
 
       using (HeatChart chart = new HeatChart(ScreenManager.Instance.VarsManager, header, series, new PencilSetCollection()))
       {
