@@ -88,6 +88,23 @@ namespace Burners.Tests.HMI
 			Assert.Equal(Color.Red.ToArgb(), back[1].Pencils[0].Line.Color.ToArgb());
 		}
 
+		// A chart's memento set back on it holds its header/status flags both inside Options and beside them; the
+		// memento it gives then (EnergyAndMassBalance's chart click, the dialog's close) is read again.
+		[Fact]
+		public void ChartMementoReadsAFlagHeldInOptionsAndAsPropertyOnceWithThePropertyValue()
+		{
+			CustomChartControl chart = new CustomChartControl(new VarsManager(), "Default", true, CustomChartControl.CustomChartControlOptions.None);
+			chart.SetMemento(ChartMementoModel.CreateMemento("LocalTimestamp", ChartType.Trend, new PencilSetCollection()));
+			chart.SetMemento(chart.CreateMemento());
+			Composite memento = chart.CreateMemento();
+			bool shown = !chart.IsHeaderVisible;
+			memento.Properties["IsHeaderVisible"] = shown;
+
+			ChartMementoModel opened = new ChartMementoModel(memento);
+
+			Assert.Equal(shown, opened.Options["IsHeaderVisible"]);
+		}
+
 		// The default state only names the system set: its pencils are the server's memento of that name, and the heats
 		// are requested again with their paths. A loopback listener stands for the web server.
 		[Fact]

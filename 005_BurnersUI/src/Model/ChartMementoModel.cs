@@ -102,8 +102,6 @@ namespace Burners.UI.Model
             if (memento.ContainsKey("Options"))
             {
                 Collection options = memento["Options"] as Collection;
-                // Dictionary.Add throws if a key repeats. Because the loose flags below are added
-                // after this loop, a flag stored both in Options and as a property throws.
                 foreach (var key in options.Keys)
                 {
                     _options.Add(key, options[key]);
@@ -152,22 +150,23 @@ namespace Burners.UI.Model
                 ZAxisSettings.Add(new Pencil(ZPath));
             }
             // These four visibility flags may sit as top-level properties. They are moved into
-            // _options, and GetModel writes them back only inside "Options".
+            // _options (a top-level one replaces the same key read from "Options"), and GetModel
+            // writes them back only inside "Options".
             if (memento.Properties.ContainsKey("IsHeaderVisible"))
             {
-                _options.Add("IsHeaderVisible", Convert.ToBoolean(memento.Properties["IsHeaderVisible"]));
+                _options["IsHeaderVisible"] = Convert.ToBoolean(memento.Properties["IsHeaderVisible"]);
             }
             if (memento.Properties.ContainsKey("IsStatusBarVisible"))
             {
-                _options.Add("IsStatusBarVisible", Convert.ToBoolean(memento.Properties["IsStatusBarVisible"]));
+                _options["IsStatusBarVisible"] = Convert.ToBoolean(memento.Properties["IsStatusBarVisible"]);
             }
             if (memento.Properties.ContainsKey("XAxisAutoScale"))
             {
-                _options.Add("XAxisAutoScale", Convert.ToBoolean(memento.Properties["XAxisAutoScale"]));
+                _options["XAxisAutoScale"] = Convert.ToBoolean(memento.Properties["XAxisAutoScale"]);
             }
             if (memento.Properties.ContainsKey("RightAutoScroll"))
             {
-                _options.Add("RightAutoScroll", Convert.ToBoolean(memento.Properties["RightAutoScroll"]));
+                _options["RightAutoScroll"] = Convert.ToBoolean(memento.Properties["RightAutoScroll"]);
             }
             _ver = 2;
         }
