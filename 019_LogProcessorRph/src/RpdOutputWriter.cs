@@ -85,12 +85,9 @@ namespace LogProcessor.Rph
                                                     where SameDay(DateTime.SpecifyKind(Convert.ToDateTime(log.Field<object>(LogProcessorConfiguration.Defaults.TimestampColumn), CultureInfo.InvariantCulture), DateTimeKind.Utc).ToLocalTime(), row.Day)
                                                     select log;
                                 writer.Write(logsInSameDay.AsDataView(), columns);
+                                totalRows += (uint)logsInSameDay.Count();
                                 EventLogManager.Logger.Debug(string.Format(CultureInfo.InvariantCulture, "aggregation values succesfully written in {0}", fs.Name));
                             }
-
-                            // Adds the whole table's row count for every file written, not just
-                            // that day's rows.
-                            totalRows += (uint)(data.Tables[0].Rows.Count > 0 ? data.Tables[0].Rows.Count : 0);
                         }
                         catch (Exception ex)
                         {

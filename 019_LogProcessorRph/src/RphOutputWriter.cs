@@ -74,12 +74,9 @@ namespace LogProcessor.Rph
                                                      DateTime.SpecifyKind(Convert.ToDateTime(log.Field<object>(LogProcessorConfiguration.Defaults.TimestampColumn), CultureInfo.InvariantCulture), DateTimeKind.Utc) <= (DateTime)inputs[i]["EndTime"]
                                                      select log;                                                 
                                 writer.Write(logsInDayRange.AsDataView(), columns); 
+                                totalRows += (uint)logsInDayRange.Count();
                                 EventLogManager.Logger.Debug(string.Format(CultureInfo.InvariantCulture, "append values succesfully written in {0}", fs.Name));
                             }
-
-                            // Adds the whole table's row count for each file, not the filtered
-                            // count.
-                            totalRows += (uint)(data.Tables[0].Rows.Count > 0 ? data.Tables[0].Rows.Count : 0);
                         }
                         catch (Exception ex)
                         {

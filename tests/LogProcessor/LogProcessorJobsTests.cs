@@ -61,6 +61,8 @@ namespace Burners.Tests.LogProcessor
 			using (ILogProcessor p = Create("rph", "rpd"))
 			{
 				p.ProcessFromConfiguration(LogProcessorConfiguration.LoadXML(DataText("rph-config.xml")), _dir, db, false, _rph);
+				// 20240301.rpd after the first input (5 rows), then both days' files (5 + 4).
+				Assert.Contains(" 14 row(s) written", p.GetSummary());
 			}
 
 			RphLogReader day2 = ReadRph(Path.Combine(_dir, "20240302.rpd"));
@@ -79,6 +81,7 @@ namespace Burners.Tests.LogProcessor
 			using (ILogProcessor p = Create("rph", "rph"))
 			{
 				p.ProcessBatchFromConfiguration(LogProcessorConfiguration.LoadXML(DataText("rph-config.xml")), _dir, ":memory:", false, _rph);
+				Assert.Contains(" 9 row(s) written", p.GetSummary());
 			}
 
 			RphLogReader heat = ReadRph(Path.Combine(_dir, "heat1001.rph"));
