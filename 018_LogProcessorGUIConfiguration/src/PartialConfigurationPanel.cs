@@ -314,6 +314,7 @@ namespace LogProcessor.GUI.Configuration
 			{
 				// The grid edits on enter, so sending F4 as soon as the combo box editor appears
 				// opens its drop-down and an aggregation can be picked with one click.
+				ddl.SelectedValue = dgColumns.CurrentCell.Value;
 				SendKeys.Send("{F4}");
 			}
 		}
