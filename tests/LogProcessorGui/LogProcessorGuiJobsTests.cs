@@ -79,6 +79,18 @@ namespace Burners.Tests.LogProcessorGui
 		}
 
 		[Fact]
+		public void FullSetupValidatesAConfigurationWithNothingAggregated()
+		{
+			string message;
+			LogProcessorConfiguration cfg = Config(null, null);
+			cfg.Columns.Concat(cfg.AppendColumns).ToList().ForEach(c => c.Aggregation = AggregationType.None);
+			using (ConfigurationPanel panel = Loaded(new ConfigurationPanel(), cfg))
+			{
+				Assert.True(panel.FullValidation(out message), message);
+			}
+		}
+
+		[Fact]
 		public void FullValidationAlsoCatchesErrorsThatShowOnlyWhenTheViewsRun()
 		{
 			string message;

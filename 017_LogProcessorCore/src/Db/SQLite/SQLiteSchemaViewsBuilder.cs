@@ -11,7 +11,8 @@ namespace LogProcessor.Core.Db.SQLite
   /// expression may use earlier append columns): Append1 over Logs, Append2 over Append1, ...
   /// FinalView selects everything from the last one. With aggregates, AggregateView reduces that to
   /// one row (each column with an Aggregation other than None, Last/First by Timestamp) and
-  /// FinalView adds the aggregate column expressions to it.
+  /// FinalView adds the aggregate column expressions to it; with no such column, the script is the
+  /// one without aggregates.
   /// </summary>
   public class SQLiteSchemaViewsBuilder : SchemaViewsBuilder
   {
@@ -49,6 +50,11 @@ namespace LogProcessor.Core.Db.SQLite
         {
           aggregates.Add(sql + " AS [" + column.SqlName + "]");
         }
+      }
+
+      if (aggregates.Count == 0)
+      {
+        return BuildSchemaDefinition(false);
       }
 
       script.AppendLine("CREATE VIEW AggregateView AS SELECT " + string.Join(", ", aggregates) + " FROM " + from + ";");
