@@ -88,7 +88,7 @@ namespace LogProcessor.GUI.Configuration
             if (e.Data.GetDataPresent(typeof(Column)))
             {
                 Column col = (Column)e.Data.GetData(typeof(Column));
-                AppendColumn(col.Name);
+                AppendColumn(col.SqlName);
             }
         }
 

@@ -346,7 +346,7 @@ namespace LogProcessor.GUI.Configuration
 								if (dg == dgColumns || dg == dgAppendColumns)
 								{
 									// The Column object itself is dragged; colControl_DragDrop
-									// reads it back by type and appends its name to the editor.
+									// reads it back by type and appends its SQL name to the editor.
 									dg.DoDragDrop(col, DragDropEffects.All);
 								}
 							}
@@ -374,7 +374,7 @@ namespace LogProcessor.GUI.Configuration
 			if (e.Data.GetDataPresent(typeof(Column)))
 			{
 				Column col = (Column)e.Data.GetData(typeof(Column));
-				((ColumnItem)sender).AppendColumn(col.Name);
+				((ColumnItem)sender).AppendColumn(col.SqlName);
 			}
 		}
 
@@ -537,7 +537,7 @@ namespace LogProcessor.GUI.Configuration
 				Column col = dgColumns.Rows[e.RowIndex].DataBoundItem as Column;
 				if(col != null && columnItem.ItemType != ColumnItemType.Column)
 				{
-					columnItem.AppendColumn(col.Name);
+					columnItem.AppendColumn(col.SqlName);
 				}
 			}
 		}
