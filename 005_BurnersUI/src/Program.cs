@@ -9,7 +9,7 @@ namespace Burners.UI
     {
         /// <summary>
         /// Connects the data clients to the server (web services and the saved general settings, IO
-        /// maps, ConnMgr, Modbus), then shows the main window on the Overview screen. Without a
+        /// maps, ConnMgr and the running heat's trends, Modbus), then shows the main window on the Overview screen. Without a
         /// server the window still starts: the header shows the web server as off and the
         /// displays stay empty.
         /// </summary>
@@ -23,7 +23,8 @@ namespace Burners.UI
             {
                 WebClient.Instance.Connect();
                 UIClient.Instance.LoadIOMaps();
-                UIClient.Instance.ServerConnect();
+                if (UIClient.Instance.ServerConnect())
+                    UIClient.Instance.RequestTrends();
                 ModbusClient.Instance.Connect();
                 ModbusClient.Instance.Start();
                 // The saved general settings are read before the first screen is built, which picks

@@ -342,5 +342,27 @@ namespace Burners.Tests.Data
 				new OperatorConditionElement(""), over, new OperatorConditionElement(""), new OperatorConditionElement(""),
 				new OperatorConditionElement(""), between, new OperatorConditionElement(""), new OperatorConditionElement("") }, out error));
 		}
+
+		[Fact]
+		public void ChartReadsALongFilteredSeriePointByPointInLinearTime()
+		{
+			// A chart reads Count and each point of its CustomPointPairList, which reads the series'
+			// Count and indexer: a copy per access froze a user heat chart of a 30-minute heat.
+			double[] samples = new double[20000];
+			for (int i = 0; i < samples.Length; i++)
+				samples[i] = i;
+			var tracker = new FilteredSerieTracker();
+			var x = new FilteredSerie(new Serie("Timestamp", samples));
+			var y = new FilteredSerie(new Serie("MWh", samples));
+			tracker.Subscribe(x);
+			tracker.Subscribe(y);
+			var points = new CustomPointPairList(x, y);
+			var watch = System.Diagnostics.Stopwatch.StartNew();
+			double sum = 0;
+			for (int i = 0; i < points.Count; i++)
+				sum += points[i].Y;
+			Assert.Equal(19999.0 * 20000 / 2, sum);
+			Assert.True(watch.Elapsed < TimeSpan.FromSeconds(2), watch.Elapsed.ToString());
+		}
 	}
 }

@@ -66,11 +66,16 @@ namespace Burners.Data.Entities
 
         public string Name { get { return _baseSerie.Name; } }
 
-        public double this[int index] { get { return Items[index]; } }
+        public double this[int index] { get { return Filtered[index]; } }
 
-        public int Count { get { return Items.Length; } }
+        public int Count { get { return Filtered.Length; } }
 
-        public double[] Items
+        public double[] Items { get { return (double[])Filtered.Clone(); } }
+
+        /// <summary>
+        /// The cached filtered samples, read in place (Items hands out a copy).
+        /// </summary>
+        private double[] Filtered
         {
             get
             {
@@ -80,7 +85,7 @@ namespace Burners.Data.Entities
                     items = _tracker == null ? _baseSerie.Items : _tracker.Filter(_baseSerie.Items);
                     _items = items;
                 }
-                return (double[])items.Clone();
+                return items;
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 
 using Burners.DataClient;
+using Burners.Widgets.Data;
 
 namespace Burners.UI.Screens
 {
@@ -13,6 +14,7 @@ namespace Burners.UI.Screens
     {
         private bool _active;
         private DateTime _activeStamp = DateTime.Now;
+        private DataHolder _dhHeatNumber;
 
         public OverviewAdvanced()
         {
@@ -21,6 +23,11 @@ namespace Burners.UI.Screens
             // x 1268, the lowest at y 940).
             Size = new System.Drawing.Size(1272, 944);
             UpdateUOMTags(this);
+
+            // The heat box shows the current heat number, formatted as Overview shows its own.
+            _dhHeatNumber = new DataHolder { DataSourcePath = "ExpressionVariables.HeatNumber" };
+            _dhHeatNumber.ValueChanged += (sender, e) => customButton3.Text = SYNOLIO.CommonUtilities.Misc.GetFormatedHeatId(
+                UserSettings.Default.HeatNumberPrefix, (int)UserSettings.Default.HeatNumberMinDigits, ModelManager.Instance.CurrentHeatNumber);
         }
 
         public void BindData()
@@ -29,6 +36,7 @@ namespace Burners.UI.Screens
             {
                 ModelManager.Instance.Subscribe(c);
             }
+            ModelManager.Instance.Subscribe(_dhHeatNumber);
         }
 
         public bool Active
@@ -54,6 +62,7 @@ namespace Burners.UI.Screens
         public void Unload()
         {
             ModelManager.Instance.Unsubscribe(this);
+            ModelManager.Instance.Unsubscribe(_dhHeatNumber);
         }
 
         #region Designer fields

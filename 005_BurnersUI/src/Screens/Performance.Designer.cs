@@ -1862,7 +1862,7 @@ namespace Burners.UI.Screens {
             this.lblMWhTonSpecUnits.BorderStyle = System.Windows.Forms.BorderStyle.None;
             resources.ApplyResources(this.lblMWhTonSpecUnits, "lblMWhTonSpecUnits");
             this.lblMWhTonSpecUnits.Name = "lblMWhTonSpecUnits";
-            this.lblMWhTonSpecUnits.Tag = "MWh";
+            this.lblMWhTonSpecUnits.Tag = "KWh/Ton";
             this.toolTip.SetToolTip(this.lblMWhTonSpecUnits, resources.GetString("lblMWhTonSpecUnits.ToolTip"));
             this.lblMWhTonSpecUnits.TextChanged += new System.EventHandler(this.lblConsUnits_TextChanged);
             // 
