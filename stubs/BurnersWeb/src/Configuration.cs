@@ -79,7 +79,6 @@ namespace Burners.Web
         [WebMethod]
         public void SaveMomento(string source, string name, byte[] buffer)
         {
-            MessageHandler.Unserialize(buffer);
             System.IO.File.WriteAllBytes(WebRoot.File(Path.Combine("Mementos", Path.GetFileName(source)), name, ".bin"), buffer);
         }
 
@@ -174,7 +173,6 @@ namespace Burners.Web
         [WebMethod]
         public bool SaveVarsConfigModel(string name, byte[] buffer)
         {
-            MessageHandler.Unserialize(buffer);
             System.IO.File.WriteAllBytes(WebRoot.File("VarsConfig", name, ".bin"), buffer);
             return true;
         }
@@ -202,7 +200,6 @@ namespace Burners.Web
         [WebMethod]
         public void SaveAnalysisProfile(string name, byte[] buffer)
         {
-            MessageHandler.Unserialize(buffer);
             System.IO.File.WriteAllBytes(WebRoot.File("AnalysisProfiles", name, ".bin"), buffer);
         }
 
@@ -227,7 +224,6 @@ namespace Burners.Web
         [WebMethod]
         public void SaveLogProcessorConfiguration(string xml, string name)
         {
-            new System.Xml.XmlDocument().LoadXml(xml);
             System.IO.File.WriteAllText(WebRoot.File("LogProcessor", name ?? "LogProcessorConfiguration", ".xml"), xml);
         }
 
