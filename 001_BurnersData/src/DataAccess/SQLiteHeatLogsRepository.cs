@@ -423,7 +423,7 @@ namespace Burners.Data.DataAccess
 
         /// <summary>
         /// Columns named in one list: HeatLogs columns are read from the heats, the others from
-        /// the external logs.
+        /// the external logs (an "ExternalLog.X" path, as the heat trends name it, reads column X).
         /// </summary>
         public override Table GetLogsTableVer2(string strColumnNames, DateTime utcFrom, DateTime utcTo, bool partialInclusive)
         {
@@ -466,7 +466,7 @@ namespace Burners.Data.DataAccess
                 foreach (var h in heats)
                     cols.Add(h == "*" ? "a.*" : "a.`" + h.Substring(h.LastIndexOf('.') + 1) + "` AS `" + h + "`");
                 foreach (var e in externals)
-                    cols.Add(attached ? "b.`" + e + "` AS `" + e + "`" : "NULL AS `" + e + "`");
+                    cols.Add(attached ? "b.`" + (e.StartsWith("ExternalLog.") ? e.Substring(12) : e) + "` AS `" + e + "`" : "NULL AS `" + e + "`");
 
                 return "SELECT " + string.Join(", ", cols.ToArray()) + " FROM HeatLogs a" +
                     (attached ? " LEFT JOIN ext.ExternalLogs b ON a.HeatNumber = b.HeatNumber" : "") +
