@@ -3,10 +3,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using System.Web.Services;
+using System.Xml;
 using Burners.Data.Entities;
 using Burners.Model;
 using Kernel.Message;
+using LogProcessor.Burners;
+using LogProcessor.Core.Configuration;
 
 namespace Burners.Web
 {
@@ -212,13 +216,28 @@ namespace Burners.Web
         }
 
         /// <summary>
-        /// name null is the configuration the LogProcessor runs with.
+        /// name null is the configuration the LogProcessor runs with; until one is saved, a configuration
+        /// whose source columns are the variables of the newest stored heat-log package (the register
+        /// map in use), read by the 016 burners reader; null while no package is stored.
         /// </summary>
         [WebMethod]
         public string GetLogProcessorConfiguration(string name)
         {
             string path = WebRoot.File("LogProcessor", name ?? "LogProcessorConfiguration", ".xml");
-            return System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : null;
+            if (System.IO.File.Exists(path))
+                return System.IO.File.ReadAllText(path);
+            if (name != null)
+                return null;
+            List<string> packages = HeatLogs.PackageFiles(DateTime.MinValue);
+            packages.Reverse();
+            ColumnsCollection columns = new ColumnsCollection();
+            BurnersInputReader.NewDefault.PopulateColumns(packages, columns);
+            if (columns.Count == 0)
+                return null;
+            StringBuilder xml = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings() { OmitXmlDeclaration = true }))
+                new LogProcessorConfiguration(columns).WriteXml(writer);
+            return xml.ToString();
         }
 
         [WebMethod]

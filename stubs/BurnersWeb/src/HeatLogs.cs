@@ -10,6 +10,10 @@ using Burners.Data.DataAccess;
 using Burners.Model;
 using ICSharpCode.SharpZipLib.Zip.Compression.Streams;
 using Kernel.Message;
+using LogProcessor.Burners;
+using LogProcessor.Core;
+using LogProcessor.Core.Configuration;
+using LogProcessor.Core.Db.SQLite;
 
 namespace Burners.Web
 {
@@ -258,7 +262,9 @@ namespace Burners.Web
         }
 
         /// <summary>
-        /// Takes the LogProcessor's results (ExternalLogs/output.sqlite, view FinalView) into the yearly
+        /// Runs the LogProcessor (016 burners reader, as 012 does) with the saved configuration
+        /// (LogProcessor/LogProcessorConfiguration.xml) over the heat-log packages stored from utcFrom
+        /// on into ExternalLogs/output.sqlite; then takes its results (view FinalView) into the yearly
         /// ExternalLogs files, the rows from utcFrom on; then clears its working Logs table and moves the
         /// tracking time on. Each run appends to ExternalLogs/ProcLog.txt.
         /// </summary>
@@ -267,6 +273,11 @@ namespace Burners.Web
             return AsyncProcesses.Start(ExternalLogsProcess, process =>
             {
                 string log = Path.Combine(WebRoot.Folder("ExternalLogs"), "ProcLog.txt");
+                string config = WebRoot.File("LogProcessor", "LogProcessorConfiguration", ".xml");
+                if (File.Exists(config))
+                    using (ILogProcessor logProcessor = new SQLiteLogProcessor(BurnersInputReader.NewDefault, null, true))
+                        logProcessor.ProcessFromConfiguration(LogProcessorConfiguration.LoadXML(File.ReadAllText(config)), null,
+                            Path.Combine(WebRoot.Folder("ExternalLogs"), "output.sqlite"), false, PackageFiles(utcFrom).ToArray());
                 if (!File.Exists(Path.Combine(WebRoot.Folder("ExternalLogs"), "output.sqlite")))
                 {
                     File.AppendAllText(log, string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss} UTC: no LogProcessor output (ExternalLogs/output.sqlite).{1}", DateTime.UtcNow, Environment.NewLine));
@@ -285,9 +296,22 @@ namespace Burners.Web
                     repository.InsertResumeTable(rows);
                     repository.CleanUpLogs();
                     repository.UpdateTrackingTime(DateTime.UtcNow);
-                    File.AppendAllText(log, string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss} UTC: {1} heats taken in.{2}", DateTime.UtcNow, rows.Count, Environment.NewLine));
+                    File.AppendAllText(log, string.Format(CultureInfo.InvariantCulture, "{0:yyyy-MM-dd HH:mm:ss} UTC: {1} rows taken in.{2}", DateTime.UtcNow, rows.Count, Environment.NewLine));
                 }
             });
+        }
+
+        /// <summary>
+        /// The stored heat-log package files of the heats started from utcFrom on, oldest first
+        /// (their names start with the heat's start time).
+        /// </summary>
+        public static List<string> PackageFiles(DateTime utcFrom)
+        {
+            string from = utcFrom.ToString("yyyyMMddTHHmmssZ", CultureInfo.InvariantCulture);
+            List<string> files = new List<string>(Directory.GetFiles(WebRoot.Folder("HeatLogs"), "*.bin", SearchOption.AllDirectories));
+            files.RemoveAll(f => string.CompareOrdinal(Path.GetFileName(f), from) < 0);
+            files.Sort(StringComparer.Ordinal);
+            return files;
         }
 
         /// <summary>
