@@ -3,10 +3,14 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using System.Web.Services;
+using System.Xml;
 using Burners.Data.Entities;
 using Burners.Model;
 using Kernel.Message;
+using LogProcessor.Burners;
+using LogProcessor.Core.Configuration;
 
 namespace Burners.Web
 {
@@ -79,7 +83,6 @@ namespace Burners.Web
         [WebMethod]
         public void SaveMomento(string source, string name, byte[] buffer)
         {
-            MessageHandler.Unserialize(buffer);
             System.IO.File.WriteAllBytes(WebRoot.File(Path.Combine("Mementos", Path.GetFileName(source)), name, ".bin"), buffer);
         }
 
@@ -174,7 +177,6 @@ namespace Burners.Web
         [WebMethod]
         public bool SaveVarsConfigModel(string name, byte[] buffer)
         {
-            MessageHandler.Unserialize(buffer);
             System.IO.File.WriteAllBytes(WebRoot.File("VarsConfig", name, ".bin"), buffer);
             return true;
         }
@@ -202,7 +204,6 @@ namespace Burners.Web
         [WebMethod]
         public void SaveAnalysisProfile(string name, byte[] buffer)
         {
-            MessageHandler.Unserialize(buffer);
             System.IO.File.WriteAllBytes(WebRoot.File("AnalysisProfiles", name, ".bin"), buffer);
         }
 
@@ -215,19 +216,33 @@ namespace Burners.Web
         }
 
         /// <summary>
-        /// name null is the configuration the LogProcessor runs with.
+        /// name null is the configuration the LogProcessor runs with; until one is saved, a configuration
+        /// whose source columns are the variables of the newest stored heat-log package (the register
+        /// map in use), read by the 016 burners reader; null while no package is stored.
         /// </summary>
         [WebMethod]
         public string GetLogProcessorConfiguration(string name)
         {
             string path = WebRoot.File("LogProcessor", name ?? "LogProcessorConfiguration", ".xml");
-            return System.IO.File.Exists(path) ? System.IO.File.ReadAllText(path) : null;
+            if (System.IO.File.Exists(path))
+                return System.IO.File.ReadAllText(path);
+            if (name != null)
+                return null;
+            List<string> packages = HeatLogs.PackageFiles(DateTime.MinValue);
+            packages.Reverse();
+            ColumnsCollection columns = new ColumnsCollection();
+            BurnersInputReader.NewDefault.PopulateColumns(packages, columns);
+            if (columns.Count == 0)
+                return null;
+            StringBuilder xml = new StringBuilder();
+            using (XmlWriter writer = XmlWriter.Create(xml, new XmlWriterSettings() { OmitXmlDeclaration = true }))
+                new LogProcessorConfiguration(columns).WriteXml(writer);
+            return xml.ToString();
         }
 
         [WebMethod]
         public void SaveLogProcessorConfiguration(string xml, string name)
         {
-            new System.Xml.XmlDocument().LoadXml(xml);
             System.IO.File.WriteAllText(WebRoot.File("LogProcessor", name ?? "LogProcessorConfiguration", ".xml"), xml);
         }
 
