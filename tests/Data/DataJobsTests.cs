@@ -248,7 +248,8 @@ namespace Burners.Tests.Data
 			Assert.Contains("O2", heats.GetExternalVariables(2021));
 			Table t = heats.GetHeatLogsTableExtended("HeatNumber, POn", "O2", T0, T0.AddHours(3), true);
 			Assert.Equal(new[] { 7.5, 9.0 }, new[] { (double)t[0]["O2"], (double)t[1]["O2"] });
-			Assert.Equal(9.0, heats.GetLogsTableVer2("HeatNumber,O2", T0.AddMinutes(30), T0.AddHours(3), false)[0]["O2"]);
+			// The heat trends name an external column with the "ExternalLog." prefix.
+			Assert.Equal(9.0, heats.GetLogsTableVer2("HeatNumber,ExternalLog.O2", T0.AddMinutes(30), T0.AddHours(3), false)[0]["ExternalLog.O2"]);
 		}
 
 		[Fact]
