@@ -94,7 +94,7 @@ namespace LogProcessor.GUI.Configuration
             // 
             this.cmbAggr.Anchor = System.Windows.Forms.AnchorStyles.Right;
             this.cmbAggr.FormattingEnabled = true;
-            this.cmbAggr.Location = new System.Drawing.Point(196, 22);
+            this.cmbAggr.Location = new System.Drawing.Point(176, 22);
             this.cmbAggr.Name = "cmbAggr";
             this.cmbAggr.Size = new System.Drawing.Size(66, 24);
             this.cmbAggr.TabIndex = 5;
@@ -107,7 +107,7 @@ namespace LogProcessor.GUI.Configuration
             | System.Windows.Forms.AnchorStyles.Right)));
             this.txtName.Location = new System.Drawing.Point(6, 22);
             this.txtName.Name = "txtName";
-            this.txtName.Size = new System.Drawing.Size(184, 23);
+            this.txtName.Size = new System.Drawing.Size(164, 23);
             this.txtName.TabIndex = 3;
             this.txtName.TextChanged += new System.EventHandler(this.txtName_TextChanged);
             // 
