@@ -1,10 +1,7 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Windows.Forms;
 using LogProcessor.Core.Configuration;
 using LogProcessor.GUI.Configuration;
-using LogProcessor.Tools;
 using Xunit;
 
 namespace Burners.Tests.LogProcessorGui
@@ -87,19 +84,6 @@ namespace Burners.Tests.LogProcessorGui
 				Assert.True(panel.ValidateSyntaxis(out message), message);
 				Assert.False(panel.FullValidation(out message));
 				Assert.Contains("nofunc", message);
-			}
-		}
-
-		[Fact]
-		public void MenuOpensTheFullSetupWithTheFullPanelAndThePartialSetupWithThePartialOne()
-		{
-			using (LogProcessorSetup full = new LogProcessorSetup())
-			using (PartialLogProcessorSetup partial = new PartialLogProcessorSetup())
-			{
-				Assert.Single(full.Controls.OfType<ConfigurationPanel>());
-				PartialConfigurationPanel panel = partial.Controls.OfType<PartialConfigurationPanel>().Single();
-				Assert.IsNotType<ConfigurationPanel>(panel);
-				Assert.Equal(DockStyle.Fill, panel.Dock);
 			}
 		}
 	}

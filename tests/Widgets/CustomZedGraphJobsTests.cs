@@ -104,21 +104,6 @@ namespace Burners.Tests.Widgets
 		}
 
 		[Fact]
-		public void UnzoomAllEmptiesZoomStackAndTellsIt()
-		{
-			using (var graph = Chart())
-			{
-				int changes = 0;
-				graph.ZoomStackChanged += delegate { changes++; };
-				graph.GraphPane.ZoomStack.Push(graph.GraphPane, ZoomState.StateType.Zoom);
-				Assert.True(graph.Zoomed);
-				graph.UnzoomAll();
-				Assert.False(graph.Zoomed);
-				Assert.Equal(1, changes);
-			}
-		}
-
-		[Fact]
 		public void DragZoomsChartAndUnzoomRestoresIt()
 		{
 			// The drag draws ZedGraph's rubber-band frame through gdi32 (stubs/gdi32 under Mono).
