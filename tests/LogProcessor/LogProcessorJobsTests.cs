@@ -131,8 +131,7 @@ namespace Burners.Tests.LogProcessor
 		[Fact]
 		public void BurnersLogWithScriptGivesLogsWithHeatNumberAndFinalView()
 		{
-			string log = Path.Combine(_dir, "heat.bin");
-			PackageLogs.WriteBurners(log);
+			string log = Path.Combine(Data, "burners.bin");
 			string db = Path.Combine(_dir, "burners.sqlite");
 			using (ILogProcessor p = LP.CreateLogProcessor(LP.GetReaderByExtension(".bin", null), null, true))
 			{
@@ -152,8 +151,7 @@ namespace Burners.Tests.LogProcessor
 		[Fact]
 		public void Px3LogWithScriptGivesLogsAndFinalView()
 		{
-			string log = Path.Combine(_dir, "px3.bin");
-			PackageLogs.WritePx3(log);
+			string log = Path.Combine(Data, "px3.bin");
 			string db = Path.Combine(_dir, "px3.sqlite");
 			using (ILogProcessor p = Create("px3", null))
 			{
