@@ -100,7 +100,6 @@ namespace Burners.Tests.ConnMgr
 		public void Dispose() { _tcp.Close(); }
 	}
 
-	[Collection("IPC ports")]
 	public class ConnMgrJobsTests : IClassFixture<ConnMgrHub>
 	{
 		private readonly ConnMgrHub _hub;

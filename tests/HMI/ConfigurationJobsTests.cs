@@ -19,7 +19,6 @@ namespace Burners.Tests.HMI
 {
 	// WinForms on Mono needs an X display (e.g. Xvfb and DISPLAY) even to construct a control.
 	// The tests share the HMI model (ModelManager.Instance), so they run one at a time.
-	[Collection("HMI model")]
 	public class ConfigurationJobsTests
 	{
 		private static T Field<T>(object owner, string name)

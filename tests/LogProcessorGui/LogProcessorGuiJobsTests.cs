@@ -6,15 +6,7 @@ using Xunit;
 
 namespace Burners.Tests.LogProcessorGui
 {
-	// The panels register SQLite functions process-wide on every validation, which must not race
-	// with connections opened by other test classes.
-	[CollectionDefinition("LogProcessorGui", DisableParallelization = true)]
-	public class LogProcessorGuiCollection
-	{
-	}
-
 	// WinForms on Mono needs an X display (e.g. Xvfb and DISPLAY) even to construct a control.
-	[Collection("LogProcessorGui")]
 	public class LogProcessorGuiJobsTests
 	{
 		private static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LogProcessor", "Data");

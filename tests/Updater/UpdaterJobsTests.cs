@@ -35,7 +35,6 @@ namespace Burners.Tests.Updater
 		}
 	}
 
-	[Collection("IPC ports")]
 	public class UpdaterJobsTests : IClassFixture<ConnMgrPeer>
 	{
 		private readonly ConnMgrPeer _connMgr;
