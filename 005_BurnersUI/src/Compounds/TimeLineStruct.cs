@@ -4,8 +4,8 @@ namespace Burners.UI.Compounds
 {
     /// <summary>
     /// One entry of the time ruler's step table: up to Duration seconds of span, ticks every
-    /// Increment seconds, labelled with TimeFormat and DateFormat (string.Format patterns). The
-    /// table is sorted by Duration.
+    /// Increment seconds (the label formats the table gives are not kept). The table is sorted by
+    /// Duration.
     /// </summary>
     public struct TimeLineStruct : IComparable<TimeLineStruct>
     {
@@ -14,17 +14,11 @@ namespace Burners.UI.Compounds
         {
             Duration = duration;
             Increment = increment;
-            TimeFormat = timeFormat;
-            DateFormat = dateFormat;
         }
 
         public int Duration { get; private set; }
 
         public int Increment { get; private set; }
-
-        public string TimeFormat { get; private set; }
-
-        public string DateFormat { get; private set; }
 
         public int CompareTo(TimeLineStruct other)
         {
