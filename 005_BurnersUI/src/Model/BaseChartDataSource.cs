@@ -263,11 +263,6 @@ namespace Burners.UI.Model
             if (WorkingOff != null) { WorkingOff(this, EventArgs.Empty); }
         }
 
-        protected void RiseGroupByChanged()
-        {
-            if (GroupByChanged != null) { GroupByChanged(this, EventArgs.Empty); }
-        }
-
         protected void RiseMessageEvent(MessageEventArg e)
         {
             if (MessageEvent != null) { MessageEvent(this, e); }
