@@ -39,7 +39,6 @@ namespace Burners.UI.Compounds
         private ToolStripStatusLabel lblStatus;
 
         private IVarsManager _varsManager;
-        private string _pencilsSourceName;
         private bool _isTimestampSupported;
         private IChartDataSource _dataSource;
         private IChartMemento _memento;
@@ -62,7 +61,6 @@ namespace Burners.UI.Compounds
         {
             InitializeComponent();
             _varsManager = varsManager;
-            _pencilsSourceName = pencilsSourceName;
             _isTimestampSupported = isTimestampSupported;
             graph.VarsManager = varsManager;
             graph.XAxisType = isTimestampSupported ? AxisType.Date : AxisType.Linear;

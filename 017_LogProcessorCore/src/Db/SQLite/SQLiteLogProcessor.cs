@@ -48,13 +48,7 @@ namespace LogProcessor.Core.Db.SQLite
     {
       _reader = reader;
       _writer = writer;
-      TransformLog = transformLog;
     }
-
-    /// <summary>
-    /// False when the target is one of the reader's own formats.
-    /// </summary>
-    public bool TransformLog { get; private set; }
 
     public bool IncludeAggregateColumns { get; set; }
 
