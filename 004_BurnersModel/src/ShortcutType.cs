@@ -20,8 +20,6 @@ namespace Burners.Model
         /// </summary>
         UserHeatChart = 2,
 
-        PencilSet = 3,
-
-        Trend = 4
+        PencilSet = 3
     }
 }
