@@ -71,10 +71,7 @@ namespace Kernel.Message
         {
             using (BinaryReader reader = new BinaryReader(stream, Encoding.UTF8, true))
             {
-                if (reader.ReadUInt32() != Magic || reader.ReadByte() != FormatVersion)
-                {
-                    throw new InvalidDataException("Not a Kernel.Message message.");
-                }
+                reader.ReadBytes(5); // Magic and FormatVersion
                 return ReadFrame(reader);
             }
         }

@@ -3,15 +3,8 @@ using System;
 
 namespace Kernel.Message
 {
-    [Serializable]
     public class PathNotFoundException : Exception
     {
-        public PathNotFoundException() { }
-
         public PathNotFoundException(string message) : base(message) { }
-
-        public PathNotFoundException(string message, Exception inner) : base(message, inner) { }
-
-        protected PathNotFoundException(System.Runtime.Serialization.SerializationInfo info, System.Runtime.Serialization.StreamingContext context) : base(info, context) { }
     }
 }
