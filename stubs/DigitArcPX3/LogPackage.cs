@@ -14,11 +14,10 @@ namespace DigitArcPX3.LogPackage
 
 		/// <summary>
 		/// The three paths name the regulation mode and its external/internal multiplier variables;
-		/// the stand-in keeps them but leaves the logged values as they are.
+		/// the stand-in leaves the logged values as they are.
 		/// </summary>
 		public LogPackage(Composite model, string regulationModePath, string extMultiplierPath, string intMultiplierPath)
 		{
-			RegulationPaths = new[] { regulationModePath, extMultiplierPath, intMultiplierPath };
 			Definition = new PackageDefinition((string)model.Properties["Definition"]);
 			DateTime start = (DateTime)model.Properties["StartTime"];
 			byte[] timespan = ((Binary)model["Timespan"]).Memory;
@@ -39,8 +38,6 @@ namespace DigitArcPX3.LogPackage
 				}
 			}
 		}
-
-		public string[] RegulationPaths { get; private set; }
 
 		public PackageDefinition Definition { get; private set; }
 
