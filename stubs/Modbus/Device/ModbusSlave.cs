@@ -18,7 +18,7 @@ namespace Modbus.Device
         public abstract void Listen();
 
         /// <summary>
-        /// Answers one request PDU (function codes 3, 6 and 16) from the holding registers, or with
+        /// Answers one request PDU (function codes 3 and 16) from the holding registers, or with
         /// an exception PDU (function code + 0x80, exception code).
         /// </summary>
         internal byte[] ApplyRequest(byte[] request)
@@ -47,19 +47,6 @@ namespace Modbus.Device
                             }
                         }
                         return response;
-                    }
-                case ModbusTcpFrame.WriteSingleRegister:
-                    {
-                        if (request.Length != 5)
-                            return Error(function, ModbusTcpFrame.IllegalDataValue);
-                        int address = ModbusTcpFrame.GetUShort(request, 1);
-                        if (!InRange(address, 1))
-                            return Error(function, ModbusTcpFrame.IllegalDataAddress);
-                        lock (DataStore.SyncRoot)
-                        {
-                            DataStore.HoldingRegisters[address + 1] = ModbusTcpFrame.GetUShort(request, 3);
-                        }
-                        return (byte[])request.Clone();
                     }
                 case ModbusTcpFrame.WriteMultipleRegisters:
                     {

@@ -11,7 +11,6 @@ namespace Modbus.Device
     internal sealed class ModbusTcpFrame
     {
         public const byte ReadHoldingRegisters = 3;
-        public const byte WriteSingleRegister = 6;
         public const byte WriteMultipleRegisters = 16;
 
         public const byte IllegalFunction = 1;
