@@ -14,13 +14,10 @@
  */
 #include <stdlib.h>
 
-struct gdiobj { int kind; int style; int width; int color; };	/* kind 1: pen, 2: brush */
+struct gdiobj { int kind; };	/* kind 1: pen, 2: brush */
 
-static struct gdiobj stock[] = {
-	{ 2, 0, 0, 0xFFFFFF }, { 2, 0, 0, 0xC0C0C0 }, { 2, 0, 0, 0x808080 }, { 2, 0, 0, 0x404040 },
-	{ 2, 0, 0, 0x000000 }, { 2, 5, 0, 0 }, { 1, 0, 1, 0xFFFFFF }, { 1, 0, 1, 0x000000 },
-	{ 1, 5, 1, 0 }
-};
+/* Windows' stock objects 0-8: five brushes, the null brush, white, black and null pens */
+static struct gdiobj stock[] = { { 2 }, { 2 }, { 2 }, { 2 }, { 2 }, { 2 }, { 1 }, { 1 }, { 1 } };
 
 static struct {
 	void *hdc;
@@ -42,12 +39,9 @@ static void use(void *hdc)
 void *CreatePen(int style, int width, int color)
 {
 	struct gdiobj *pen = malloc(sizeof *pen);
-	if (pen) {
+	(void)style; (void)width; (void)color;
+	if (pen)
 		pen->kind = 1;
-		pen->style = style;
-		pen->width = width;
-		pen->color = color;
-	}
 	return pen;
 }
 
