@@ -15,7 +15,7 @@ namespace Burners.DataClient.ConfigurationService {
         private System.Threading.SendOrPostCallback GetModelOperationCompleted;
         
         public Configuration() {
-            this.Url = global::Burners.DataClient.Properties.Settings.Default.Burners_DataClient_ConfigurationService_Configuration;
+            this.Url = global::Burners.DataClient.Properties.Settings.Default.Burners_DataClient_localhost_Configuration;
         }
         
         public event GetModelCompletedEventHandler GetModelCompleted;

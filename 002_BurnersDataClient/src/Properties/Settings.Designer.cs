@@ -17,9 +17,9 @@ namespace Burners.DataClient.Properties {
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("http://localhost/Configuration.asmx")]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.WebServiceUrl)]
-        public string Burners_DataClient_ConfigurationService_Configuration {
+        public string Burners_DataClient_localhost_Configuration {
             get {
-                return ((string)(this["Burners_DataClient_ConfigurationService_Configuration"]));
+                return ((string)(this["Burners_DataClient_localhost_Configuration"]));
             }
         }
         
