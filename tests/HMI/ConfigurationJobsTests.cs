@@ -18,7 +18,9 @@ using Preferences = Burners.UI.Compounds.Configuration.Preferences;
 namespace Burners.Tests.HMI
 {
 	// WinForms on Mono needs an X display (e.g. Xvfb and DISPLAY) even to construct a control.
-	// The tests share the HMI model (ModelManager.Instance), so they run one at a time.
+	// The HMI classes share one collection, so they run one after another on the thread that made the
+	// main window's handle (MainScreen only posts a call made on another thread).
+	[Collection("HMI model")]
 	public class ConfigurationJobsTests
 	{
 		private static T Field<T>(object owner, string name)

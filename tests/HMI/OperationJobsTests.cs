@@ -18,6 +18,7 @@ using AlarmsScreen = Burners.UI.Screens.Alarms;
 namespace Burners.Tests.HMI
 {
 	// The operation screens' rules, offline (no web server, ConnMgr or Modbus); WinForms needs an X display.
+	[Collection("HMI model")]
 	public class OperationJobsTests
 	{
 		private static T Field<T>(object owner, string name)

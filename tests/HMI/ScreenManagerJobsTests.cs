@@ -6,6 +6,7 @@ using Xunit;
 namespace Burners.Tests.HMI
 {
 	// The real ScreenManager (offline: no web server, ConnMgr or Modbus); WinForms needs an X display.
+	[Collection("HMI model")]
 	public class ScreenManagerJobsTests
 	{
 		/// <summary>The manager with its main window's handle made, as Program.Main shows it (notices
