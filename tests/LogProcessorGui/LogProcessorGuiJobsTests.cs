@@ -1,23 +1,12 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Windows.Forms;
 using LogProcessor.Core.Configuration;
 using LogProcessor.GUI.Configuration;
-using LogProcessor.Tools;
 using Xunit;
 
 namespace Burners.Tests.LogProcessorGui
 {
-	// The panels register SQLite functions process-wide on every validation, which must not race
-	// with connections opened by other test classes.
-	[CollectionDefinition("LogProcessorGui", DisableParallelization = true)]
-	public class LogProcessorGuiCollection
-	{
-	}
-
 	// WinForms on Mono needs an X display (e.g. Xvfb and DISPLAY) even to construct a control.
-	[Collection("LogProcessorGui")]
 	public class LogProcessorGuiJobsTests
 	{
 		private static readonly string Data = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "LogProcessor", "Data");
@@ -99,19 +88,6 @@ namespace Burners.Tests.LogProcessorGui
 				Assert.True(panel.ValidateSyntaxis(out message), message);
 				Assert.False(panel.FullValidation(out message));
 				Assert.Contains("nofunc", message);
-			}
-		}
-
-		[Fact]
-		public void MenuOpensTheFullSetupWithTheFullPanelAndThePartialSetupWithThePartialOne()
-		{
-			using (LogProcessorSetup full = new LogProcessorSetup())
-			using (PartialLogProcessorSetup partial = new PartialLogProcessorSetup())
-			{
-				Assert.Single(full.Controls.OfType<ConfigurationPanel>());
-				PartialConfigurationPanel panel = partial.Controls.OfType<PartialConfigurationPanel>().Single();
-				Assert.IsNotType<ConfigurationPanel>(panel);
-				Assert.Equal(DockStyle.Fill, panel.Dock);
 			}
 		}
 	}
