@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using LogProcessor.Core.Configuration;
 using LogProcessor.GUI.Configuration;
 using Xunit;
