@@ -73,6 +73,7 @@ namespace LogProcessor.GUI.Configuration
         public void AppendColumn(string name)
         {
             txtExpression.AppendText("[" + name + "]");
+            Column.Expression = txtExpression.Text;
             RiseItemChanged();
         }
 

@@ -215,11 +215,14 @@ namespace Burners.Tests.Data
 		{
 			IDiagnosticsRepository diag = RepositoryFactory.CreateDiagnosticsRepository(DataSourceType.SQLite, Ctx("Diagnostics"));
 			diag.AddLog(Logs("Logs", T0.AddMinutes(-70), "older"));
+			diag.AddLog(Logs("Logs", T0, "first"));
+			diag.AddLog(Logs("Logs", T0.AddSeconds(30), "last"));
 			diag.AddLog(Logs("Logs", T0.AddMinutes(5), "newer"));
+			// Newest first: the hour's entries before the time, then the earlier hours'.
 			string[] before = diag.GetLogBefore(T0.AddMinutes(1), 10);
-			Assert.Equal("20210304T085000.000Z", Assert.Single(before).Split('$')[0]);
-			Assert.Equal("older", before[0].Split('$')[3]);
-			Assert.Equal(Enum.GetName(typeof(Burners.Diagnostics.Priority), 2), before[0].Split('$')[1]);
+			Assert.Equal("20210304T085000.000Z", before[2].Split('$')[0]);
+			Assert.Equal(new[] { "last", "first", "older" }, Array.ConvertAll(before, l => l.Split('$')[3]));
+			Assert.Equal(Enum.GetName(typeof(Burners.Diagnostics.Priority), 2), before[2].Split('$')[1]);
 
 			IAlarmsRepository alarms = RepositoryFactory.CreateAlarmsRepository(DataSourceType.SQLite, Ctx("Alarms"));
 			alarms.AddAlarm(Logs("Alarms", T0.AddMinutes(-10), "alarm"));

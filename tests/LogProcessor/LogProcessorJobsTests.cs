@@ -144,10 +144,11 @@ namespace Burners.Tests.LogProcessor
 			using (SQLiteDbManager manager = new SQLiteDbManager(db))
 			{
 				Assert.Equal(3, manager.GetData("Logs").Tables[0].Rows.Count);
-				System.Data.DataRow row = manager.GetData("FinalView").Tables[0].Rows[2];
+				// Burner.Gas is a short register with div 10: the sample's 10.5 stays 10.5.
+				System.Data.DataRow row = manager.GetData("FinalView").Tables[0].Rows[1];
 				Assert.Equal(120345L, Convert.ToInt64(row["HeatNumber"]));
-				Assert.Equal(22.0, Convert.ToDouble(row["GasX2"]), 6);
-				Assert.Equal(new DateTime(2024, 3, 1, 10, 0, 2), Convert.ToDateTime(row["Timestamp"]));
+				Assert.Equal(21.0, Convert.ToDouble(row["GasX2"]), 6);
+				Assert.Equal(new DateTime(2024, 3, 1, 10, 0, 1), Convert.ToDateTime(row["Timestamp"]));
 			}
 		}
 

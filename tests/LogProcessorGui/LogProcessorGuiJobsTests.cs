@@ -91,5 +91,15 @@ namespace Burners.Tests.LogProcessorGui
 				Assert.Contains("nofunc", message);
 			}
 		}
+
+		[Fact]
+		public void AColumnInsertedLastIsInTheColumnsExpression()
+		{
+			using (ColumnItem item = new ColumnItem(new Column("Power", "[Arc_x0020_Volt] * ", typeof(double), AggregationType.Avg, true, "Power"), ColumnItemType.Append))
+			{
+				item.AppendColumn("Arc_x0020_Amp");
+				Assert.Equal("[Arc_x0020_Volt] * [Arc_x0020_Amp]", item.Column.Expression);
+			}
+		}
 	}
 }

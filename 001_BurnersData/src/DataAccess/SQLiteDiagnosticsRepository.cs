@@ -378,6 +378,8 @@ namespace Burners.Data.DataAccess
 
             if (hrLogs != null && hrLogs.Length > 0)
             {
+                // GetHourLog gives the hour oldest first; the walk below takes it newest first.
+                Array.Reverse(hrLogs);
                 int idx = 0;
                 for (; idx < hrLogs.Length; idx++)
                 {

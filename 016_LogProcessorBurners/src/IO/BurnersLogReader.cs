@@ -63,6 +63,9 @@ namespace LogProcessor.Burners.IO
                     }
 
                 }
+                // A register with a divisor other than 1 holds the divided value.
+                else if (!string.IsNullOrEmpty(vInfo.Div) && vInfo.Div != "1")
+                    Columns.Add(new Column(vInfo.Name, typeof(double)));
                 else
                     Columns.Add(new Column(vInfo.Name, GetVariableType(vInfo.DataType)));
             }
