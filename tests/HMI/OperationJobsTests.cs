@@ -105,6 +105,21 @@ namespace Burners.Tests.HMI
 			Assert.Equal(shown, opened.Options["IsHeaderVisible"]);
 		}
 
+		// EnergyAndMassBalance's Screen Scales sets the edited scale on the chart's pencil set, then calls UpdateView.
+		[Fact]
+		public void ChartUpdateViewTakesTheScaleSetOnItsPencilSet()
+		{
+			CustomChartControl chart = new CustomChartControl(new VarsManager(), "Default", true, CustomChartControl.CustomChartControlOptions.None);
+			PencilSetCollection sets = new PencilSetCollection();
+			sets.Add(new PencilSet(new VarConfig("HeatStatus.MWh", 0, 100, 10, "0.0", "MWh"), Pencil.CreateLineTrend("HeatStatus.MWh", Color.Red)));
+			chart.SetMemento(ChartMementoModel.CreateMemento("LocalTimestamp", ChartType.Trend, sets));
+
+			chart.PencilSets["HeatStatus.MWh"].PencilSet.SetConfiguration(new VarConfig("HeatStatus.MWh", 0, 80, 10, "0.0", "MWh"));
+			chart.UpdateView();
+
+			Assert.Equal(80, Field<ZedGraph.ZedGraphControl>(chart, "graph").GraphPane.YAxisList[0].Scale.Max);
+		}
+
 		// The default state only names the system set: its pencils are the server's memento of that name, and the heats
 		// are requested again with their paths. A loopback listener stands for the web server.
 		[Fact]

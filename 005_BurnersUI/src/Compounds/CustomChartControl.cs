@@ -302,6 +302,7 @@ namespace Burners.UI.Compounds
 
         public void UpdateView()
         {
+            foreach (PencilSetControl control in _pencilSets.Values) { graph.SetAxisConfiguration(control.PencilSet); }
             graph.UpdateView();
         }
 

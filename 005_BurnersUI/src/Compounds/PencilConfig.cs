@@ -50,6 +50,8 @@ namespace Burners.UI.Compounds
             btnMin.Value = _config.MinLimit;
             btnStep.Value = _config.StepValue;
             btnFilter.Value = _config.FreqFilter;
+            btnMax.MinValue = (_config.MinLimit + .001).ToString();
+            btnMin.MaxValue = (_config.MaxLimit - .001).ToString();
             btnMax.Enabled = btnMin.Enabled = !_config.Auto;
         }
 
@@ -133,12 +135,16 @@ namespace Burners.UI.Compounds
             this.btnAuto.Name = "btnAuto";
             this.btnAuto.ValueChangedUI += new System.EventHandler(this.btnAuto_ValueChangedUI);
             this.btnMax.Name = "btnMax";
+            this.btnMax.MaxValue = "500000";
             this.btnMax.ValueChangedUI += new System.EventHandler(this.btnLimits_ValueChangedUI);
             this.btnMin.Name = "btnMin";
+            this.btnMin.MinValue = "-500000";
             this.btnMin.ValueChangedUI += new System.EventHandler(this.btnLimits_ValueChangedUI);
             this.btnStep.Name = "btnStep";
+            this.btnStep.MaxValue = "500000";
             this.btnStep.ValueChangedUI += new System.EventHandler(this.btnLimits_ValueChangedUI);
             this.btnFilter.Name = "btnFilter";
+            this.btnFilter.MaxValue = "1000";
             this.btnFilter.ValueChangedUI += new System.EventHandler(this.btnLimits_ValueChangedUI);
             // 
             // PencilConfig
