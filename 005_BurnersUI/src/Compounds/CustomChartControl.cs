@@ -302,7 +302,11 @@ namespace Burners.UI.Compounds
 
         public void UpdateView()
         {
-            foreach (PencilSetControl control in _pencilSets.Values) { graph.SetAxisConfiguration(control.PencilSet); }
+            // The pencil sets' scales may have been changed (SetConfiguration) since they were shown.
+            foreach (PencilSetControl control in _pencilSets.Values)
+            {
+                graph.SetAxisConfiguration(control.PencilSet);
+            }
             graph.UpdateView();
         }
 
