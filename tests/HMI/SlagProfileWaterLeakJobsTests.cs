@@ -174,6 +174,26 @@ namespace Burners.Tests.HMI
 			}
 		}
 
+		// Chart settings' Load Pencil Set suspends the chart and sets the loaded memento; the set is drawn once resumed.
+		[Fact]
+		public void PencilSetLoadedInTheChartSettingsIsDrawnAtOnce()
+		{
+			SerieCollection series = new SerieCollection();
+			series.Add(new Serie("Timestamp", new double[] { 46000, 46000.1 }));
+			series.Add(new Serie("HeatStatus.MWh", new double[] { 10, 30 }));
+			PencilSetCollection sets = new PencilSetCollection();
+			sets.Add(new PencilSet(new VarConfig("MWh"), new Pencil("HeatStatus.MWh")));
+			IChartMemento memento = new AnalysisProfileModel(RphChartDataSource.DataSourceName).NewChartMemento();
+			using (ProfileChart chart = new ProfileChart(memento, new GenericChartDataSource("HeatLog", series, new VarsManager())))
+			using (ChartSettings settings = new ChartSettings())
+			{
+				settings.SetChart(chart);
+				chart.SuspendRefresh();
+				chart.SetChartMemento(new ChartMementoModel(ChartMementoModel.CreateMemento("", ChartType.Trend, sets)));
+				Assert.Single(chart.Chart.GraphPane.CurveList);
+			}
+		}
+
 		[Fact]
 		public void PageLaidOutInTheLayoutEditorGetsItsGridOnTheScreen()
 		{

@@ -112,7 +112,7 @@ namespace Burners.UI.Compounds.ProfileAnalysis
         public void ResumeRefresh()
         {
             if (_suspendRefresh > 0) { _suspendRefresh--; }
-            if (_suspendRefresh == 0) { graph.UpdateView(); }
+            if (_suspendRefresh == 0) { UpdateChart(); }
         }
 
         /// <summary>
