@@ -739,6 +739,9 @@ namespace Burners.UI
                 // New screens start hidden in the main body and are scaled by the current factor,
                 // so they match screens built before a maximize.
                 controlScreen.Hide();
+                // The body scrolls for the taller screens; a screen added while it is scrolled
+                // would sit at the scrolled offset, so it goes back to the top first.
+                _mainScreen.Body.AutoScrollPosition = Point.Empty;
                 _mainScreen.Body.Controls.Add(controlScreen);
                 ScaleScreen(controlScreen);
             }
