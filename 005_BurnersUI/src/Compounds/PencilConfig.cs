@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using Burners.LogPackage;
 using Burners.Widgets;
@@ -50,8 +51,8 @@ namespace Burners.UI.Compounds
             btnMin.Value = _config.MinLimit;
             btnStep.Value = _config.StepValue;
             btnFilter.Value = _config.FreqFilter;
-            btnMax.MinValue = (_config.MinLimit + .001).ToString();
-            btnMin.MaxValue = (_config.MaxLimit - .001).ToString();
+            btnMax.MinValue = (_config.MinLimit + .001).ToString(CultureInfo.InvariantCulture);
+            btnMin.MaxValue = (_config.MaxLimit - .001).ToString(CultureInfo.InvariantCulture);
             btnMax.Enabled = btnMin.Enabled = !_config.Auto;
         }
 
