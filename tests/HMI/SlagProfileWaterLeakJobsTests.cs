@@ -194,6 +194,33 @@ namespace Burners.Tests.HMI
 			}
 		}
 
+
+		// Load Pencil Sets reads the selected set by its first selected item: Load starts disabled and enables on a selection.
+		[Fact]
+		public void LoadPencilSetsLoadsNothingUntilASetIsSelected()
+		{
+			FieldInfo connected = typeof(Burners.DataClient.WebClient).GetField("_connected", BindingFlags.Instance | BindingFlags.NonPublic);
+			using (Burners.UI.Dialogs.LoadPencilSets dialog = new Burners.UI.Dialogs.LoadPencilSets())
+			{
+				Type type = typeof(Burners.UI.Dialogs.LoadPencilSets);
+				ListView list = (ListView)type.GetField("lstPencils", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+				Burners.Widgets.CustomButton load = (Burners.Widgets.CustomButton)type.GetField("btnLoad", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+				Assert.NotEqual(IntPtr.Zero, list.Handle);
+				list.Items.Add("mwhset");
+				connected.SetValue(Burners.DataClient.WebClient.Instance, true);
+				try
+				{
+					load.PerformClick();
+				}
+				finally
+				{
+					connected.SetValue(Burners.DataClient.WebClient.Instance, false);
+				}
+				Assert.Null(dialog.Memento);
+				list.Items[0].Selected = true;
+				Assert.True(load.Enabled);
+			}
+		}
 		[Fact]
 		public void PageLaidOutInTheLayoutEditorGetsItsGridOnTheScreen()
 		{
