@@ -194,7 +194,6 @@ namespace Burners.Tests.HMI
 			}
 		}
 
-
 		// Load Pencil Sets reads the selected set by its first selected item: Load starts disabled and enables on a selection.
 		[Fact]
 		public void LoadPencilSetsLoadsNothingUntilASetIsSelected()
@@ -221,6 +220,7 @@ namespace Burners.Tests.HMI
 				Assert.True(load.Enabled);
 			}
 		}
+
 		[Fact]
 		public void PageLaidOutInTheLayoutEditorGetsItsGridOnTheScreen()
 		{
