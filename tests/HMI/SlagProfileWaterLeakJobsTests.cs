@@ -204,6 +204,7 @@ namespace Burners.Tests.HMI
 				Type type = typeof(Burners.UI.Dialogs.LoadPencilSets);
 				ListView list = (ListView)type.GetField("lstPencils", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
 				Burners.Widgets.CustomButton load = (Burners.Widgets.CustomButton)type.GetField("btnLoad", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+				// Mono's ListView raises SelectedIndexChanged only once its handle exists.
 				Assert.NotEqual(IntPtr.Zero, list.Handle);
 				list.Items.Add("mwhset");
 				connected.SetValue(Burners.DataClient.WebClient.Instance, true);
