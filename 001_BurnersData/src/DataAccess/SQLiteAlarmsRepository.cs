@@ -344,6 +344,8 @@ namespace Burners.Data.DataAccess
             if (alarms != null && alarms.Length > 0)
             {
 
+                // Newest first, so the scan below stops at the latest alarm before the timestamp.
+                Array.Reverse(alarms);
                 int index;
                 for (index = 0; index < alarms.Length; index++)
                 {
