@@ -4,6 +4,7 @@ using System.Data;
 using System.Data.SQLite;
 using Kernel.Message;
 using System.Text;
+using System.Text.RegularExpressions;
 using System.Globalization;
 
 namespace Burners.Data.DataAccess
@@ -79,8 +80,8 @@ namespace Burners.Data.DataAccess
         #region Static Members
 
         /// <summary>
-        /// Prefixes that mark a statement as something other than a read; each ends in a space, so
-        /// a keyword followed by a tab or newline does not match.
+        /// Prefixes that mark a statement as something other than a read; each ends in a space, and
+        /// whitespace in the checked text is turned into spaces before matching.
         /// </summary>
         public static readonly List<string> NON_QUERY_COMMANDS = new List<string>() 
         { 
@@ -105,7 +106,7 @@ namespace Burners.Data.DataAccess
         /// </summary>
         public static bool IsValidSQLQueryString(string sql)
         {
-            string _t = sql.ToLower();
+            string _t = Regex.Replace(sql.ToLower(), @"\s", " ");
 
             foreach (string _c in NON_QUERY_COMMANDS)
             {   //Convert the input to lower and check if it contains the disallow statement
