@@ -296,7 +296,7 @@ namespace Burners.Data.DataAccess
                     // Each entry is six $-separated fields: timestamp, priority, source, message,
                     // inner data and display.
                     string strDiagnostic = string.Format(CultureInfo.InvariantCulture, "{0:yyyyMMddTHHmmss.fffZ}${1}${2}${3}${4}${5}",
-                        ((DateTime)dr["TimeStamp"]).ToLocalTime(), Convert.ToString(dr["Priority"]), source, message, innerData, Convert.ToString(dr["Display"]));
+                        (DateTime)dr["TimeStamp"], Convert.ToString(dr["Priority"]), source, message, innerData, Convert.ToString(dr["Display"]));
                     list.Add(strDiagnostic);
                 }
             }
@@ -331,7 +331,7 @@ namespace Burners.Data.DataAccess
                     innerData = innerData.Replace('\n', '/').Replace('\r', '/').Replace('$', ' ');
 
                     string strDiagnostic = string.Format(CultureInfo.InvariantCulture, "{0:yyyyMMddTHHmmss.fffZ}${1}${2}${3}${4}${5}",
-                        ((DateTime)dr["TimeStamp"]).ToLocalTime(),
+                        (DateTime)dr["TimeStamp"],
                         Convert.ToString(dr["Priority"]),
                         source, 
                         message,
