@@ -284,6 +284,9 @@ namespace Burners.Data.DataAccess
                             // The attachment lives only on this connection, which is disposed
                             // after the year. Each year therefore attaches its own file under the
                             // same name.
+                            if (!File.Exists(pathHeats))
+                                continue;
+
                             command.CommandText = "ATTACH @HeatsPath AS heats";
                             command.Parameters.AddWithValue("@HeatsPath", pathHeats.Replace('\\', Path.DirectorySeparatorChar));
                             command.ExecuteNonQuery();
@@ -291,8 +294,8 @@ namespace Burners.Data.DataAccess
                             string query =
                                     "SELECT " + columnNames + " FROM SlagSample a " +
                                     " LEFT JOIN heats.HeatLogs b " +
-                                    " WHERE a.HeatNumber = b.HeatNumber " +
-                                    " AND a.Timestamp >= @From AND " +
+                                    " ON a.HeatNumber = b.HeatNumber " +
+                                    " WHERE a.Timestamp >= @From AND " +
                                     " a.Timestamp <= @To " +
                                     " ORDER BY a.Timestamp ASC";
 
