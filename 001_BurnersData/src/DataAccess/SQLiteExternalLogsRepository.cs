@@ -293,6 +293,7 @@ namespace Burners.Data.DataAccess
                         // A missing Logs table is treated as nothing to clear.
                         if (ex.Message.Contains("no such table"))
                             return;
+                        throw;
                     }
                 }
             }
