@@ -10,10 +10,10 @@ namespace Burners.Data.Entities
         private ISerie _baseSerie;
         private String _name;
 
-        private Boolean _flagMax;
-        private Boolean _flagMin;
-        private Boolean _flagSum;
-        private Boolean _flagAvg;
+        private Boolean _flagMax = true;
+        private Boolean _flagMin = true;
+        private Boolean _flagSum = true;
+        private Boolean _flagAvg = true;
 
         private Double _max;
         private Double _min;
