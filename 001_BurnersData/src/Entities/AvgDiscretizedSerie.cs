@@ -33,6 +33,7 @@ namespace Burners.Data.Entities
 
             for (int i = 0; i < binIndexes.Length; i++)
             {
+                _itemsDiscretized[i] = 0;
                 for (int j = 0; j < binIndexes[i].Count; j++)
                 {
                     _itemsDiscretized[i] += baseSerie[binIndexes[i][j]];
