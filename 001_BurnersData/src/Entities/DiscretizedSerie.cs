@@ -146,6 +146,11 @@ namespace Burners.Data.Entities
         private void _baseSerie_ItemAdded(object sender, EventArgs e)
         {
             var val = _baseSerie[_baseSerie.Count - 1];
+            lock (_itemsDiscretized.SyncRoot)
+            {
+                Array.Clear(_itemsDiscretized, 0, _itemsDiscretized.Length);
+                foreach (var list in _indexes) list.Clear();
+            }
 
             Discretize();
         }
@@ -153,10 +158,11 @@ namespace Burners.Data.Entities
         private void _baseSerie_ItemsListChanged(object sender, EventArgs e)
         {
             // Locks on the same SyncRoot as the readers so they do not see a half-cleared array;
-            // the index lists are not cleared here.
+            // the index lists are cleared here too.
             lock (_itemsDiscretized.SyncRoot)
             {
                 Array.Clear(_itemsDiscretized, 0, _itemsDiscretized.Length);
+                foreach (var list in _indexes) list.Clear();
             }
             Discretize();
         }
