@@ -18,12 +18,18 @@ namespace Burners.Data.Entities
                 if (_serie == null)
                 {
                     _serie = new Serie(_name, Package.GetValues(_name));
+                }
+                if (!_eventsWired)
+                {
                     _serie.ItemAdded += new EventHandler(_serie_ItemAdded);
                     _serie.ItemsListChanged += new EventHandler(_serie_ItemsListChanged);
+                    _eventsWired = true;
                 }
                 return _serie;
             }
         }
+
+        private Boolean _eventsWired;
 
         private void _serie_ItemsListChanged(object sender, EventArgs e)
         {
@@ -183,7 +189,7 @@ namespace Burners.Data.Entities
                         }
                     }
                 }
-                return _serie;
+                return base.Serie;
             }
         }
         public NCalc.Expression Expression { get; protected set; }
