@@ -44,8 +44,10 @@ namespace Burners.Data.Entities
                 {
                     _pointer = Math.Min(MaxSerieSize - 1, _pointer);
                     TrimSize = _pointer < TrimSize ? _pointer : TrimSize;
-                    _pointer = _pointer - TrimSize;
-                    Array.Copy(_items, TrimSize, _items, 0, _pointer);
+                    Int32 trim = Math.Max(1, TrimSize);
+                    _pointer = _pointer - trim;
+                    Array.Copy(_items, trim, _items, 0, _pointer + 1);
+                    _pointer++;
                     Array.Clear(_items, _pointer, _items.Length - _pointer);
                     _items[_pointer] = item;
                     if (!PreventEvents && ItemsListChanged != null)
