@@ -58,7 +58,7 @@ namespace Burners.Data.Entities
 
 			double[] localTimestamps = new double[Package.TotalSamples];
 			double[] utcxDate = new double[Package.TotalSamples];
-			for (int i = 0; i < utcTimestamps.Length; i++)
+			for (int i = 0; i < utcTimestamps.Length && i < localTimestamps.Length; i++)
 			{
 				utcxDate[i] = XDate.DateTimeToXLDate(utcTimestamps[i]);
 				DateTime localTime = DateTime.SpecifyKind(utcTimestamps[i], DateTimeKind.Utc).ToLocalTime();
