@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Xml;
 using System.Text;
+using System.Security;
 using Burners.LogPackage;
 
 namespace Burners.Data.Entities
@@ -237,14 +238,15 @@ namespace Burners.Data.Entities
             foreach (var kvp in _vars)
             {
                 var var = kvp.Value;
-                // Values are neither XML-escaped nor culture-invariant, so an id, format or path
-                // containing < or & yields malformed XML, and numbers follow the current culture.
+                // Text values are XML-escaped; numbers are not culture-invariant and follow the
+                // current culture.
                 sb.AppendFormat(@"<var id=""{0}"" min=""{1}"" max=""{2}"" step=""{3}"" format=""{4}"" units=""{5}"">",
-                    var.Id, var.MinLimit, var.MaxLimit, var.StepValue, var.Format, var.Units);
+                    SecurityElement.Escape(var.Id), var.MinLimit, var.MaxLimit, var.StepValue,
+                    SecurityElement.Escape(var.Format), SecurityElement.Escape(var.Units));
 
                 var paths = _paths[var.Id];
                 foreach (string path in paths)
-                    sb.AppendFormat("<path>{0}</path>", path);
+                    sb.AppendFormat("<path>{0}</path>", SecurityElement.Escape(path));
 
                 sb.Append("</var>");
             }
