@@ -12,6 +12,7 @@ namespace Burners.Data.Messaging
 		private NetworkStream _stream;
 		private byte[] _messageFrame;
 		private int _messageSize;
+		private int _received;
 
 		public MessageReceivedEventHandler	MessageReceived;
 
@@ -24,13 +25,28 @@ namespace Burners.Data.Messaging
 
 		private void FrameSizeReaded(IAsyncResult res)
 		{
+			int read;
 			try
 			{
-				_stream.EndRead(res);
+				read = _stream.EndRead(res);
 			}
 			catch (Exception)
 			{
+				_stream.Close();
+				return;
 			}
+			if (read == 0)
+			{
+				_stream.Close();
+				return;
+			}
+			_received += read;
+			if (_received < 4)
+			{
+				_stream.BeginRead(_messageHeader, _received, 4 - _received, FrameSizeReaded, null);
+				return;
+			}
+			_received = 0;
 			_messageSize = BitConverter.ToInt32(_messageHeader, 0);
 			if (_messageSize < 0)
 			{
@@ -44,18 +60,34 @@ namespace Burners.Data.Messaging
 
 		private void MessageReaded(IAsyncResult res)
 		{
+			int read;
 			try
 			{
-				_stream.EndRead(res);
+				read = _stream.EndRead(res);
 			}
 			catch (Exception)
 			{
+				_stream.Close();
+				return;
 			}
+			if (read == 0 && _messageSize > 0)
+			{
+				_stream.Close();
+				return;
+			}
+			_received += read;
+			if (_received < _messageSize)
+			{
+				_stream.BeginRead(_messageFrame, _received, _messageSize - _received, MessageReaded, null);
+				return;
+			}
+			_received = 0;
 			Composite message = MessageHandler.Unserialize(_messageFrame);
 			if(MessageReceived != null)
 			{
 				MessageReceived(this, new MessageReceivedEventArgs(message));
 			}
+			_stream.BeginRead(_messageHeader, 0, 4, FrameSizeReaded, null);
 
 
 		}
