@@ -173,6 +173,18 @@ namespace Burners.DataClient
                             {
                                 try
                                 {
+                                    // The length prefix itself can arrive split, so wait for all
+                                    // four bytes before reading it.
+                                    while (inStream.Length - inStream.Position < sizeof(int))
+                                    {
+                                        Thread.Sleep(ScanRate);
+                                        var lenPosn = inStream.Position;
+                                        var lenReceived = inStream.Length;
+                                        ReadStream(networkStream, inStream);
+                                        inStream.Position = lenPosn;// restore the pre-read position
+                                        if (inStream.Length == lenReceived && IsPeerClosed())
+                                            throw new InvalidDataException("Connection closed before the message length was complete");
+                                    }
                                     //read the incoming message length(int32)
                                     var messageLength = binIn.ReadInt32();
                                     // A negative prefix means the stream is out of step; it is
@@ -209,6 +221,14 @@ namespace Burners.DataClient
                                     // misaligned, so this must end the cycle and stop the listener
                                     // rather than be logged and skipped like other errors.
                                     throw; // the framing of the stream can not be recovered
+                                }
+                                catch (IOException ex)
+                                {
+                                    // A network failure ends the listener; other IO errors only
+                                    // cost this one message.
+                                    if (ex.InnerException is SocketException)
+                                        throw;
+                                    Logger.Instance.Publish(Priority.Low, DateTime.UtcNow, "UI.ClientListener", ex);
                                 }
                                 catch (ObjectDisposedException ex)
                                 {
