@@ -421,7 +421,7 @@ namespace Burners.DataClient
                                         ModelManager.Instance.SetValue("CurrentHeat.StartTime", DateTime.UtcNow);
                                         FilteredSerieTracker.SuspendFiltering();
                                         ModelManager.CurrentHeatSeries.ResetSeries();                                       
-                                        FilteredSerieTracker.SuspendFiltering();
+                                        FilteredSerieTracker.ResumeFiltering();
                                     }
 
                                     if (oldHeat != ModelManager.Instance.CurrentHeatNumber)

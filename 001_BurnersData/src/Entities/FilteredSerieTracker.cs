@@ -18,12 +18,17 @@ namespace Burners.Data.Entities
         private bool[] _mask;
 
         /// <summary>
-        /// Turns filtering off in every tracker (the series show all their samples) until the
-        /// next SetConditionExpression call.
+        /// Turns filtering off in every tracker (the series show all their samples) until
+        /// ResumeFiltering or the next SetConditionExpression call.
         /// </summary>
         public static void SuspendFiltering()
         {
             _filteringSuspended = true;
+        }
+
+        public static void ResumeFiltering()
+        {
+            _filteringSuspended = false;
         }
 
         public void Subscribe(IFilteredSerie serie)
