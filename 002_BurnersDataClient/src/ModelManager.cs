@@ -193,7 +193,7 @@ namespace Burners.DataClient
                         {
                             // The NumericInput's numeric type follows the runtime type of the
                             // model value. Types that are not listed leave NumericType as it was.
-                            Type bindingType = bindingValue.GetType();
+                            Type bindingType = bindingValue == null ? null : bindingValue.GetType();
 
 
 
@@ -297,12 +297,12 @@ namespace Burners.DataClient
         }
 
         /// <summary>
-        /// Recurses through child controls and unbinds only controls that have no children. A
-        /// control that has children is not itself passed to Unsubscribe(IDataDisplay).
+        /// Recurses through child controls and unbinds every data display it reaches, matching
+        /// Subscribe(Control). The children of a data display are not visited.
         /// </summary>
         public void Unsubscribe(Control ctrl)
         {
-            if (ctrl.HasChildren)
+            if (ctrl.HasChildren && !(ctrl is IDataDisplay))
             {
                 foreach (Control c in ctrl.Controls)
                 {
