@@ -644,9 +644,9 @@ namespace Burners.LogPackage
                         for (int x = 0; x < 16; x++)
                         {
                             val = ((rawVal >> x) & 1) == 1 ? 1 : 0;
-                            // varInfo is not refreshed inside the loop, so every bit is written to
-                            // the same entry and the last one, bit 15, is what remains.
-                            vals[varInfo.Name][sampleIndex] = val;
+                            // Bit x goes to the x-th flag variable of this word, in definition
+                            // order.
+                            vals[varsInfo[varIndex].Name][sampleIndex] = val;
                             varIndex++;
                         }
                     }
@@ -905,15 +905,21 @@ namespace Burners.LogPackage
         /// </summary>
         public double GetValue(string name, long idx)
         {
-            var value = Load(_definition, name, _rawData, idx, idx, new GetDivisorDelegate(GetDivisor),
-                UOMManager, VarsManager);
-            return value[0];
+            lock (_syncObj)
+            {
+                var value = Load(_definition, name, _rawData, idx, idx, new GetDivisorDelegate(GetDivisor),
+                    UOMManager, VarsManager);
+                return value[0];
+            }
         }
 
         public double[] GetValues(long idx, ComputeValueDelegate computeDelegate = null)
         {
-            return Load(_definition, _rawData, idx, new GetDivisorDelegate(GetDivisor), UOMManager, VarsManager,
-                computeDelegate);
+            lock (_syncObj)
+            {
+                return Load(_definition, _rawData, idx, new GetDivisorDelegate(GetDivisor), UOMManager, VarsManager,
+                    computeDelegate);
+            }
         }
 
         public double[] GetValues(string name, ComputeValueDelegate computeDelegate = null)
@@ -923,21 +929,30 @@ namespace Burners.LogPackage
 
         public double[] GetValues(string name, long from, long to, ComputeValueDelegate computeDelegate = null)
         {
-            return Load(_definition, name, _rawData, from, to, new GetDivisorDelegate(GetDivisor), UOMManager,
-                VarsManager, computeDelegate);
+            lock (_syncObj)
+            {
+                return Load(_definition, name, _rawData, from, to, new GetDivisorDelegate(GetDivisor), UOMManager,
+                    VarsManager, computeDelegate);
+            }
         }
 
         public Dictionary<string, double[]> GetValues(long from, long to, ComputeValueDelegate computeDelegate = null)
         {
-            return Load(_definition, _rawData, from, to, new GetDivisorDelegate(GetDivisor), UOMManager, VarsManager,
-                computeDelegate);
+            lock (_syncObj)
+            {
+                return Load(_definition, _rawData, from, to, new GetDivisorDelegate(GetDivisor), UOMManager, VarsManager,
+                    computeDelegate);
+            }
         }
 
         public Dictionary<string, double[]> GetValues(string[] names, long from, long to,
             ComputeValueDelegate computeDelegate = null)
         {
-            return Load(_definition, _rawData, names, from, to, new GetDivisorDelegate(GetDivisor), UOMManager,
-                VarsManager, computeDelegate);
+            lock (_syncObj)
+            {
+                return Load(_definition, _rawData, names, from, to, new GetDivisorDelegate(GetDivisor), UOMManager,
+                    VarsManager, computeDelegate);
+            }
         }
 
         public Dictionary<string, double[]> GetValues(string[] names, ComputeValueDelegate computeDelegate = null)
@@ -953,9 +968,12 @@ namespace Burners.LogPackage
         public Dictionary<string, double[]> GetValues(string[] names, long[] indexes,
             ComputeValueDelegate computeDelegate = null)
         {
-            return Load(_definition, _rawData, names, indexes, new GetDivisorDelegate(GetDivisor), UOMManager,
-                VarsManager,
-                computeDelegate);
+            lock (_syncObj)
+            {
+                return Load(_definition, _rawData, names, indexes, new GetDivisorDelegate(GetDivisor), UOMManager,
+                    VarsManager,
+                    computeDelegate);
+            }
         }
 
         public Dictionary<string, double[]> Explode()
@@ -1007,6 +1025,7 @@ namespace Burners.LogPackage
                         throw new ApplicationException("Add package operation fail. Destination package corrupted.",
                             ex);
                     }
+                    throw new Exception("Add package operation fail.", ex);
                 }
                 finally
                 {
