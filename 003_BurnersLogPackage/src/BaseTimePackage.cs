@@ -203,12 +203,15 @@ namespace Burners.LogPackage {
         }
 
         /// <summary>
-        /// An Exact miss gives -1 here, and that reaches the index overload, which throws
+        /// An Exact miss of the from date gives -1 here, and that reaches the index overload, which throws
         /// IndexOutOfRangeException instead of InvalidOperationException.
         /// </summary>
         public DateTime[] GetTimestamps(DateTime from, DateTime to, TimePeekOption optFrom, TimePeekOption optTo) {
             int fromIdx = GetDateTimeIdx(Timestamps, from, optFrom);
             int toIdx = GetDateTimeIdx(Timestamps, to, optTo);
+            if (toIdx < 0) {
+                throw new InvalidOperationException("To date: " + to.ToString() + " not found in package timestamps.");
+            }
 
             return GetTimestamps(fromIdx, toIdx);
         }
