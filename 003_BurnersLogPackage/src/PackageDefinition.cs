@@ -87,9 +87,9 @@ namespace Burners.LogPackage {
         /// </summary>
         /// <param name="obj">obj to be copied.</param>
         public PackageDefinition(PackageDefinition obj) {
-            // The copy does not carry the field count or the variable cache, so FieldsCount is 0
-            // on a copy.
+            // The copy does not carry the variable cache.
             _xml = obj._xml;
+            _fieldsCount = obj._fieldsCount;
             _fieldsQuery = obj.FieldsQuery;
             _namePosition = new Dictionary<string, int>(obj._namePosition);
             _positionDiv = new Dictionary<int, double>(obj._positionDiv);
@@ -193,7 +193,8 @@ namespace Burners.LogPackage {
                 return info;
             }
 
-            // An unknown name is cached with Position -1 and empty attributes.
+            // A name not found here is cached with empty attributes and its loaded position, or -1 if unknown.
+            info.Position = GetPosition(name);
             _cachedVariables.Add(info.Name, info);
             return info;
 
@@ -426,7 +427,7 @@ namespace Burners.LogPackage {
         }
 
         public override int GetHashCode() {
-            return base.GetHashCode();
+            return _xml == null ? 0 : _xml.GetHashCode();
         }
 
         public override string ToString() {
