@@ -48,7 +48,9 @@ namespace Burners.LogPackage {
         public override DateTime[] Timestamps {
             get {
                 // Returns a new array on every call, so callers in a loop should keep the result.
-                return _timestamps.ToArray();
+                lock (_syncObj) {
+                    return _timestamps.ToArray();
+                }
             }
         }
 
@@ -92,10 +94,12 @@ namespace Burners.LogPackage {
         }
 
         public override void Add(ITimePackage pack) {
-            base.Add((IPackage)pack);
-            // Timestamps are added after the base data with no lock and no sort, so a pack that
-            // starts earlier breaks the order that the binary search relies on.
-            _timestamps.AddRange(pack.Timestamps);
+            // Timestamps are added after the base data under the same lock but with no sort, so a
+            // pack that starts earlier breaks the order that the binary search relies on.
+            lock (_syncObj) {
+                base.Add((IPackage)pack);
+                _timestamps.AddRange(pack.Timestamps);
+            }
         }
     }
 }
