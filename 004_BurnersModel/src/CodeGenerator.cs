@@ -276,14 +276,25 @@ namespace Burners.Model
             {
                 // A repeatable frame becomes a fixed-size array whose bound is a generated macro.
                 // For example, root BURNERS with child Lance gives lance[BURNERS_MAX_LANCE].
-                varName = ToCamelCase(name) + "[" + rootName + "_MAX_" + name.ToUpperInvariant() + "]";
-                string paramAux = rootName + "_MAX_" + name.ToUpperInvariant();
-                // The #define is written each time it is met, but _defines keeps one entry. Later
-                // lookups and the constructor defaults depend on this list.
-                root.AppendLine("\t#define " + paramAux + " " + frame.Properties["REPEATABLE"]);
-                if (!_defines.Contains(paramAux))
+                // A grouped name "Common%memberA, memberB" gives one array per member.
+                string[] members = new string[] { name };
+                if (name.Contains("%"))
                 {
-                    _defines.Add(paramAux);
+                    string[] splitted = name.Split(new char[] { '%' });
+                    name = splitted[0];
+                    members = splitted[1].Split(new string[] { ", " }, StringSplitOptions.None);
+                }
+                foreach (string member in members)
+                {
+                    string paramAux = rootName + "_MAX_" + member.ToUpperInvariant();
+                    varName += (varName.Length > 0 ? ", " : string.Empty) + ToCamelCase(member) + "[" + paramAux + "]";
+                    // The #define is written each time it is met, but _defines keeps one entry. Later
+                    // lookups and the constructor defaults depend on this list.
+                    root.AppendLine("\t#define " + paramAux + " " + frame.Properties["REPEATABLE"]);
+                    if (!_defines.Contains(paramAux))
+                    {
+                        _defines.Add(paramAux);
+                    }
                 }
             }
             else if (name.Contains("%"))
@@ -479,6 +490,7 @@ namespace Burners.Model
                         // The buffer holds the name plus up to three digits and a terminator. For
                         // "lance" that is 9 bytes, enough for "Lance999".
                         builder.AppendLine(padding + "char " + camelName + "NameBuff[" + (camelName.Length + 4) + "];");
+                        builder.AppendLine(padding + "_" + camelName + "RepCount = 0;");
                         builder.AppendLine(padding + "for(size_t " + camelName + "Idx = 0; " + camelName + "Idx < " + rootName + "_MAX_" + fName.ToUpperInvariant() + ";  " + camelName + "Idx++)");
                         builder.AppendLine(padding + "{");
                         padding = string.Empty.PadLeft(++depth, '\t');
@@ -486,8 +498,8 @@ namespace Burners.Model
                         fName = camelName + "NameBuff";
                         builder.AppendLine(padding + "if(" + name + ".ContainsKey(" + fName + "))");
                         builder.AppendLine(padding + "{");
-                        // The count starts at 1 from initialize() and is incremented for every
-                        // instance found, including the first.
+                        // The count is reset to 0 before the loop and is incremented for every
+                        // instance found.
                         builder.AppendLine(padding + "\t_" + camelName + "RepCount++;");
                         subPath = subPath + "[" + camelName + "Idx]";
                     }
@@ -549,6 +561,8 @@ namespace Burners.Model
                     if (t.Properties.ContainsKey("DYNAMIC"))
                     {
                         builder.AppendLine(padding + "_" + ToCamelCase(t.Name) + "DataLineCount = " + name + ".getDataLineCount();");
+                        builder.AppendLine(padding + "if(_" + ToCamelCase(t.Name) + "DataLineCount > " + maxName + ")");
+                        builder.AppendLine(padding + "\t_" + ToCamelCase(t.Name) + "DataLineCount = " + maxName + ";");
                         // The copy is capped by the array macro, so extra runtime rows are dropped
                         // rather than overflowing dataLine.
                         builder.AppendLine(padding + "for(size_t i = 0; i < _" + ToCamelCase(t.Name) + "DataLineCount && i < " + maxName + "; i++)");
@@ -630,7 +644,7 @@ namespace Burners.Model
                 }
                 header.AppendLine("\t\tsize_t _" + name + "RepCount;");
                 // The repeat count starts at 1, so FrameBaseFactory serializes only the first
-                // instance unless the Composite constructor counts more.
+                // instance unless the Composite constructor recounts them.
                 builder.AppendLine(padding + "_" + name + "RepCount = 1;");
                 builder.AppendLine(padding + "for(size_t " + name + "Idx = 0; " + name + "Idx < " + maxName + ";  " + name + "Idx++)");
                 builder.AppendLine(padding + "{");
@@ -661,9 +675,9 @@ namespace Burners.Model
                         else
                         {
                             // The value is inserted as C++ source text. Lower-casing turns .NET
-                            // "True"/"False" into C++ true/false, and numbers keep the current
-                            // culture's formatting.
-                            builder.AppendLine(padding + path + "." + key + " = " + frame.Properties[key].ToString().ToLowerInvariant() + ";");
+                            // "True"/"False" into C++ true/false, and numbers use invariant
+                            // formatting.
+                            builder.AppendLine(padding + path + "." + key + " = " + Convert.ToString(frame.Properties[key], CultureInfo.InvariantCulture).ToLowerInvariant() + ";");
                         }
                     }
                 }
@@ -725,7 +739,7 @@ namespace Burners.Model
                             }
                             else
                             {
-                                builder.AppendLine(padding + path + ".dataLine[i]." + col.Name + " = " + (t.Count > 0 ? t[0][col.Name].ToString().ToLowerInvariant() : "0") + ";");
+                                builder.AppendLine(padding + path + ".dataLine[i]." + col.Name + " = " + (t.Count > 0 ? Convert.ToString(t[0][col.Name], CultureInfo.InvariantCulture).ToLowerInvariant() : "0") + ";");
                             }
                         }
                         padding = string.Empty.PadLeft(--depth, '\t');
@@ -747,7 +761,7 @@ namespace Burners.Model
                                 }
                                 else
                                 {
-                                    builder.AppendLine(padding + path + ".dataLine[" + i + "]." + col.Name + " = " + t[i][col.Name].ToString().ToLowerInvariant() + ";");
+                                    builder.AppendLine(padding + path + ".dataLine[" + i + "]." + col.Name + " = " + Convert.ToString(t[i][col.Name], CultureInfo.InvariantCulture).ToLowerInvariant() + ";");
                                 }
                             }
                         }
@@ -772,7 +786,7 @@ namespace Burners.Model
                             }
                             else
                             {
-                                builder.AppendLine(padding + path + "." + col.Name + " = " + coll[col.Name].ToString().ToLower() + ";");
+                                builder.AppendLine(padding + path + "." + col.Name + " = " + Convert.ToString(coll[col.Name], CultureInfo.InvariantCulture).ToLowerInvariant() + ";");
                             }
                         }
                     }
@@ -983,15 +997,20 @@ namespace Burners.Model
         {
             Dictionary<string, List<string>> notOrdered = new Dictionary<string, List<string>>();
 
-            // Every later sibling is grouped under every earlier one, so with siblings A, B, C the
-            // result is a single group [A, B, C]. Grouping is by position only; shapes are never
-            // compared.
+            // Every later sibling is grouped under the first earlier sibling of the same shape, so
+            // with siblings A, B, C of one shape the result is a single group [A, B, C]. Siblings
+            // of different kinds, fields or children are never grouped.
             for (int i = 0; i < model.Count; i++)
             {
                 for (int j = i + 1; j < model.Count; j++)
                 {
                     string iName = model[i].Properties["Name"].ToString();
                     string jName = model[j].Properties["Name"].ToString();
+
+                    if (GetShape(model[i]) != GetShape(model[j]))
+                    {
+                        continue;
+                    }
 
                     // A sibling already listed under an earlier key makes the check throw, and the
                     // empty catch swallows it, so each name joins at most one group. The exception
@@ -1029,6 +1048,47 @@ namespace Burners.Model
             }
 
             return listNames;
+        }
+
+        private static string GetShape(Kernel.Message.FrameBase frame)
+        {
+            StringBuilder shape = new StringBuilder(frame.GetType().Name + "(");
+            foreach (string key in frame.Properties.Keys)
+            {
+                if (key != "Name")
+                {
+                    shape.Append(key + ":" + frame.Properties[key].GetType().Name + ";");
+                }
+            }
+            if (frame.Properties.ContainsKey("REPEATABLE"))
+            {
+                shape.Append("#" + frame.Properties["REPEATABLE"] + ";");
+            }
+            Kernel.Message.Composite c = frame as Kernel.Message.Composite;
+            if (c != null)
+            {
+                foreach (Kernel.Message.FrameBase f in c)
+                {
+                    shape.Append(f.Properties["Name"] + "=" + GetShape(f) + ";");
+                }
+            }
+            Kernel.Message.Table t = frame as Kernel.Message.Table;
+            if (t != null)
+            {
+                foreach (Kernel.Message.Column col in t.Columns)
+                {
+                    shape.Append(col.Name + ":" + col.Type.Name + ";");
+                }
+            }
+            Kernel.Message.Collection coll = frame as Kernel.Message.Collection;
+            if (coll != null)
+            {
+                foreach (Kernel.Message.Column col in coll.Columns)
+                {
+                    shape.Append(col.Name + ":" + col.Type.Name + ";");
+                }
+            }
+            return shape.Append(")").ToString();
         }
 
         private static string GetCommonName(List<string> names)
