@@ -462,7 +462,7 @@ namespace Burners.Model
                 // column is never indexed by that name, and the field keeps its built value. Reads
                 // without the test assume the column is always in the row.
                 if (data.Columns.Contains("BurnerProgram") && data["BurnerProgram"] != null)
-                    KernelMessageUtils.SetValue(model, "Burners.BurnerProgram", Convert.ToBoolean(data["BurnerProgram"]));
+                    KernelMessageUtils.SetValue(model, "Burners.BurnerProgram", Convert.ToDouble(data["BurnerProgram"]));
                 if (data["LimeCharge"] != null)
                     KernelMessageUtils.SetValue(model, "Additions.LimeCharge", Convert.ToDouble(data["LimeCharge"]));
                 if (data["DoloCharge"] != null)
@@ -551,17 +551,17 @@ namespace Burners.Model
                 if (data["AimPPM"] != null)
                     KernelMessageUtils.SetValue(model, "CarbEstim.AimPPM", Convert.ToDouble(data["AimPPM"]));
                 if (data["TempEstimMedQlty"] != null)
-                    KernelMessageUtils.SetValue(model, "CarbEstim.TempEstimMedQlty", Convert.ToDouble(data["TempEstimMedQlty"]));
+                    KernelMessageUtils.SetValue(model, "CarbEstim.TempEstimMedQlty", Convert.ToBoolean(data["TempEstimMedQlty"]));
                 if (data["TempEstimBadQlty"] != null)
-                    KernelMessageUtils.SetValue(model, "CarbEstim.TempEstimBadQlty", Convert.ToDouble(data["TempEstimBadQlty"]));
+                    KernelMessageUtils.SetValue(model, "CarbEstim.TempEstimBadQlty", Convert.ToBoolean(data["TempEstimBadQlty"]));
                 if (data["PPMEstimMedQlty"] != null)
-                    KernelMessageUtils.SetValue(model, "CarbEstim.PPMEstimMedQlty", Convert.ToDouble(data["PPMEstimMedQlty"]));
+                    KernelMessageUtils.SetValue(model, "CarbEstim.PPMEstimMedQlty", Convert.ToBoolean(data["PPMEstimMedQlty"]));
                 if (data["PPMEstimBadQlty"] != null)
-                    KernelMessageUtils.SetValue(model, "CarbEstim.PPMEstimBadQlty", Convert.ToDouble(data["PPMEstimBadQlty"]));
+                    KernelMessageUtils.SetValue(model, "CarbEstim.PPMEstimBadQlty", Convert.ToBoolean(data["PPMEstimBadQlty"]));
                 if (data["CarbEstimMedQlty"] != null)
-                    KernelMessageUtils.SetValue(model, "CarbEstim.CarbEstimMedQlty", Convert.ToDouble(data["CarbEstimMedQlty"]));
+                    KernelMessageUtils.SetValue(model, "CarbEstim.CarbEstimMedQlty", Convert.ToBoolean(data["CarbEstimMedQlty"]));
                 if (data["CarbEstimBadQlty"] != null)
-                    KernelMessageUtils.SetValue(model, "CarbEstim.CarbEstimBadQlty", Convert.ToDouble(data["CarbEstimBadQlty"]));
+                    KernelMessageUtils.SetValue(model, "CarbEstim.CarbEstimBadQlty", Convert.ToBoolean(data["CarbEstimBadQlty"]));
                 if (data["ElectricalkWhPerTon"] != null)
                     KernelMessageUtils.SetValue(model, "Energy.ElectricalkWhPerTon", Convert.ToDouble(data["ElectricalkWhPerTon"]));
                 if (data["ChemicalkWhPerTon"] != null)
@@ -664,6 +664,8 @@ namespace Burners.Model
                     KernelMessageUtils.SetValue(model, "SlagAnalysis.SiO2", Convert.ToDouble(data["SiO2"]));
                 if (data["TiO2"] != null)
                     KernelMessageUtils.SetValue(model, "SlagAnalysis.TiO2", Convert.ToDouble(data["TiO2"]));
+                if (data.Columns.Contains("V2O5") && data["V2O5"] != null)
+                    KernelMessageUtils.SetValue(model, "SlagAnalysis.V2O5", Convert.ToDouble(data["V2O5"]));
                 if (data["FeO"] != null)
                     KernelMessageUtils.SetValue(model, "SlagAnalysis.FeO", Convert.ToDouble(data["FeO"]));
                 if (data["Temperature"] != null)

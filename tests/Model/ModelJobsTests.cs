@@ -43,7 +43,7 @@ namespace Burners.Tests.Model
 			Assert.Equal(row["EndTime"], all["EndTime"]);
 			Assert.Equal(2.0, all["Duration"]);
 			Assert.Equal(2.0, all["HeatStatus.POn"]);
-			Assert.Equal(true, all["Burners.BurnerProgram"]);
+			Assert.Equal(2.0, all["Burners.BurnerProgram"]);
 			Assert.Equal((ushort)2, all["SlagAnalysis.ChargeNumber"]);
 		}
 
