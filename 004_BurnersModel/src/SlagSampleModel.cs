@@ -90,7 +90,10 @@ namespace Burners.Model
 				#region Set Properties
 
 				// Timestamp
-				KernelMessageUtils.SetValue(c, "Timestamp", data["Timestamp"] as object);
+				if (data["Timestamp"] != null)
+				{
+					KernelMessageUtils.SetValue(c, "Timestamp", data["Timestamp"]);
+				}
 
 				// HeatNumber
 				if (data["HeatNumber"] != null)

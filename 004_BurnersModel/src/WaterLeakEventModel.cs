@@ -67,9 +67,12 @@ namespace Burners.Model
 
             if ((data != null) && (data.Columns.Count > 0))
             {
-                // Timestamp is set without a null check, so a null Timestamp in the row replaces
+                // Timestamp is set only when present, so a null Timestamp in the row keeps
                 // the DateTime.MinValue default.
-                KernelMessageUtils.SetValue(model, "Timestamp", data["Timestamp"]);
+                if (data["Timestamp"] != null)
+                {
+                    KernelMessageUtils.SetValue(model, "Timestamp", data["Timestamp"]);
+                }
 
                 // Each remaining column is converted only when present, so a null cell keeps its
                 // default, for example HeatNumber stays 0.
