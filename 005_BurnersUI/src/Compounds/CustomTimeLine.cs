@@ -89,7 +89,7 @@ namespace Burners.UI.Compounds
                         // Past the last entry, a whole day is added to the step until the ticks
                         // are at least 60 px apart.
                         bool stepFound = false;
-                        while (!stepFound)
+                        while (!stepFound && duration > 0)
                         {
                             if (((resultStepIncrement * Width) / duration) < 60.0)
                             {
@@ -246,7 +246,7 @@ namespace Burners.UI.Compounds
                 // DateTime.MinValue.
                 firstHourDate = firstHourDate.AddSeconds(firstHour);
 
-                int beginingSpace = Convert.ToInt32(_timeStarted.Subtract(_timeStarted).TotalSeconds * Width / (_timeFinished - _timeStarted).TotalSeconds);
+                int beginingSpace = (_timeFinished - _timeStarted).TotalSeconds == 0 ? 0 : Convert.ToInt32(_timeStarted.Subtract(_timeStarted).TotalSeconds * Width / (_timeFinished - _timeStarted).TotalSeconds);
                 int endingSpace = Width;
                 DateTime previousDate = firstHourDate.Date;
                 // Counts how many whole steps fit between the first tick and the end of the range.
