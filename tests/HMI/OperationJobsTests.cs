@@ -192,7 +192,7 @@ namespace Burners.Tests.HMI
 		{
 			DateTime to = new DateTime(2026, 12, 16, 14, 30, 0);   // a Wednesday
 			Assert.Equal(new DateTime(2026, 12, 16), DateRange.GetFromDate(to, "Today"));
-			Assert.Equal(new DateTime(2026, 12, 13, 14, 30, 0), DateRange.GetFromDate(to, "WTD"));
+			Assert.Equal(new DateTime(2026, 12, 13), DateRange.GetFromDate(to, "WTD"));
 			Assert.Equal(new DateTime(2026, 12, 1), DateRange.GetFromDate(to, "MTD"));
 			Assert.Equal(new DateTime(2026, 1, 1), DateRange.GetFromDate(to, "YTD"));
 			Assert.Equal(new DateTime(2026, 12, 16), DateRange.GetFromDate(to, null));

@@ -26,9 +26,9 @@ namespace Burners.UI.Compounds
                     return new DateTime(to.Year, to.Month, to.Day);
                 case "WTD":
                     // DayOfWeek counts from Sunday as 0, so a Wednesday gives 3 and steps back to
-                    // Sunday. Unlike "Today", this keeps the time of day of to.
+                    // Sunday. Like "Today", this starts at midnight.
                     int dayInWeek = Math.Abs((int)to.DayOfWeek);
-                    return to.AddDays(-dayInWeek);
+                    return to.Date.AddDays(-dayInWeek);
                 case "MTD":
                     return new DateTime(to.Year, to.Month, 1);
                 case "YTD":
