@@ -760,9 +760,9 @@ namespace Burners.UI.Compounds
                     break;
 
                 case TimeSpanEnum.YTD:
-                    // To-date spans end at the current local time. Paging is disabled because they
+                    // To-date spans end at the current UTC time. Paging is disabled because they
                     // are tied to the present.
-                    _to = DateTime.Now;
+                    _to = DateTime.UtcNow;
                     _from = new DateTime(_to.Year, 1, 1);
 
                     this.btnPrevSpan.Enabled = this.btnNextSpan.Enabled = false;
@@ -771,7 +771,7 @@ namespace Burners.UI.Compounds
                     break;
 
                 case TimeSpanEnum.MTD:
-                    _to = DateTime.Now;
+                    _to = DateTime.UtcNow;
                     _from = new DateTime(_to.Year, _to.Month, 1);
 
                     this.btnPrevSpan.Enabled = this.btnNextSpan.Enabled = false;
@@ -780,13 +780,12 @@ namespace Burners.UI.Compounds
                     break;
 
                 case TimeSpanEnum.WTD:
-                    _to = DateTime.Now;
+                    _to = DateTime.UtcNow;
                     _from = new DateTime(_to.Year, _to.Month, _to.Day);
                     // p is the number of days since Sunday, because DayOfWeek counts Sunday as 0.
-                    // For a Thursday, p = 4, so _from is exactly four days before _to, at the same
-                    // time of day.
+                    // For a Thursday, p = 4, so _from is midnight four days before _to.
                     int p = Math.Abs((int)_to.DayOfWeek);
-                    _from = _to.AddDays(-p);
+                    _from = _from.AddDays(-p);
 
                     this.btnPrevSpan.Enabled = this.btnNextSpan.Enabled = false;
                     this.btnPrevSpan.BackColor1 = this.btnNextSpan.BackColor1 = this.btnPrevSpan.BackColor2 = this.btnNextSpan.BackColor2 = Color.Gainsboro;
@@ -794,7 +793,7 @@ namespace Burners.UI.Compounds
                     break;
 
                 case TimeSpanEnum.Today:
-                    _to = DateTime.Now;
+                    _to = DateTime.UtcNow;
                     _from = new DateTime(_to.Year, _to.Month, _to.Day);
 
                     this.btnPrevSpan.Enabled = this.btnNextSpan.Enabled = false;
@@ -1190,7 +1189,7 @@ namespace Burners.UI.Compounds
             this.lblQueryRangeDate.Text = string.Format(Resources.FromTo, _from, _to);
 
             // Sunday is 0 in DayOfWeek, so p counts the days since Sunday. For a Wednesday, p = 3,
-            // and the WTD start is three days before the end.
+            // and the WTD start is midnight three days before the end.
             int p = Math.Abs((int)to.DayOfWeek);
 
             // The order of these checks matters. When two rules give the same start, the first one
@@ -1200,7 +1199,7 @@ namespace Burners.UI.Compounds
             {
                 result = TimeSpanEnum.Today;
             }
-            else if (to.AddDays(-p) == dataSource.DateRange.From)
+            else if (to.Date.AddDays(-p) == dataSource.DateRange.From)
             {
                 result = TimeSpanEnum.WTD;
             }
@@ -1249,6 +1248,10 @@ namespace Burners.UI.Compounds
             // list index is one less than the enum value. Custom (0) becomes -1, which leaves the
             // combo with no selection.
             this.cmbTimeSpan.SelectedIndex = (int)result - 1;
+            if (this.cmbTimeSpan.SelectedItem != null)
+            {
+                _timeSpanSeleted = (Item)this.cmbTimeSpan.SelectedItem;
+            }
             this.cmbTimeSpan.SelectedIndexChanged += cmbTimeSpan_SelectedIndexChanged;
 
             // The filtered series from the dialog replace the drawn data without a new request.
