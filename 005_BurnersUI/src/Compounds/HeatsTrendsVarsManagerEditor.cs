@@ -258,7 +258,7 @@ namespace Burners.UI.Compounds
         private void bgwTrendingProcessorState_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
         {
             // A null result leaves the table's previous processor state as it was.
-            if (e.Result !=null)
+            if (e.Error == null && e.Result !=null)
             {
                 Composite comp = (Composite)e.Result;
                 TrendingProcessorState trendingState = new TrendingProcessorState(comp);
@@ -301,6 +301,10 @@ namespace Burners.UI.Compounds
         {
             // Stopping first makes the timer one-shot: one fetch per heat change, two seconds
             // later, rather than a fetch every two seconds.
+            if (this.bgwTrendingProcessorState.IsBusy)
+            {
+                return;
+            }
             this.tmrUpdate.Stop();
             this.bgwTrendingProcessorState.RunWorkerAsync();
         }
