@@ -334,8 +334,8 @@ namespace Burners.UI.Compounds.Infrastructure
                 composite.Properties.Add(
                     "Paths",   // Recupera as variáveis necessitadas
                     lstPath.ToArray());
-                // ResumeRefresh runs only on success; when the request fails the chart stays
-                // suspended after SuspendRefresh in btnLoadPencilSet_Click.
+                // ResumeRefresh runs on success and on failure, undoing SuspendRefresh in
+                // btnLoadPencilSet_Click.
                 DataSource.RequestDataAsync(composite, (sender, e) =>
                 {
                     LoadPencilSets(chartMemento.PencilSets);
@@ -344,6 +344,7 @@ namespace Burners.UI.Compounds.Infrastructure
                 },
                                (sender, e) =>
                                {
+                                   ProfileChart.ResumeRefresh();
                                    PerformShowMessageDialog(e.Error.Message);
                                });
             }
@@ -1070,7 +1071,7 @@ namespace Burners.UI.Compounds.Infrastructure
                     }
                     else if (
                             ChartMemento.NumberOfBins != bins ||
-                            !ChartMemento.GroupByPath.Equals(groupBy))
+                            !groupBy.Equals(ChartMemento.GroupByPath ?? string.Empty))
                     {
                         ProfileChart.UpdateChart();
                     }
