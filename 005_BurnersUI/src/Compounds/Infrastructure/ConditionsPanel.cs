@@ -139,13 +139,13 @@ namespace Burners.UI.Compounds.Infrastructure
 		public ConditionsPanel(IVarsManager varsManager, ResourceManager resources = null, params string[] paths)
 			: this()
         {
-            // Order matters: ResourceManager is assigned after CurrentPaths' setter needs it, so
-            // the setter adds untranslated items first.
+            // Order matters: ResourceManager is assigned before CurrentPaths' setter needs it, so
+            // the setter adds translated items.
             VarsManager = varsManager;
             ResourceManager = resources;
             CurrentPaths = paths;
 
-            // The loop adds every path again without the Contains check used by CurrentPaths.
+            // The loop uses the same Contains check as CurrentPaths, so no path is added twice.
             for (int i = 0; i < paths.Length; i++)
             {
                 string description = paths[i];
@@ -157,7 +157,10 @@ namespace Burners.UI.Compounds.Infrastructure
 
                 description = String.IsNullOrEmpty(description) ? paths[i] : description;
                 Burners.Widgets.Item item = new Widgets.Item(description, paths[i]);
-                cmbVariables.Items.Add(item);
+                if (!cmbVariables.Items.Contains(item))
+                {
+                    cmbVariables.Items.Add(item);
+                }
             }
 
 			// The designer constructor never subscribes to SizeChanged, so condition labels only
@@ -412,6 +415,12 @@ namespace Burners.UI.Compounds.Infrastructure
 				}
 				// An unknown saved path falls back to "None".
 				cmbVariables.SelectedItem = item == null ? cmbVariables.Items[0] : item;
+				cmbVariables.SelectedIndexChanged += new EventHandler(cmbVariables_SelectedIndexChanged);
+			}
+			else
+			{
+				cmbVariables.SelectedIndexChanged -= new EventHandler(cmbVariables_SelectedIndexChanged);
+				cmbVariables.SelectedIndex = 0;
 				cmbVariables.SelectedIndexChanged += new EventHandler(cmbVariables_SelectedIndexChanged);
 			}
 
