@@ -64,7 +64,7 @@ namespace Burners.UI.Compounds.SlagAnalysis
 					Util.ChangePathTo(pnlRecomm, "SlagAnalysis.", _screenBasePath + ".HeatSheet.SlagAnalysis.");
 					Util.ChangePathTo(pnlRecomm, "Additions.", _screenBasePath + ".HeatSheet.Additions.");
 					Util.ChangePathTo(pnlActual, "SlagAnalysis.", _screenBasePath + ".HeatSheet.SlagAnalysis.");
-					Util.ChangePathTo(pnlActual, "Additions.", _screenBasePath + ".HeatSheet.Additions.");
+					Util.ChangePathTo(pnlActual, "Additions.", _screenBasePath + ".HeatSheet.Additions.", "OverviewScreen.HeatSheet.Additions.");
 				}
 				else
 				{
