@@ -168,9 +168,9 @@ namespace Burners.UI.Compounds
             double y = graph.GraphPane.XAxis.Scale.Max;
             // Extends the line from the dual point through the saturation point to x =
             // XAxis.Scale.Max. For dual (20, 10) and sat (30, 5): (55 - 20) / 10 * -5 + 10 = -7.5.
-            // If SaturationX equals DualX this divides by zero and yields an infinite or NaN
-            // coordinate.
-            double x = (y - _dualX) / (_satX - _dualX) * (_satY - _dualY) + _dualY;
+            // If SaturationX equals DualX the line is vertical, so the saturation height is
+            // used instead.
+            double x = _satX == _dualX ? _satY : (y - _dualX) / (_satX - _dualX) * (_satY - _dualY) + _dualY;
 
             // The names are swapped here: y holds the X value and x holds the Y value.
             point = new PointD(y, x);
