@@ -537,9 +537,9 @@ using ZedGraph;
                 step = (max - min) / 10.0;
             }
 
-            // The last bucket is clamped to max. Because bucket ends are exclusive, a sample equal
-            // to max falls in no bucket. When min equals max the loop never runs, so no buckets
-            // are made.
+            // The last bucket is clamped to max. Bucket ends are exclusive, except that the last
+            // bucket also takes a sample equal to max. When min equals max the loop never runs, so
+            // no buckets are made.
             for (double i = min; i < max; i += step)
             {
                 double vStep = i + step;
@@ -559,15 +559,15 @@ using ZedGraph;
                 foreach (var step2 in steps)
                 {
                     // The key is both the x-axis label and the range that later gets parsed back
-                    // by splitting on " - ". It is formatted with one decimal in the current
-                    // culture, while the parsers read it with the invariant culture.
-                    string key = string.Format("{0:0.0} - {1:0.0}", step2[0], step2[1]);
+                    // by splitting on " - ". It is formatted with one decimal in the invariant
+                    // culture, and the parsers read it with the invariant culture.
+                    string key = string.Format(CultureInfo.InvariantCulture, "{0:0.0} - {1:0.0}", step2[0], step2[1]);
                     if (!stepIndexes.ContainsKey(key))
                     {
                         stepIndexes.Add(key, new List<int>());
                     }
 
-                    if (xItem >= step2[0] && xItem < step2[1])
+                    if (xItem >= step2[0] && (xItem < step2[1] || (xItem == max && step2[1] == max)))
                     {
                         stepIndexes[key].Add(idx);
                     }
@@ -977,7 +977,7 @@ using ZedGraph;
         private bool GetFromAndTo(string tag, out DateTime from, out DateTime to)
         {
             // The default is midnight today up to now. The week-to-date case goes back by
-            // DayOfWeek days, which is zero on Sunday, and keeps the current time of day.
+            // DayOfWeek days, which is zero on Sunday, and starts at midnight of that day.
             to = DateTime.Now;
             from = new DateTime(to.Year, to.Month, to.Day);
 
@@ -988,7 +988,7 @@ using ZedGraph;
                     break;
                 case "WTD":
                     int dif = Math.Abs((int)to.DayOfWeek);
-                    from = to.AddDays(-dif);
+                    from = new DateTime(to.Year, to.Month, to.Day).AddDays(-dif);
                     break;
                 case "MTD":
                     from = new DateTime(to.Year, to.Month, 1);
