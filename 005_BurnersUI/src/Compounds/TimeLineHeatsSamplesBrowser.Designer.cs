@@ -87,7 +87,7 @@ namespace Burners.UI.Compounds
             // 
             resources.ApplyResources(this.dplyTimestamp, "dplyTimestamp");
             this.dplyTimestamp.FontSize = 10F;
-            this.dplyTimestamp.Format = "MMMM dd, yyyy h:mm:ss";
+            this.dplyTimestamp.Format = "MMMM dd, yyyy HH:mm:ss";
             this.dplyTimestamp.Name = "dplyTimestamp";
             this.dplyTimestamp.Value = new System.DateTime(((long)(0)));
             // 
@@ -95,7 +95,7 @@ namespace Burners.UI.Compounds
             // 
             resources.ApplyResources(this.dplyEndTime, "dplyEndTime");
             this.dplyEndTime.FontSize = 10F;
-            this.dplyEndTime.Format = "MMMM dd, yyyy h:mm:ss";
+            this.dplyEndTime.Format = "MMMM dd, yyyy HH:mm:ss";
             this.dplyEndTime.Name = "dplyEndTime";
             this.dplyEndTime.Value = new System.DateTime(((long)(0)));
             // 
@@ -103,7 +103,7 @@ namespace Burners.UI.Compounds
             // 
             resources.ApplyResources(this.dplyStartTime, "dplyStartTime");
             this.dplyStartTime.FontSize = 10F;
-            this.dplyStartTime.Format = "MMMM dd, yyyy h:mm:ss";
+            this.dplyStartTime.Format = "MMMM dd, yyyy HH:mm:ss";
             this.dplyStartTime.Name = "dplyStartTime";
             this.dplyStartTime.Value = new System.DateTime(((long)(0)));
             // 
