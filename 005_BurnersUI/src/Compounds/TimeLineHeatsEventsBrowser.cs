@@ -508,8 +508,8 @@ namespace Burners.UI.Compounds
             {
                 // Position is found by reference in the loaded list. Moving to the next index
                 // stays client-side until the end of the list is reached.
-                int index = _events.LastIndexOf(_selectedEvent);
-                if (index + 1 < _events.Count)
+                int index = _events != null ? _events.LastIndexOf(_selectedEvent) : -1;
+                if (_events != null && index + 1 < _events.Count)
                     SelectEvent(_events[index + 1]);
                 else if (WebClient.Instance.Connected && _selectedHeat != null && _selectedHeat.HeatSheetHeader.UtcEndTime != DateTime.MinValue)
                     NextFoundWaterLeak(_selectedHeat.HeatSheetHeader.UtcEndTime);
@@ -551,13 +551,13 @@ namespace Burners.UI.Compounds
 
             if (_selectedEvent != null)
             {
-                // The server fallback runs from the heat's end time, the same as in the forward
-                // direction.
-                int index = _events.LastIndexOf(_selectedEvent);
+                // The server fallback runs from the heat's start time, so it looks before the
+                // selected heat.
+                int index = _events != null ? _events.LastIndexOf(_selectedEvent) : -1;
                 if (index - 1 >= 0)
                     SelectEvent(_events[index - 1]);
-                else if (WebClient.Instance.Connected && _selectedHeat != null && _selectedHeat.HeatSheetHeader.UtcEndTime != DateTime.MinValue)
-                    PreviousFoundWaterLeak(_selectedHeat.HeatSheetHeader.UtcEndTime);
+                else if (WebClient.Instance.Connected && _selectedHeat != null && _selectedHeat.HeatSheetHeader.UtcStartTime != DateTime.MinValue)
+                    PreviousFoundWaterLeak(_selectedHeat.HeatSheetHeader.UtcStartTime);
             }
             else if (_selectedHeat != null)
                 PreviousFoundWaterLeak(_selectedHeat.HeatSheetHeader.UtcEndTime == DateTime.MinValue ? DateTime.UtcNow : _selectedHeat.HeatSheetHeader.UtcEndTime);
