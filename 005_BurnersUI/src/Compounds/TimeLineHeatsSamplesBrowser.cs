@@ -118,7 +118,7 @@ namespace Burners.UI.Compounds
             {
                 // _selectedSampleIndex starts at -1 and is set only when a heat with samples
                 // loads. The guard keeps this getter from indexing an empty or missing list.
-                if (_selectedHeatSheet != null && _selectedHeatSheet.SlagSamples != null && _selectedHeatSheet.SlagSamples.Count > 0)
+                if (_selectedHeatSheet != null && _selectedHeatSheet.SlagSamples != null && _selectedSampleIndex >= 0 && _selectedSampleIndex < _selectedHeatSheet.SlagSamples.Count)
                 {
                     return _selectedHeatSheet.SlagSamples[_selectedSampleIndex];
                 }
@@ -380,7 +380,7 @@ namespace Burners.UI.Compounds
         {
             HeatsBrowser.HeatsBrowserResult result = HeatsBrowser.Browse(DateTime.Now);
 
-            if (result.DialogResult == DialogResult.OK)
+            if (result.DialogResult == DialogResult.OK && result.SelectedHeat != null)
             {
                 // The navigation buttons stay disabled until HeatSheetLoader_HeatSheetsLoaded
                 // enables them again. This keeps the range from being moved while a load is
