@@ -35,6 +35,7 @@ namespace Burners.UI.Compounds.WaterLeak
 
         private WorkingStateControl _wscSlagPerfromance = new WorkingStateControl();
         private BackgroundWorker _workerSamples = new BackgroundWorker();
+        private Queue<AwvEventsRequestArgument> _pendingRequests = new Queue<AwvEventsRequestArgument>();
 
         private List<ConditionDescription> _conditions = new List<ConditionDescription>();
 
@@ -275,8 +276,8 @@ namespace Burners.UI.Compounds.WaterLeak
 
         private void Request(ICollection<string> paths, DateTime from, DateTime to, bool reload, AwvEventsCallback callback)
         {
-            // A request made while the worker is busy is silently dropped, together with its
-            // callback, so callers must not rely on the callback always running.
+            // A request made while the worker is busy is queued, together with its callback, and
+            // started once the running request completes.
             if (!_workerSamples.IsBusy)
             {
                 // Requestin paths
@@ -303,6 +304,10 @@ namespace Burners.UI.Compounds.WaterLeak
                     // Running Worker
                     _workerSamples.RunWorkerAsync(new AwvEventsRequestArgument(listPaths, from, to, reload, callback));
                 }
+            }
+            else
+            {
+                _pendingRequests.Enqueue(new AwvEventsRequestArgument(paths, from, to, reload, callback));
             }
         }
 
@@ -723,7 +728,7 @@ namespace Burners.UI.Compounds.WaterLeak
                                     // ZedGraph's XL date, so ToUniversalTime does not shift them
                                     // again. Every other value goes through an invariant-culture
                                     // double conversion.
-                                    if (row[column.Name].GetType() == typeof(DateTime))
+                                    if (row[column.Name] is DateTime)
                                     {
                                         // Antes de agregar la muestra se la marca como utc.
                                         values.Add(varPath, XDate.DateTimeToXLDate(DateTime.SpecifyKind((DateTime)row[column.Name], DateTimeKind.Utc).ToUniversalTime()));
@@ -788,6 +793,12 @@ namespace Burners.UI.Compounds.WaterLeak
                 finally
                 {
                     _wscSlagPerfromance.Hide();
+
+                    if (_pendingRequests.Count > 0)
+                    {
+                        AwvEventsRequestArgument next = _pendingRequests.Dequeue();
+                        Request(next.Paths, next.From, next.To, next.Reload, next.Callback);
+                    }
                 }
             };
 
@@ -1371,9 +1382,8 @@ namespace Burners.UI.Compounds.WaterLeak
             this.rdbHeats.CheckedChanged += new EventHandler(this.XAxis_CheckedChanged);
             this.rdbTimestamp.CheckedChanged += new EventHandler(this.XAxis_CheckedChanged);
 
-            // This restore uses DateAsOrdinal and an empty heat format, while the radio handler
-            // uses Date and "f1".
-            this.graph.XAxisType = rdbHeats.Checked ? AxisType.LinearAsOrdinal : AxisType.DateAsOrdinal;
+            // This restore uses an empty heat format, while the radio handler uses "f1".
+            this.graph.XAxisType = rdbHeats.Checked ? AxisType.LinearAsOrdinal : AxisType.Date;
             this.graph.XTickValuesFormat = rdbHeats.Checked ? "" : "MM/dd HH:mm";
             this.graph.XAxisScaleAuto = true;
 
