@@ -16,6 +16,7 @@ namespace Burners.UI.Dialogs.AnalyssiProfile
     {
         public Composite AnalysisProfileModel { get; private set; }
         public string ProfileLocation { get; private set; }
+        private bool _reloadPending;
 
         public OpenAnalysisProfile()
         {
@@ -76,7 +77,7 @@ namespace Burners.UI.Dialogs.AnalyssiProfile
         {
             btnReload.Enabled = true;
 
-            if (e.Result != null)
+            if (e.Error == null && e.Result != null)
             {
                 ClearControls();
 
@@ -86,6 +87,12 @@ namespace Burners.UI.Dialogs.AnalyssiProfile
                     Control control = CreateItem(model);
                     pnlProfiles.Controls.Add(control);
                 }
+            }
+
+            if (_reloadPending)
+            {
+                _reloadPending = false;
+                RequestProfiles();
             }
         }
         
@@ -97,7 +104,10 @@ namespace Burners.UI.Dialogs.AnalyssiProfile
             if (MessagePopup.Ask(filename, Messages.RemoveAnalysisProfileConfirmation) == System.Windows.Forms.DialogResult.Yes)
             {
                 WebClient.Instance.DeleteAnalysisProfile(filename);
-                RequestProfiles();
+                if (this.worker.IsBusy)
+                    _reloadPending = true;
+                else
+                    RequestProfiles();
             }
         }
 
