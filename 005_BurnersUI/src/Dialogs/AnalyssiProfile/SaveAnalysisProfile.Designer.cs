@@ -21,6 +21,7 @@ namespace Burners.UI.Dialogs.AnalyssiProfile
     public partial class SaveAnalysisProfile : Form
     {
         private AnalysisProfileModel _profile;
+        private bool _reloadPending;
 
         public AnalysisProfileModel AnalysisProfileModel
         {
@@ -90,7 +91,7 @@ namespace Burners.UI.Dialogs.AnalyssiProfile
         {
             btnReload.Enabled = true;
 
-            if (e.Result != null)
+            if (e.Error == null && e.Result != null)
             {
                 ClearControls();
 
@@ -101,6 +102,12 @@ namespace Burners.UI.Dialogs.AnalyssiProfile
                     pnlProfiles.Controls.Add(control);
                 }
             }
+
+            if (_reloadPending)
+            {
+                _reloadPending = false;
+                RequestProfiles();
+            }
         }
 
         private void item_ItemDeleted(object sender, EventArgs e)
@@ -109,7 +116,10 @@ namespace Burners.UI.Dialogs.AnalyssiProfile
             string filename = (string)item.Model.Properties["FileName"];
 
             WebClient.Instance.DeleteAnalysisProfile(filename);
-            RequestProfiles();
+            if (this.worker.IsBusy)
+                _reloadPending = true;
+            else
+                RequestProfiles();
         }
 
         private void item_ItemSelected(object sender, EventArgs e)
