@@ -28,8 +28,11 @@ namespace Burners.UI.Dialogs
         /// <param name="title">Title of dialog</param>
         public CalendarDialog(DateTime date, string title = "Date Selection")
         {
-            Date = date;
             InitializeComponent();
+            // A date outside MinDate..MaxDate (the model's default is year 1) leaves today shown.
+            if (date >= calendar.MinDate && date <= calendar.MaxDate)
+                calendar.SetDate(date);
+            Date = date;
             this.Text = title;
         }
 
