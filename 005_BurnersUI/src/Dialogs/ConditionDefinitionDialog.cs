@@ -83,18 +83,21 @@ namespace Burners.UI.Dialogs
             _variables.AddRange(variables);
             _resources = resources;
             _condition = condition;
+            String op = _condition.Condition;
             // The operator tokens match the radio button tags. Greater and less are matched by
             // containment, so ">=" and "<=" also select them; the other three need an exact match.
-            rdbMoreThan.Checked = _condition.Condition.Contains(">");
-            rdbLessThan.Checked = _condition.Condition.Contains("<");
-            rdbEquals.Checked = _condition.Condition.Equals("==");
-            rdbDiferent.Checked = _condition.Condition.Equals("<>");
-            rdbBetween.Checked = _condition.Condition.Equals("btwn");
+            rdbMoreThan.Checked = op.Contains(">");
+            rdbLessThan.Checked = op.Contains("<");
+            rdbEquals.Checked = op.Equals("==");
+            rdbDiferent.Checked = op.Equals("<>");
+            rdbBetween.Checked = op.Equals("btwn");
             // The or-equals box only applies to greater and less, where a trailing "=" marks the
             // inclusive form.
             if (rdbMoreThan.Checked || rdbLessThan.Checked)
             {
-                ckbOrEquals.Checked = _condition.Condition.Contains("=");
+                _condition.Condition = op;
+                ckbOrEquals.Checked = op.Contains("=");
+                _condition.Condition = op;
             }
             // Both values are loaded whatever the operator is; the second is only used by between.
             btnValue1.Value = _condition.Value1;
