@@ -39,9 +39,9 @@ namespace Burners.UI.Dialogs
         public bool IsHeatNavigable {
             get { return _isHeatNavigable; }
             set {  
-                // The setter ignores value and always stores false, so heat navigation stays
-                // hidden whatever a caller assigns.
-                _isHeatNavigable = false;
+                // The setter stores the value and shows or hides the heat navigation buttons
+                // to match.
+                _isHeatNavigable = value;
                 btnPrevHeat.Visible = btnNextHeat.Visible = _isHeatNavigable;
                 btnHeatNumber.Visible = _isHeatNavigable;
             }
