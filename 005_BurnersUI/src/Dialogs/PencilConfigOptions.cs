@@ -41,7 +41,7 @@ namespace Burners.UI.Dialogs {
                         Text = lblName.Text = Util.Translate(Variables.ResourceManager, _config.Id);
                         btnMin.Value = _config.MinLimit;
                         btnMax.Value = _config.MaxLimit;
-                        ckbFilter.Checked =_config.FreqFilter == 0;
+                        ckbFilter.Checked =_config.FreqFilter != 0;
                         btnFilter.Value = _config.FreqFilter;
                         ckbShowInAxis.Checked = _config.ShowInAxis;
                         btnLEI.Value = _config.LEI;
