@@ -182,6 +182,7 @@ namespace Burners.UI.Dialogs
         {
             PencilConfig srcCfg = _draggingCtrl as PencilConfig;
             PencilConfig dstCfg = sender as PencilConfig;
+            if (srcCfg == null || dstCfg == null) return;
 
             // Notifications are suspended so the five copied properties reach listeners as one
             // change rather than one per property.
