@@ -594,13 +594,13 @@ namespace Burners.UI.Dialogs.WaterLeak
                                 // The service's StartTime is parsed with the invariant culture and
                                 // treated as UTC before being shown in local time.
                                 DateTime dtStartDate = DateTime.SpecifyKind(Convert.ToDateTime(heatData.Properties["StartTime"], System.Globalization.CultureInfo.InvariantCulture), DateTimeKind.Utc);
-                                dplyStartTime.Value = dtStartDate.ToLocalTime();
+                                SetStartTimeIfCurrent(btnHeatNumber, dplyStartTime, (long)state_heatNumber, dtStartDate.ToLocalTime());
                             }
                             else
                             {
                                 // An unknown heat shows the default DateTime, year 1, rather than
                                 // keeping the previous heat's time.
-                                dplyStartTime.Value = new DateTime();
+                                SetStartTimeIfCurrent(btnHeatNumber, dplyStartTime, (long)state_heatNumber, new DateTime());
                             }
                         }
                     }), heatNumber);
@@ -626,6 +626,14 @@ namespace Burners.UI.Dialogs.WaterLeak
                 }
 
                 heatNumber = Convert.ToInt64(heatSheet.Properties["HeatNumber"]);
+
+                // As with the keypad, the fix heat must not be earlier than the sighted heat.
+                object heatNumberFixedIn = Misc.GetHeatId(UserSettings.Default.HeatNumberPrefix, btnHeatNumber.Text);
+                if (heatNumberFixedIn == null || heatNumber < (long)heatNumberFixedIn)
+                {
+                    SystemSounds.Asterisk.Play();
+                    return;
+                }
 
                 btnFixedOn.Text = Misc.GetFormatedHeatId(UserSettings.Default.HeatNumberPrefix, (int)UserSettings.Default.HeatNumberMinDigits, heatNumber);
             }
@@ -712,15 +720,42 @@ namespace Burners.UI.Dialogs.WaterLeak
                             if (heatData != null)
                             {
                                 DateTime dtStartDate = DateTime.SpecifyKind(Convert.ToDateTime(heatData.Properties["StartTime"], System.Globalization.CultureInfo.InvariantCulture), DateTimeKind.Utc);
-                                dplyFixedOnStartTime.Value = dtStartDate.ToLocalTime();
+                                SetStartTimeIfCurrent(btnFixedOn, dplyFixedOnStartTime, (long)state_heatNumber, dtStartDate.ToLocalTime());
                             }
                             else
                             {
-                                dplyFixedOnStartTime.Value = new DateTime();
+                                SetStartTimeIfCurrent(btnFixedOn, dplyFixedOnStartTime, (long)state_heatNumber, new DateTime());
                             }
                         }
                     }), heatNumber);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Sets the display on the UI thread, only if the label still shows the looked-up heat.
+        /// </summary>
+        private void SetStartTimeIfCurrent(CustomButton heatButton, Burners.Widgets.Data.DateTimeDisplay display, long heatNumber, DateTime value)
+        {
+            if (this.IsDisposed || !this.IsHandleCreated)
+            {
+                return;
+            }
+
+            try
+            {
+                this.BeginInvoke(new MethodInvoker(() =>
+                {
+                    object shown = Misc.GetHeatId(UserSettings.Default.HeatNumberPrefix, heatButton.Text);
+                    if (shown != null && (long)shown == heatNumber)
+                    {
+                        display.Value = value;
+                    }
+                }));
+            }
+            catch (InvalidOperationException)
+            {
+                // The form was closed while the lookup ran.
             }
         }
 
