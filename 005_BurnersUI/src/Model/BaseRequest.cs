@@ -103,7 +103,7 @@ namespace Burners.UI.Model
 
             // Returns null when the work produced no result or a result that is not an IResponse,
             // for example after a cancel or an error.
-            if (arg.Result != null)
+            if (arg.Error == null && !arg.Cancelled && arg.Result != null)
             {
                 var response = arg.Result as IResponse;
 
