@@ -488,8 +488,9 @@ namespace Burners.UI.Model
                 {
                     source.ConditionExpression.Serialize(stream);
                     _condExp = new ConditionExpression();
-                    // The stream is not rewound after Serialize, so Unserialize starts reading at
-                    // its end position.
+                    // The stream is rewound after Serialize, so Unserialize starts reading at
+                    // its start position.
+                    stream.Position = 0;
                     _condExp.Unserialize(stream);
                 }
             }
