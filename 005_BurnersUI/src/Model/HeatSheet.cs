@@ -140,9 +140,8 @@ namespace Burners.UI.Model
 
             public override int GetHashCode()
             {
-                // Uses reference identity, so headers that are equal can still hash differently in
-                // dictionaries and sets.
-                return base.GetHashCode();
+                // Uses the same heat number and start tick that Equals compares.
+                return HeatNumber.GetHashCode() ^ UtcStartTime.Ticks.GetHashCode();
             } //GetHashCode
         }
 }
