@@ -232,12 +232,12 @@ namespace Burners.UI.Model
 		}
 
         /// <summary>
-        /// This passes a HeatSheetRequest, but the events worker only accepts a GenericRequest. The
-        /// worker therefore returns at once with no result, and the completed handler reports Fail.
+        /// This passes a GenericRequest bounded on both sides by the timestamp, as the events worker
+        /// only accepts a GenericRequest.
         /// </summary>
         public IRequest RequestHeatSheetWaterLeakEvents(DateTime timestamp)
 		{
-			var request = new HeatSheetRequest(CreateWaterLeakEventsWorker(), timestamp);
+			var request = new GenericRequest(CreateWaterLeakEventsWorker(), timestamp, timestamp);
 			if (request.DoRequest())
 			{
 				return request;
@@ -494,10 +494,9 @@ namespace Burners.UI.Model
                 }
                 else if (e.Cancelled)
                 {
-                    // Only this cancelled branch passes e.Result as the tag; the other workers
-                    // pass null. Note that BackgroundWorker makes reading e.Result throw when the
-                    // run was cancelled. Any such throw is caught and logged below.
-                    RiseEvent(BaseRequest.GetRequest(e), MessageType.Cancelled, null, e.Result);
+                    // Like the other workers, this cancelled branch passes null as the tag, since
+                    // BackgroundWorker makes reading e.Result throw when the run was cancelled.
+                    RiseEvent(BaseRequest.GetRequest(e), MessageType.Cancelled, null, null);
                 }
                 else
                 {
