@@ -359,7 +359,8 @@ namespace Burners.UI.Model
                 CallbackEventHandler error = (sender, e) => { callbackArg.Error = e.Error; workItemArg.CallErrorCallback(sender, callbackArg); };
                 // Index 0 holds the success handler and index 1 the error handler. The loader
                 // events look them up by request.
-                _mapCallbacks.Add(request, new object[] { succed, error });
+                lock (_mapCallbacks)
+                    _mapCallbacks.Add(request, new object[] { succed, error });
 
 
             }
@@ -367,6 +368,7 @@ namespace Burners.UI.Model
             {
                 // Failures while preparing the request reach the caller through the error
                 // callback, with the exception set in Error.
+                ResumeTracking();
                 callbackArg.Error = ex;
                 workItemArg.CallErrorCallback(this, callbackArg);
             }
@@ -453,6 +455,8 @@ namespace Burners.UI.Model
             {
                 Table heats = e.Response.Result as Table;
                 LoadHeatsData(heats);
+                if (heats == null)
+                    ResumeTracking();
             }
             else
             {
@@ -483,23 +487,36 @@ namespace Burners.UI.Model
                         Series.Add(slagSample, 0);
                     }
                 }
+                ResumeTracking();
             }
 
-            if (e.Response.Request != null && _mapCallbacks.ContainsKey(e.Response.Request))
+            object callback = null;
+            lock (_mapCallbacks)
             {
-                object callback = _mapCallbacks[e.Response.Request][0];
-                if (callback != null && callback is CallbackEventHandler)
-                    ((CallbackEventHandler)callback)(this, CallbackEventArgs.Empty);
+                if (e.Response.Request != null && _mapCallbacks.ContainsKey(e.Response.Request))
+                    callback = _mapCallbacks[e.Response.Request][0];
             }
+            if (callback != null && callback is CallbackEventHandler)
+                ((CallbackEventHandler)callback)(this, CallbackEventArgs.Empty);
         }
 
         private void Loader_MessageEvent(object sender, MessageEventArg e)
         {
             // Listeners get the message before the request's own error handler runs.
             RiseMessageEvent(e);
-            if (e.Request != null && _mapCallbacks.ContainsKey(e.Request))
+            object callback = null;
+            bool found = false;
+            lock (_mapCallbacks)
             {
-                object callback = _mapCallbacks[e.Request][1];
+                if (e.Request != null && _mapCallbacks.ContainsKey(e.Request))
+                {
+                    found = true;
+                    callback = _mapCallbacks[e.Request][1];
+                }
+            }
+            if (found)
+            {
+                ResumeTracking();
                 if (callback != null && callback is CallbackEventHandler)
                     ((CallbackEventHandler)callback)(this, CallbackEventArgs.Empty);
 
