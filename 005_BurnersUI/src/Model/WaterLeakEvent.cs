@@ -97,9 +97,9 @@ namespace Burners.UI.Model
 
         public override int GetHashCode()
         {
-            // The hash is by reference, so events that compare equal can hash differently.
-            // Hash-based collections will not treat them as duplicates.
-            return base.GetHashCode();
+            // The hash uses the timestamp only, matching Equals, so events that compare equal
+            // hash alike.
+            return Timestamp.GetHashCode();
         }
     }
 }
