@@ -953,6 +953,7 @@ namespace Burners.UI.Screens
             this.lsvMessages.UseCompatibleStateImageBehavior = false;
             this.lsvMessages.View = System.Windows.Forms.View.Details;
             this.lsvMessages.Click += new System.EventHandler(this.lsvMessages_Click);
+            this.lsvMessages.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lsvMessages_ColumnClick);
             // 
             // colTimeStamp
             // 
