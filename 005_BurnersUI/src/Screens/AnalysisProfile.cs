@@ -315,6 +315,7 @@ namespace Burners.UI.Screens{
         /// </summary>
         private void RemoveChart(ProfileChart chart){
             AnalysisProfileModel.Charts.Remove(chart.ChartMemento.Id);
+            _lstCharts.Remove(chart.ChartMemento.Id);
             string[] keys = new string[_pagesControls.Keys.Count];
             _pagesControls.Keys.CopyTo(keys, 0);
             foreach (string key in keys){
