@@ -251,10 +251,10 @@ namespace Burners.UI.Screens
                         break;
                     case "WTD":
                         // DayOfWeek counts from Sunday = 0, so this goes back to the most recent
-                        // Sunday. The current time of day is kept, not midnight. Example:
-                        // Wednesday 14:00 gives an offset of 3, so the span starts Sunday 14:00.
+                        // Sunday. The span starts at that Sunday's midnight. Example:
+                        // Wednesday 14:00 gives an offset of 3, so the span starts Sunday 00:00.
                         int off = Math.Abs((Int32)to.DayOfWeek);
-                        from = to.AddDays(-off);
+                        from = to.Date.AddDays(-off);
                         break;
                     case "MTD":
                         from = new DateTime(to.Year, to.Month, 1);
@@ -792,7 +792,7 @@ namespace Burners.UI.Screens
             // Layout is suspended while up to 40 rows change, then resumed once.
             pnlScraps.SuspendLayout();
             // The panel is cleared and refilled only when rows were created, which happens only on
-            // the first call. Percentages are assigned only in this branch. Example: weights 30
+            // the first call. Percentages are assigned on every call. Example: weights 30
             // and 10 give a total of 40, so the percentages are 75 and 25.
             if (newCreated)
             {                
@@ -808,6 +808,7 @@ namespace Burners.UI.Screens
             // not break the striping.
             foreach (ScrapRow row in _scrapRows.Values)
             {
+                row.Pct = row.Weight / totalWeight * 100;
                 row.Visible = row.Weight > 0;
                 if (row.Visible)
                 {
