@@ -177,6 +177,7 @@ namespace Burners.UI.Screens
                         Util.ChangePathTo(pnlSlag, "ScreenSlagAnalysis.HeatSheet.HeatStatus", "HeatStatus");
                         Util.ChangePathTo(pnlGraphSlagAnalysis, "ScreenSlagAnalysis.SlagSample", "ScreenSlagAnalysis.HeatSheet.SlagAnalysis", "SlagAnalysis");
                         Util.ChangePathTo(pnlHeatTrendsMain, "ScreenSlagAnalysis.SlagSample", "ScreenSlagAnalysis.HeatSheet.SlagAnalysis", "SlagAnalysis");
+                        Util.ChangePathTo(pnlMgoSatEstimated, "ScreenSlagAnalysis.HeatSheet.SlagAnalysis", "ScreenSlagAnalysis.SlagSample", "SlagAnalysis");
 
                         this.slagAnalysisBlock.SwichPath(false);
                         this.slagAnalysisBlock.SwitchSamplePath(false);
