@@ -49,6 +49,7 @@ namespace Burners.Win.ConnMgr
 
                 _thread.Join(10000);
 
+                lock (_connections)
                 foreach (Server srv in _connections)
                 {
                     srv.Stop();
@@ -78,7 +79,7 @@ namespace Burners.Win.ConnMgr
                     {
                         Server srv = new Server(listener.AcceptSocket());
                         srv.Start();
-                        _connections.Add(srv);
+                        lock (_connections) _connections.Add(srv);
                     }
 
                     Thread.Sleep(50);
@@ -102,7 +103,7 @@ namespace Burners.Win.ConnMgr
                                 srv.Stop();
                             }
                             catch { }
-                            _connections.Remove(srv);
+                            lock (_connections) _connections.Remove(srv);
                         }
                     }
                 }
@@ -127,6 +128,7 @@ namespace Burners.Win.ConnMgr
         {
             try
             {
+                lock (_connections)
                 foreach (Server srv in _connections)
                 {
                     srv.PostMessage(message);
