@@ -71,6 +71,13 @@ namespace Burners.Win.ConnMgr
                 {
                     if ((_client.Poll(100, SelectMode.SelectRead)))
                     {
+                        if (_client.Available == 0)
+                        {
+                            // Client closed the connection, so we shall die as well.
+                            _running = false;
+                            continue;
+                        }
+
                         NetworkStream stream = new NetworkStream(_client, FileAccess.Read);
 
                         MemoryStream ms = new MemoryStream();
@@ -84,19 +91,56 @@ namespace Burners.Win.ConnMgr
                         {
                             try
                             {
-                                int length = dataReader.ReadInt32();
                                 long pos;
 
-                                while (length > (ms.Length - ms.Position))
+                                while (_running && sizeof(int) > (ms.Length - ms.Position))
                                 {
-                                    // Sleep a while waiting for more data...
+                                    // Sleep a while waiting for the rest of the length prefix...
                                     Thread.Sleep(100);
+
+                                    if (_client.Poll(0, SelectMode.SelectRead) && _client.Available == 0)
+                                    {
+                                        _running = false;
+                                        break;
+                                    }
 
                                     // Preserve current reader position
                                     pos = ms.Position;
                                     ReadStream(stream, ms);
                                     // Restore reader position
                                     ms.Position = pos;
+                                }
+
+                                if (!_running)
+                                {
+                                    break;
+                                }
+
+                                int length = dataReader.ReadInt32();
+
+                                while (_running && length > (ms.Length - ms.Position))
+                                {
+                                    // Sleep a while waiting for more data...
+                                    Thread.Sleep(100);
+
+                                    if (_client.Poll(0, SelectMode.SelectRead) && _client.Available == 0)
+                                    {
+                                        _running = false;
+                                        break;
+                                    }
+
+                                    SendMessages();
+
+                                    // Preserve current reader position
+                                    pos = ms.Position;
+                                    ReadStream(stream, ms);
+                                    // Restore reader position
+                                    ms.Position = pos;
+                                }
+
+                                if (!_running)
+                                {
+                                    break;
                                 }
 
                                 Kernel.Message.Composite fm = MessageHandler.Unserialize(dataReader.ReadBytes(length));
