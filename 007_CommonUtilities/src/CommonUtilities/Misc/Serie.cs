@@ -210,10 +210,11 @@ namespace CommonUtilities.Misc {
                     _items.RemoveRange(0, toDelete);
                     _items.TrimExcess();
                 } else if(_items.Count>=_capacity) {
-                    //just remove a 20%
-                    int toRemove=Convert.ToInt32(_capacity*0.2);
+                    //remove room for the batch plus a 20%, then add
+                    int toRemove=Convert.ToInt32(items.Count+_items.Count-_capacity+_capacity*0.2);
                     toRemove=toRemove==0 ? 1 : toRemove;
-                    _items.RemoveRange(0, toRemove);
+                    _items.RemoveRange(0, Math.Min(toRemove, _items.Count));
+                    _items.AddRange(items);
                 } else if(_items.Count+items.Count>=_capacity) {
                     //remove extra, then add
                     int toRemove=Convert.ToInt32(_items.Count+items.Count-_capacity);
