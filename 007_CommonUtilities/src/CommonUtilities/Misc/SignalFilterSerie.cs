@@ -39,7 +39,7 @@ namespace CommonUtilities.Misc
 			SamplingFreq = samplingFreq;
 		}
 
-		public SignalFilterSerie(ISerie serie, double freqFilter, double samplingFreq) : this(serie.Name, serie, CalculateAlpha(freqFilter, samplingFreq)) { }
+		public SignalFilterSerie(ISerie serie, double freqFilter, double samplingFreq) : this(serie.Name, serie, freqFilter, samplingFreq) { }
 
 		#region Properties
 
@@ -114,10 +114,9 @@ namespace CommonUtilities.Misc
 
 		private double Filter(int index)
 		{
-			// Count is the filtered count, so the inner serie must already hold the slot for
-			// index. On the ItemAdded path this relies on the inner serie having received the base
-			// item.
-			if (index >= Count)
+			// Count is the filtered count, so every value before index must already be filtered
+			// in the inner serie.
+			if (index > Count)
 				throw new IndexOutOfRangeException("At index " + index);
 			double res;
 			if (index > 0)
@@ -149,11 +148,20 @@ namespace CommonUtilities.Misc
 		private void _baseSerie_ItemsListChanged(object sender, SerieEventArgs e)
 		{
 			Load();
+			EventHandler<SerieEventArgs> handler = ItemsListChanged;
+			if (handler != null)
+				handler(this, e);
 		}
 
 		private void _baseSerie_ItemAdded(object sender, SerieEventArgs e)
 		{
-			_innerSerie.Add(Filter(e.Index));
+			if (e.Index < Count)
+				Load();
+			else
+				_innerSerie.Add(Filter(e.Index));
+			EventHandler<SerieEventArgs> handler = ItemAdded;
+			if (handler != null)
+				handler(this, e);
 		}
 		#endregion EventHandlers
 
