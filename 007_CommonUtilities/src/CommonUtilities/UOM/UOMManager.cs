@@ -55,7 +55,7 @@ namespace CommonUtilities.UOM
 							// A unit without a symbol child uses its name as symbol.
 							string symbol = name;
 							double offset = 0.0;
-							double ratio = 0.0;
+							double ratio = 1.0;
 							XmlNodeList nodes = xUnit.ChildNodes;
 							foreach (XmlNode n in nodes)
 							{
