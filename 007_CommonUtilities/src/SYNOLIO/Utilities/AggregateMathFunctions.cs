@@ -167,13 +167,12 @@ namespace SYNOLIO.Utilities
             // search 
             for (idx--; idx >= 0; idx--) {
                 double current = serie[idx];
-                // lbr holds the difference here; it only becomes a sample value when the threshold
+                // diff holds the difference here; lbr only becomes a sample value when the threshold
                 // test passes.
-                lbr = current - lst;
-                // lbr > 0 requires a real decrease; with no qualifying drop the loop ends and the
-                // last difference is returned, which is a difference and not a sample. A
-                // single-element serie skips the loop and returns NaN.
-                if ((lbr > 0) && (lbr >= current * umbralPct)) {
+                double diff = current - lst;
+                // diff > 0 requires a real decrease; with no qualifying drop the loop ends and NaN
+                // is returned. A single-element serie skips the loop and returns NaN.
+                if ((diff > 0) && (diff >= current * umbralPct)) {
                     lbr = current;
                     break;
                 }
