@@ -21,8 +21,8 @@ namespace SYNOLIO.Utilities {
         /// Convert the input x,y values and fit the curve
         /// </summary>
         public CurveFit(double[] xValues, double[] yValues, FitType fit) {
-            // The arrays are kept by reference; SortSeries sorts them in place, so the caller's
-            // arrays are reordered by the constructor.
+            // The arrays are kept by reference; SortSeries sorts copies, so the caller's
+            // arrays keep their original order.
             _origXValues=xValues;
             _origYValues=yValues;
             _fitType=(fit==FitType.LeastSquare) ? FitType.Linear : fit;
@@ -141,8 +141,8 @@ namespace SYNOLIO.Utilities {
                 count=_origYValues.Length;
             }
 
-            double[] temp1=_origXValues;
-            double[] temp2=_origYValues;
+            double[] temp1=(double[])_origXValues.Clone();
+            double[] temp2=(double[])_origYValues.Clone();
             // Sorts x ascending and moves each y with its x, so pairs stay matched.
             Array.Sort(temp1, temp2, 0, count);
             _xValues=new double[count];
