@@ -330,7 +330,7 @@ namespace Burners.Win.Updater
                     splitted = line.Split(new char[1] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                     if (splitted.Length == 2)
                     {
-                        services.Add(splitted[0].Trim(), splitted[1].Trim().Split(new char[1] { ' ' }, StringSplitOptions.RemoveEmptyEntries));
+                        services[splitted[0].Trim()] = splitted[1].Trim().Split(new char[1] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                     }
                 }
                 
