@@ -1265,7 +1265,7 @@ namespace Burners.DataServer
 					// This runs on a thread-pool thread and replaces the model under the same lock
 					// the readers take. Changed can fire more than once for a single write, and
 					// each event reloads the file.
-					_costsModel = MessageHandler.Unserialize(File.ReadAllBytes(_costsPath));
+					loadConfigModel(ref _costsModel, _costsPath);
 				}
 			}
 		}
@@ -1276,7 +1276,7 @@ namespace Burners.DataServer
 			{
 				lock (_genSettSyncObj)
 				{
-					_genSettModel = MessageHandler.Unserialize(File.ReadAllBytes(_genSettPath));
+					loadConfigModel(ref _genSettModel, _genSettPath);
 				}
 			}
 		}
