@@ -208,6 +208,9 @@ namespace Burners.DataServer
             _count = info.GetInt32("count");
             _array = (ArrayList) info.GetValue("array", typeof (ArrayList));
             _steps = (List<double>) info.GetValue("steps", typeof (List<double>));
+            _utcTimestamp = _utcStartTime;
+            if (_steps != null && _steps.Count > 0)
+                _utcTimestamp = _utcStartTime.AddMilliseconds(_steps[_steps.Count - 1]);
             if (_version >= 2)
             {
                 _wld_in_heat = info.GetBoolean("wlDetected");
