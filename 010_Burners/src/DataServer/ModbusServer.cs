@@ -207,7 +207,7 @@ namespace Burners.DataServer
 			{
 				lock(_syncObject)
 				{
-					for(int i=1; i<value.Length; i++)
+					for(int i=1; i<=value.Length; i++)
 					{
 						_data.HoldingRegisters[i] = value[i-1];
 					}
