@@ -42,6 +42,7 @@ namespace Burners.DataServer
         {
             ServerModels self = (ServerModels)res.AsyncState;
             TcpClient client = _tcpListener.EndAcceptTcpClient(res);
+            _tcpListener.BeginAcceptTcpClient(TcpClientAccepted, this);
             string endPoint = client.Client.RemoteEndPoint.ToString();
 
             lock (_clientsSyncObj)
@@ -90,17 +91,22 @@ namespace Burners.DataServer
                 _stream.BeginRead(_messageHeader, 0, 4, FrameSizeReaded, null);
             }
 
+            private int _received;
+
             private void FrameSizeReaded(IAsyncResult res)
             {
-                _messageSize = BitConverter.ToInt32(_messageHeader, 0);
-                if (_messageSize < 0)
+                int read = EndReadCount(res);
+                _received += read;
+                if (read > 0 && _received < 4)
                 {
-                    lock (_server._clientsSyncObj)
-                    {
-                        _server._clients.Remove(_endPoint);
-                    }
-                    _stream.Close();
-                    _tcpClient.Close();
+                    _stream.BeginRead(_messageHeader, _received, 4 - _received, FrameSizeReaded, null);
+                    return;
+                }
+                _received = 0;
+                _messageSize = BitConverter.ToInt32(_messageHeader, 0);
+                if (read == 0 || _messageSize < 0)
+                {
+                    Close();
                     return;
                 }
                 _messageFrame = new byte[_messageSize];
@@ -109,6 +115,19 @@ namespace Burners.DataServer
 
             private void MessageReaded(IAsyncResult res)
             {
+                int read = EndReadCount(res);
+                _received += read;
+                if (_received < _messageSize)
+                {
+                    if (read == 0)
+                    {
+                        Close();
+                        return;
+                    }
+                    _stream.BeginRead(_messageFrame, _received, _messageSize - _received, MessageReaded, null);
+                    return;
+                }
+                _received = 0;
                 Composite message = MessageHandler.Unserialize(_messageFrame);
                 Composite response;
                 List<ClientConnection> targets;
@@ -120,6 +139,29 @@ namespace Burners.DataServer
                         conn.SendMessage(message);
                     }
                 }
+            }
+
+            private int EndReadCount(IAsyncResult res)
+            {
+                try
+                {
+                    return _stream.EndRead(res);
+                }
+                catch (Exception)
+                {
+                    // A reset or closed stream counts as its end.
+                    return 0;
+                }
+            }
+
+            private void Close()
+            {
+                lock (_server._clientsSyncObj)
+                {
+                    _server._clients.Remove(_endPoint);
+                }
+                _stream.Close();
+                _tcpClient.Close();
             }
 
             private void MessageWritten(IAsyncResult res)
