@@ -39,7 +39,10 @@ namespace LogProcessor
             {
                 // With a limit of 3 parts, separators after the first name/value split stay inside
                 // the value. "/p3:Test-:-work" gives "", "p3" and "Test-:-work".
-                Parts = spliter.Split(Txt, 3);
+                // A token without a leading "-" or "/" is kept whole as the value of a pending name.
+                Parts = Parameter != null && !Txt.StartsWith("-", StringComparison.Ordinal) && !Txt.StartsWith("/", StringComparison.Ordinal)
+                    ? new[] { Txt }
+                    : spliter.Split(Txt, 3);
                 switch (Parts.Length)
                 {
                     // Found a value (for the last parameter found (space separator))
@@ -73,8 +76,10 @@ namespace LogProcessor
                             // stored as a "true" flag.
                             if (!this.Parameters.ContainsKey(Parameter))
                                 this.Parameters.Add(Parameter, "true");
+                            Parameter = null;
                         }
-                        else if (Txt.StartsWith("--", StringComparison.Ordinal))
+
+                        if (Txt.StartsWith("--", StringComparison.Ordinal))
                         {
                             // A "--" name is a flag at once and never waits for a value, so
                             // "--verify C:\Logs" leaves the path as a positional token.
