@@ -288,13 +288,13 @@ namespace LogProcessor
                         // wildcard pattern. The last "\" segment is the search pattern, and the
                         // part before it is the folder.
                         string[] aux = currentPath.Split(@"\".ToCharArray());
-                        // Replace removes every occurrence of the last segment, not just the
-                        // trailing one.
-                        string targetPath = Path.GetFullPath(currentPath.Replace(aux[aux.Length - 1], string.Empty));
+                        // The folder is the text before the last segment; an empty folder means
+                        // the current folder.
+                        string folder = currentPath.Substring(0, currentPath.Length - aux[aux.Length - 1].Length);
+                        string targetPath = Path.GetFullPath(folder.Length == 0 ? "." : folder);
 
-                        // If the path was relative, the absolute folder does not occur in it, so
-                        // the whole relative text is passed as the pattern.
-                        fileList.AddRange(Directory.GetFiles(targetPath, currentPath.Replace(targetPath, string.Empty)));
+                        // The last segment is passed as the search pattern.
+                        fileList.AddRange(Directory.GetFiles(targetPath, aux[aux.Length - 1]));
                     }
                 }
 
