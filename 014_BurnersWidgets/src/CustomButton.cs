@@ -455,7 +455,8 @@ namespace Burners.Widgets
                     ControlPaint.DrawBorder3D( e.Graphics , ClientRectangle , Border3DStyle.Sunken );
                     break;
             }
-            _grad.Dispose();
+            if (_grad != null)
+                _grad.Dispose();
 
             float factorW = _scaleFactor.Width;
             float factorH = _scaleFactor.Height;
