@@ -114,6 +114,7 @@ public class CustomComboBox : ComboBox
     get { return _lastEnabledSelectedIndex; }
   } // PreviousEnabledSelectedIndex
   private int _lastEnabledSelectedIndex = -1;
+  private object _lastEnabledItem;
 
 
   void CustomComboBox_DrawItem(object sender, DrawItemEventArgs e)
@@ -219,6 +220,7 @@ public class CustomComboBox : ComboBox
     object vSelectedItem = Items[SelectedIndex];
     if (!_disabledItems.Contains(vSelectedItem))
     {
+      _lastEnabledItem = vSelectedItem;
       base.OnSelectedIndexChanged(e);
       if (SelectedElabledItemChanged != null) SelectedElabledItemChanged(this, e);
       // When no enabled item has been clicked yet, as after setting SelectedIndex from code, the
@@ -231,10 +233,9 @@ public class CustomComboBox : ComboBox
     else
     {
       SystemSounds.Beep.Play();
-      // Setting SelectedIndex here raises this handler again with the restored index. If
-      // _lastSelectedIndex is -1 it returns at the guard above; if it is itself disabled this
-      // loops.
-      base.SelectedIndex = _lastSelectedIndex;
+      // Setting SelectedIndex here raises this handler again with the restored index. If the
+      // last enabled item is no longer listed the index is -1 and it returns at the guard above.
+      base.SelectedIndex = (_lastEnabledItem != null) ? Items.IndexOf(_lastEnabledItem) : -1;
     }  // it is disabled, do not change, recover, nothing event happens!
   }
 }
