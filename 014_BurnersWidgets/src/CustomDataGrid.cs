@@ -79,9 +79,9 @@ public class CustomDataGrid : DataGrid
   {
     get
     {
-      // Reads a non-public field of DataGrid by reflection. GetType is the runtime type, and
-      // InvokeMember with GetField searches base classes as well, so subclasses still work.
-      Type DG = this.GetType();
+      // Reads a non-public field of DataGrid by reflection. The field is looked up on DataGrid
+      // itself, because private fields of a base class are not found through a derived type.
+      Type DG = typeof(DataGrid);
       int row =
         (int)DG.InvokeMember("firstVisibleRow",
           BindingFlags.Instance |
