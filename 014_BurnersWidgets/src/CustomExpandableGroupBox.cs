@@ -40,8 +40,8 @@ public class CustomExpandableGroupBox : CustomGroupBox
     // contracted mode. 
     set
     {
-      // Normal keeps the current Bounds, but when not in design mode it is still multiplied by
-      // _scaleFactor below, so repeated Normal sets can resize it.
+      // Normal and ByPercent keep the current Bounds, which are already scaled, so they are not
+      // multiplied by _scaleFactor below.
       Rectangle newBounds = Bounds;
 
       switch (value)
@@ -94,20 +94,21 @@ public class CustomExpandableGroupBox : CustomGroupBox
       // Stored bounds are in unscaled design units; at run time they are multiplied by the
       // accumulated autoscale factor. Example: factor 1.25 turns (10,20,200,100) into
       // (12,25,250,125).
-      if (!DesignMode)
+      if (!DesignMode && (value == gpbMode.Contracted || value == gpbMode.Expanded))
       {
           newBounds.Height = (int)(newBounds.Height * _scaleFactor.Height);
           newBounds.Width = (int)(newBounds.Width * _scaleFactor.Width);
           newBounds.X = (int)(newBounds.X * _scaleFactor.Width);
           newBounds.Y = (int)(newBounds.Y * _scaleFactor.Height);
       }
+      bool modeChanged = _mode != value;
+      _mode = value;
       Bounds = newBounds;
 
       // ModeChanged fires only on a real change, but bounds and visibility are reapplied even when
       // the mode is the same.
-      if(_mode != value)
+      if(modeChanged)
       {
-        _mode = value;
         if(ModeChanged != null)
         {
           ModeChanged(this, EventArgs.Empty);
