@@ -251,7 +251,10 @@ public class CustomGroupBox : Panel
   {
     // With no title band there is nothing to paint, and the border is skipped as well.
     if (_titleHeight <= 0)
+    {
+      base.OnPaint(e);
       return;
+    }
 
     // Set up a StringFormat object with the TitleTextAlign flags
     StringFormat sf = new StringFormat();
@@ -365,6 +368,7 @@ public class CustomGroupBox : Panel
         e.Graphics.DrawRectangle(p, rc);
       }
     }
+    base.OnPaint(e);
   }
 
   protected override void OnPaintBackground(PaintEventArgs e)
