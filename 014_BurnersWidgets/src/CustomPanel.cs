@@ -78,6 +78,9 @@ namespace Burners.Widgets
         /// </summary>
         public void ShowWait(int msInterval)
         {
+            if (Controls.Contains(_waitControl))
+                HideWait();
+
             _controlsVisibleOnHide = new System.Collections.Generic.List<Control>();
 
             _waitTimer.Interval = msInterval;
@@ -277,6 +280,8 @@ namespace Burners.Widgets
         /// <param name="e"></param>
         protected override void OnPaint(PaintEventArgs e)
         {
+            base.OnPaint(e);
+
             if (BorderStyle == BorderStyle.FixedSingle)
             {
                 using (Pen p = new Pen(_borderColor))
