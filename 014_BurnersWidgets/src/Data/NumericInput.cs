@@ -418,15 +418,15 @@ namespace Burners.Widgets.Data {
 						}
 						break;
 					case NumericType.Single:
-						// Single and double limits parse with the current culture here, but the
+						// Single and double limits parse with the invariant culture here, as the
 						// limit setters checked them with the invariant culture.
-						kp = Keypad.CaptureDouble(Convert.ToSingle(_minValue), Convert.ToSingle(_maxValue), Text);
+						kp = Keypad.CaptureDouble(Convert.ToSingle(_minValue, CultureInfo.InvariantCulture), Convert.ToSingle(_maxValue, CultureInfo.InvariantCulture), Text);
 						if (kp.DialogResult == DialogResult.OK) {
 							newValue = kp.SingleValue;
 						}
 						break;
 					case NumericType.Double:
-						kp = Keypad.CaptureDouble(Convert.ToDouble(_minValue), Convert.ToDouble(_maxValue), DoubleValue, Text);
+						kp = Keypad.CaptureDouble(Convert.ToDouble(_minValue, CultureInfo.InvariantCulture), Convert.ToDouble(_maxValue, CultureInfo.InvariantCulture), DoubleValue, Text);
 						if (kp.DialogResult == DialogResult.OK) {
 							newValue = kp.DoubleValue;
 						}
