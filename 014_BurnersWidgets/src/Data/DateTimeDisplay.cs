@@ -248,6 +248,7 @@ namespace Burners.Widgets.Data
         protected override void OnPaintBackground( PaintEventArgs pevent )
         {
             Rectangle rect = ClientRectangle;
+            if( rect.Width <= 0 || rect.Height <= 0 ) return;
             // The background is a gradient between the two style colors, so BackColor has no
             // effect.
             using( LinearGradientBrush back = new LinearGradientBrush( rect, _backColor1, _backColor2, _gradientMode ) )

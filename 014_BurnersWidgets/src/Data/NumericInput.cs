@@ -243,6 +243,9 @@ namespace Burners.Widgets.Data {
 		protected override void OnPaint(PaintEventArgs e) {
 			Brush fillBrush = null;
 			Rectangle rect = ClientRectangle;
+			if (rect.Width <= 0 || rect.Height <= 0) {
+				return;
+			}
 			Color bc1 = _backColor1;
 			Color bc2 = _backColor2;
 			Color fc = _foreColor;

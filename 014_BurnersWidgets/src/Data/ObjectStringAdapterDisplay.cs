@@ -199,6 +199,9 @@ namespace Burners.Widgets.Data {
 
 		protected override void OnPaintBackground(PaintEventArgs pevent) {
 			Rectangle r = ClientRectangle;
+			if (r.Width <= 0 || r.Height <= 0) {
+				return;
+			}
 			using (LinearGradientBrush b = new LinearGradientBrush(r, _backColor1, _backColor2, _gradientMode)){
 				pevent.Graphics.FillRectangle(b, r);
 			}
@@ -245,9 +248,9 @@ namespace Burners.Widgets.Data {
 		public object Value {
 			get { return _value; }
 			set {
-				// Equals is called on the current value. A null stored here makes the next Value
-				// set throw.
-				if (_value.Equals(value)) {
+				// Equals compares the current value with the new one. Either of them may be
+				// null.
+				if (Object.Equals(_value, value)) {
 					if (_equalsCounter++ < SkipEqualUpdates) {
 						return;
 					}

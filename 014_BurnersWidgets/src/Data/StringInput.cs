@@ -114,6 +114,9 @@ namespace Burners.Widgets.Data {
 
             Brush backBrush = null;
             Rectangle bounds = this.ClientRectangle;
+            if (bounds.Width <= 0 || bounds.Height <= 0) {
+                return;
+            }
 
             Color bk1 = _backColor1;
             Color bk2 = _backColor2;
