@@ -322,7 +322,7 @@ namespace Burners.Widgets.Data {
             get { return _value; }
             set {
                     // Equal text or design mode: no repaint and no event.
-                    if (_value.Equals(value) || this.DesignMode)
+                    if (string.Equals(_value, value) || this.DesignMode)
                         return;
 
                     _value = value;
