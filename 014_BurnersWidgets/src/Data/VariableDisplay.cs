@@ -120,16 +120,15 @@ namespace Burners.Widgets.Data {
         [DefaultValue(typeof(Font), "Tahoma, 9.75pt, style=Bold")]
         public Font LabelsFont {
             get {
-                // Until the labels have handles, reads return a new default font and writes are
-                // dropped. The setter has no effect during early initialisation.
+                // Until the labels have handles, reads return a new default font.
                 if (lblVariable != null && lblVariable.IsHandleCreated)
                     return lblVariable.Font;
                 return new Font("Tahoma", 9.75f, FontStyle.Bold);
             }
             set {
-                if (lblVariable != null && lblVariable.IsHandleCreated)
+                if (lblVariable != null)
                     lblVariable.Font = value;
-                if (lblUnits != null && lblUnits.IsHandleCreated)
+                if (lblUnits != null)
                     lblUnits.Font = value;
             }
         }
