@@ -476,6 +476,7 @@ namespace Burners.Widgets
         {
             if (Size.Width < 50 || Size.Height < 50)
                 Size = new Size(Size.Width < 50 ? 50 : Size.Width, Size.Height < 50 ? 50 : Size.Height);
+            base.OnSizeChanged(e);
         }
 
         bool _showPointValues = false;
@@ -500,7 +501,7 @@ namespace Burners.Widgets
                         foreach (Curve curve in _curves.Values)
                         {
                             for (int i = 0; i < curve.Points.Count; i++)
-                                if (mouseRectangle.Contains(UntransformPoint(curve.Points[i])))
+                                if (mouseRectangle.Contains(UntransformPoint(curve.Points[i].X - (_minX <= 0 ? 0 : _minX), curve.Points[i].Y - (_minY <= 0 ? 0 : _minY))))
                                 {
                                     o = curve;
                                     pointIndex = i;
@@ -510,7 +511,7 @@ namespace Burners.Widgets
                     lock (_bars)
                         foreach (Bar bar in _bars.Values)
                         {
-                            if (mouseRectangle.Contains(UntransformPoint(bar.Point)))
+                            if (mouseRectangle.Contains(UntransformPoint(bar.Point.X - (_minX <= 0 ? 0 : _minX), bar.Point.Y)))
                                 o = bar;
                         }
 
@@ -789,13 +790,13 @@ namespace Burners.Widgets
                         Point[] Points = new Point[curve.Points.Count];
                         for (int i = 0; i < curve.Points.Count; i++)
                         {
-                            if (_minX <= 0) Points[i] = UntransformPoint(curve.Points[i].X, curve.Points[i].Y);
-                            else Points[i] = UntransformPoint(curve.Points[i].X - _minX, curve.Points[i].Y);
+                            if (_minX <= 0) Points[i] = UntransformPoint(curve.Points[i].X, curve.Points[i].Y - (_minY <= 0 ? 0 : _minY));
+                            else Points[i] = UntransformPoint(curve.Points[i].X - _minX, curve.Points[i].Y - (_minY <= 0 ? 0 : _minY));
                         }
 
-                        // DrawLines needs at least two points; with fewer it throws, and the catch
-                        // stops drawing of the curves that follow.
-                        using (Pen Pen = new Pen(curve.Color)) g.DrawLines(Pen, Points);
+                        // DrawLines needs at least two points, so shorter curves get no lines.
+                        if (Points.Length > 1)
+                            using (Pen Pen = new Pen(curve.Color)) g.DrawLines(Pen, Points);
 
                         if (_showPointsMark)
                             using (SolidBrush solidBrush = new SolidBrush(curve.Color))
@@ -820,7 +821,7 @@ namespace Burners.Widgets
                         float height = Math.Abs(bar.Point.Y);
                         if (height > 0)
                         {
-                            float x = bar.Point.X - bar.Width / 2f;
+                            float x = bar.Point.X - (_minX <= 0 ? 0 : _minX) - bar.Width / 2f;
                             // The transformed Y grows downwards, so a bar above the axis starts at
                             // -Y. A bar below the axis starts at 0 and runs down for its height.
                             float y = bar.Point.Y < 0 ? 0 : -bar.Point.Y;
