@@ -40,7 +40,7 @@ namespace Burners.Widgets {
             if (obj != null) {
                 Item item = (obj as Item);
                 if (item != null) {
-                    if (Name.Equals(item.Name) && Value.Equals(item.Value)) {
+                    if (object.Equals(Name, item.Name) && object.Equals(Value, item.Value)) {
                         return true;
                     }
                 }
