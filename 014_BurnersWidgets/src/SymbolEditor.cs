@@ -51,19 +51,29 @@ namespace Burners.Widgets
             {
                 if (value != null)
                 {
-                    // numThick accepts only 1 to 10. A Size outside that range throws here, before
-                    // _symbol is replaced.
-                    this.numThick.Value = System.Convert.ToDecimal(value.Size);
-                    this.pnlFillColor.BackColor = value.Fill.Color;
-                    this.ckbFilled.Checked = value.Fill.IsVisible;
-                    this.pnlBorderColor.BackColor = value.Border.Color;
-                    this.cmbType.SelectedItem = value.Type;
-                    this.ckbVisible.Checked = value.IsVisible;
-                    _symbol = value;
+                    _loading = true;
+                    try
+                    {
+                        // numThick accepts only 1 to 10. A Size outside that range throws here, before
+                        // _symbol is replaced.
+                        this.numThick.Value = System.Convert.ToDecimal(value.Size);
+                        this.pnlFillColor.BackColor = value.Fill.Color;
+                        this.ckbFilled.Checked = value.Fill.IsVisible;
+                        this.pnlBorderColor.BackColor = value.Border.Color;
+                        this.cmbType.SelectedItem = value.Type;
+                        this.ckbVisible.Checked = value.IsVisible;
+                        _symbol = value;
+                    }
+                    finally
+                    {
+                        _loading = false;
+                    }
+                    this.pnlPreview.Invalidate();
                 }
             }
         }
         private ZedGraph.Symbol _symbol;
+        private bool _loading;
 
         public bool IsShowPreview
         {
@@ -117,6 +127,8 @@ namespace Burners.Widgets
         /// </summary>
         private void refresh(object sender, EventArgs e)
         {
+            if (_loading)
+                return;
             this._symbol.Fill.IsVisible = this.ckbFilled.Checked;
             this._symbol.Fill.Color = this.pnlFillColor.BackColor;
             this._symbol.Border.Color = this.pnlBorderColor.BackColor;
