@@ -87,6 +87,8 @@ namespace Burners.Widgets
                     newStyle |= FontStyle.Underline;
                 Font ft = new Font(txtObj.FontSpec.Family,
                     txtObj.FontSpec.Size, newStyle);
+                this.txtString.Font = ft;
+                this.txtString.ForeColor = txtObj.FontSpec.FontColor;
                 DialogResult dr = ShowDialog();
                 // The TextObj is written back only on OK. Cancel leaves it untouched.
                 if (dr == DialogResult.OK)
