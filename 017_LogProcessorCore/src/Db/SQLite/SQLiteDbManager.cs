@@ -462,7 +462,7 @@ public class SQLiteDbManager : BaseDbManager, IDisposable
     }
 
     /// <summary>
-    /// Adds any missing columns first. Example with 2500 columns: chunks of 999, 999 and 502; the
+    /// Adds any missing columns first. Example with 2500 columns: chunks of 999, 998 and 503; the
     /// first inserts, the others update.
     /// </summary>
     public override int PushLogs(List<Column> columns, List<object[]> samples)
@@ -483,7 +483,8 @@ public class SQLiteDbManager : BaseDbManager, IDisposable
         long[] ids = null;
         while (j < columns.Count) // 1 parameter for each column (+ 1 for rowid)
         {
-          count = ((columns.Count - j) > MaxParamColumns) ? MaxParamColumns : (columns.Count - j);
+          int limit = (ids == null) ? MaxParamColumns : MaxParamColumns - 1;
+          count = ((columns.Count - j) > limit) ? limit : (columns.Count - j);
           affectedRows = PushLogs(columns, samples, j, count, ref ids);
           j += count;
         }
