@@ -62,6 +62,10 @@ namespace LogProcessor.GUI.Configuration
 			ddl_col.ValueMember = "Value";
 			ddl_col.DataPropertyName = "Aggregation";
 
+			dataGridViewComboBoxColumn2.DataSource = new BindingSource(aggrs, null);
+			dataGridViewComboBoxColumn2.DisplayMember = "Key";
+			dataGridViewComboBoxColumn2.ValueMember = "Value";
+
 			LoadColumns();
 		}
 
