@@ -25,8 +25,8 @@ namespace LogProcessor.Rph.IO
 
         public override void Write(DataView view, ColumnsCollection columns)
         {
-            // A null view writes nothing at all, not even the header.
-            if (view == null)
+            // A null or empty view writes nothing at all, not even the header.
+            if (view == null || view.Count == 0)
                 return;
 
             DateTime utcReference = new DateTime(1970, 1, 1);
@@ -43,8 +43,7 @@ namespace LogProcessor.Rph.IO
                 timestamps[idx] = Convert.ToDateTime(view[idx].Row.Field<object>(LogProcessorConfiguration.Defaults.TimestampColumn), CultureInfo.InvariantCulture);
                 timestamps[idx] = DateTime.SpecifyKind(timestamps[idx], DateTimeKind.Utc);
             }
-            // An empty view throws here, after the magic number and format have already been
-            // written.
+            // The view has at least one row here, so the first timestamp exists.
             DateTime dateTime = timestamps[0];
             // Header start and end are written in local time, while per-sample seconds below are
             // written from the UTC value.
