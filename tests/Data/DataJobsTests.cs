@@ -228,6 +228,10 @@ namespace Burners.Tests.Data
 			alarms.AddAlarm(Logs("Alarms", T0.AddMinutes(-10), "alarm"));
 			string[] a = alarms.GetAlarmsBefore(T0, 5);
 			Assert.Equal(new[] { "alarm", Enum.GetName(typeof(Burners.Alarms.Priority), 2) }, new[] { Assert.Single(a).Split('$')[3], a[0].Split('$')[1] });
+			// Within an hour, too, only the alarms before the time come back, newest first.
+			foreach (int minute in new[] { 1, 2, 3 })
+				alarms.AddAlarm(Logs("Alarms", T0.AddMinutes(minute), "a" + minute));
+			Assert.Equal(new[] { "a2", "a1", "alarm" }, Array.ConvertAll(alarms.GetAlarmsBefore(T0.AddMinutes(2.5), 5), l => l.Split('$')[3]));
 		}
 
 		[Fact]
@@ -265,6 +269,11 @@ namespace Burners.Tests.Data
 			DiscretizedSerie bins = new DiscretizedSerie("bins", s, DiscretizedType.Count, 3);
 			Assert.Equal(new[] { 3.0, 1.0, 1.0 }, bins.Items);
 			Assert.Equal(new[] { 2.0, 5.0, 9.0 }, new DiscretizedSerie("avg", s, DiscretizedType.Avg, 3).Items);
+			// A full serie drops its oldest sample for a new one.
+			Serie full = new Serie("full", 3);
+			full.Add(new double[] { 1, 2, 3 });
+			full.Add(4.0);
+			Assert.Equal(new[] { 2.0, 3.0, 4.0 }, full.Items);
 
 			const string map = "<BurnersModbusMap><object name='Status' startAddress='40001' logged='y'>" +
 				"<field type='s' datatype='int2' div='10'>Temp</field><field type='s' datatype='ushort'>Count</field></object></BurnersModbusMap>";

@@ -98,6 +98,14 @@ namespace Burners.Tests.HMI
 				Assert.Equal(before, changes);
 				Assert.Equal("FeO > 20 or MgO < 10", panel.ConditionExpression.ToString());
 			}
+
+			// The condition dialog opens an element as it stands: ">=" stays ">=", "<>" stays "<>".
+			foreach (string condition in new[] { ">=", "<>" })
+			{
+				ConditionDescription element = new ConditionDescription("FeO") { Condition = condition, Value1 = 20 };
+				using (new Burners.UI.Dialogs.ConditionDefinitionDialog(new string[0], null, element))
+					Assert.Equal(condition, element.Condition);
+			}
 		}
 
 		private static void AssertSameProfile(AnalysisProfileModel profile, Composite model)

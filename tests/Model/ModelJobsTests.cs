@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using Burners.Model;
 using Kernel.Message;
@@ -59,6 +60,9 @@ namespace Burners.Tests.Model
 			model.Add(status.Name, status);
 
 			string dir = Path.Combine(Path.GetTempPath(), "codegen-" + Guid.NewGuid().ToString("N"));
+			// The C++ defaults are written with a point whatever the culture (de-DE has a decimal comma).
+			CultureInfo culture = CultureInfo.CurrentCulture;
+			CultureInfo.CurrentCulture = new CultureInfo("de-DE");
 			try
 			{
 				CodeGenerator.GenerateCode(model, dir, true, true, true);
@@ -73,6 +77,7 @@ namespace Burners.Tests.Model
 			}
 			finally
 			{
+				CultureInfo.CurrentCulture = culture;
 				if (Directory.Exists(dir))
 					Directory.Delete(dir, true);
 			}
