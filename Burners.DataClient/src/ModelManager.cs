@@ -935,9 +935,9 @@ namespace Burners.DataClient
 
             string pathExp = "ExpressionVariables.Energy.TotalGas";
 
-            Expression exp = new Expression("[Energy.GasPreheat]+[Energy.GasPreheat]");
+            Expression exp = new Expression("[Energy.GasPreheat]+[Energy.GasMelting]");
             exp.Parameters["Energy.GasPreheat"] = 0.0;
-            exp.Parameters["Energy.GasPreheat"] = 0.0;
+            exp.Parameters["Energy.GasMelting"] = 0.0;
 
             expressions.Add(pathExp, exp);
 

@@ -690,7 +690,8 @@ namespace Burners.DataClient
                     try
                     {
                         // The first buffer becomes the result package. Each later one is wrapped,
-                        // merged into it, and its wrapper is disposed right after the merge.
+                        // merged into it, and its wrapper is disposed right after the merge. A
+                        // buffer that fails drops the whole result, so nothing partial is handed out.
                         if (resultPack == null)
                             resultPack = new TimePackage(MessageHandler.Unserialize(buff));
                         else
@@ -701,7 +702,9 @@ namespace Burners.DataClient
                     {
                         if (resultPack != null)
                             resultPack.Dispose();
+                        resultPack = null;
                         Logger.Instance.Publish(Priority.Max, DateTime.UtcNow, "UI.WebClient", "Could not add data to resultant package", ex);
+                        break;
                     }
                 }
 
@@ -1031,6 +1034,11 @@ namespace Burners.DataClient
 
         void _heatLogs_RecalculateOperationCostsCompleted(object sender, HeatLogsService.RecalculateOperationCostsCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Logger.Instance.Publish(Priority.High, DateTime.UtcNow, "UI.WebClient", "On RecalculateOperationCosts", e.Error);
+                return;
+            }
             RiseWebServerNotification("RecalculateCosts", e.Result);
         }
 
@@ -1084,11 +1092,21 @@ namespace Burners.DataClient
 
         void _heatLogs_ProcessExternalLogsCompleted(object sender, Burners.DataClient.HeatLogsService.ProcessExternalLogsCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Logger.Instance.Publish(Priority.High, DateTime.UtcNow, "UI.WebClient", "On ProcessExternalLogs", e.Error);
+                return;
+            }
             RiseWebServerNotification("ReprocessCalculatedVariables", e.Result);
         }
 
         void _heatLogs_ProcessExternalLogsFromCompleted(object sender, Burners.DataClient.HeatLogsService.ProcessExternalLogsFromCompletedEventArgs e)
         {
+            if (e.Error != null)
+            {
+                Logger.Instance.Publish(Priority.High, DateTime.UtcNow, "UI.WebClient", "On ProcessExternalLogsFrom", e.Error);
+                return;
+            }
             // Both reprocess variants report under the same notice name, so subscribers cannot
             // tell them apart by notice.
             RiseWebServerNotification("ReprocessCalculatedVariables", e.Result);
@@ -1888,10 +1906,10 @@ namespace Burners.DataClient
                     DataLine dl = table[i];
                     foreach (Column col in table.Columns)
                     {
-                        // DateTime columns are not numeric and bypass conversion. Every other
-                        // column is forced to double, so integer columns come out as double after
-                        // this runs.
-                        if (!col.Type.Equals(typeof(DateTime)))
+                        // DateTime and text columns are not numeric and bypass conversion. Every
+                        // other column is forced to double, so integer columns come out as double
+                        // after this runs.
+                        if (!col.Type.Equals(typeof(DateTime)) && !col.Type.Equals(typeof(string)))
                         {
                             // This parse sits outside the try, so a non-numeric cell throws out of
                             // ConvertTable, while a failure in the unit lookup is only logged.
@@ -1952,7 +1970,7 @@ namespace Burners.DataClient
                     DataLine dl = table[i];
                     foreach (Column col in table.Columns)
                     {
-                        if (!col.Type.Equals(typeof(DateTime)))
+                        if (!col.Type.Equals(typeof(DateTime)) && !col.Type.Equals(typeof(string)))
                         {
                             // Unlike ConvertTable, columns here are named by their variable path,
                             // so no column-to-path map is needed.
@@ -2080,9 +2098,9 @@ namespace Burners.DataClient
         {
             try
             {
-                // Waits at most 100 ms for the lock on the configuration proxy. If another thread
-                // holds it, this tick skips the ping and falls through to mark the client
-                // connected, so a busy proxy never counts as a lost connection.
+                // Waits at most 100 ms for the lock on the configuration proxy. If another tick's
+                // ping still holds it, this tick skips the ping and leaves the state to that ping,
+                // so a slow ping neither counts as a lost connection nor as a restored one.
                 if (Monitor.TryEnter(_configuration, 100))
                 {
                     try
@@ -2094,6 +2112,8 @@ namespace Burners.DataClient
                         Monitor.Exit(_configuration);
                     }
                 }
+                else
+                    return;
             }
             catch (Exception ex)
             {
@@ -2108,7 +2128,7 @@ namespace Burners.DataClient
                 return;
             }
 
-            // Any tick that did not throw restores the connected state, so the link recovers on
+            // Any ping that did not throw restores the connected state, so the link recovers on
             // its own without another call to Connect.
             if (!_connected)
                 SetConnected(true);

@@ -307,9 +307,11 @@ namespace Burners.Diagnostics
                     {
                         // Fields are split on '$': timestamp, priority name, source, message,
                         // inner data, display flag. Only entries flagged for display are kept. One
-                        // whose timestamp or priority fails to parse is skipped.
+                        // whose display flag, timestamp or priority is missing or fails to parse is
+                        // skipped.
                         string[] columns = line.Split(new char[] { '$' });
-                        if (bool.Parse(columns[5]))
+                        bool display;
+                        if (columns.Length > 5 && bool.TryParse(columns[5], out display) && display)
                         {
                             try
                             {

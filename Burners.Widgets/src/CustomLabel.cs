@@ -234,14 +234,19 @@ namespace Burners.Widgets
             //Measure the control with current attributes 
             SizeF clipSize = g.MeasureString(Text, Font, Location, strFormat);
 
+            // The transform is put back after the text, so the border drawn next lands on the edges.
+            GraphicsState state = g.Save();
+
             //Adjust the origin so the string is aligned to the right 
             g.TranslateTransform(clipSize.Width, clipSize.Height);
 
             //Rotate Graphics 180 degrees 
             g.RotateTransform(180);
 
-            // The layout rectangle is interpreted in the rotated coordinate space.
-            g.DrawString(Text, Font, strBrush, e.ClipRectangle, strFormat);
+            // The layout rectangle is interpreted in the rotated coordinate space. It is the whole
+            // client area, not the part being repainted, so the text keeps its place.
+            g.DrawString(Text, Font, strBrush, ClientRectangle, strFormat);
+            g.Restore(state);
 
             strBrush.Dispose();
         }
@@ -299,6 +304,9 @@ namespace Burners.Widgets
                 }
                 return;
             }
+            // LinearGradientBrush throws for an empty rectangle, which a label in a collapsed or
+            // minimized parent can have.
+            if (rect.Width <= 0 || rect.Height <= 0) return;
             // The base background is never painted. BackColor only seeds the gradient, running
             // from BackColor to BackColor2 in GradientMode direction.
             using (LinearGradientBrush brush = new LinearGradientBrush(rect, base.BackColor, _BackColor2, _GradientMode))

@@ -131,7 +131,9 @@ namespace LogProcessor.GUI.Configuration
 
         private void picCopyClipbard_Click(object sender, EventArgs e)
         {
-            Clipboard.SetText(txtExpression.Text);
+            // SetText refuses an empty string.
+            if (txtExpression.Text.Length > 0)
+                Clipboard.SetText(txtExpression.Text);
         }
         
     }

@@ -56,6 +56,9 @@ namespace Burners.Data.Entities
                         (node.Attributes.Count > 5) ?
                             node.Attributes["units"].Value :
                             string.Empty);
+                    // Files written before the axis was saved have no y2 and keep the primary axis.
+                    if (node.Attributes["y2"] != null)
+                        this[node.Attributes["id"].Value].IsY2Axis = bool.Parse(node.Attributes["y2"].Value);
 
                     if (node.HasChildNodes)
                     {
@@ -240,9 +243,9 @@ namespace Burners.Data.Entities
                 var var = kvp.Value;
                 // Text values are XML-escaped; numbers are not culture-invariant and follow the
                 // current culture.
-                sb.AppendFormat(@"<var id=""{0}"" min=""{1}"" max=""{2}"" step=""{3}"" format=""{4}"" units=""{5}"">",
+                sb.AppendFormat(@"<var id=""{0}"" min=""{1}"" max=""{2}"" step=""{3}"" format=""{4}"" units=""{5}"" y2=""{6}"">",
                     SecurityElement.Escape(var.Id), var.MinLimit, var.MaxLimit, var.StepValue,
-                    SecurityElement.Escape(var.Format), SecurityElement.Escape(var.Units));
+                    SecurityElement.Escape(var.Format), SecurityElement.Escape(var.Units), var.IsY2Axis);
 
                 var paths = _paths[var.Id];
                 foreach (string path in paths)

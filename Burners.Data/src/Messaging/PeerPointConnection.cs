@@ -7,6 +7,9 @@ namespace Burners.Data.Messaging
 {
 	public class PeerPointConnection
 	{
+		// A frame announcing more than this is refused, so a peer cannot make it allocate at will.
+		public const int MaxMessageSize = 64 * 1024 * 1024;
+
 		private byte[] _messageHeader = new byte[4];
 		private string _endPoint;
 		private NetworkStream _stream;
@@ -48,7 +51,7 @@ namespace Burners.Data.Messaging
 			}
 			_received = 0;
 			_messageSize = BitConverter.ToInt32(_messageHeader, 0);
-			if (_messageSize < 0)
+			if (_messageSize < 0 || _messageSize > MaxMessageSize)
 			{
 				_stream.Close();
 				return;

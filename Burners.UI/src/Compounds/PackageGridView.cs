@@ -146,7 +146,7 @@ namespace Burners.UI.Compounds
 
             // update effective rows +/- 10
             i = i - 10 < 0 ? 0 : i - 10;
-            visibleRows = visibleRows + 10 >= dataGrid.Rows.Count ? dataGrid.Rows.Count - 1 : visibleRows + 10;
+            visibleRows = visibleRows + 10 >= dataGrid.Rows.Count ? dataGrid.Rows.Count - i : visibleRows + 10;
 
             Dictionary<string, double[]> values = _rawValues.PackValues;
             short[] mbValues = _rawValues.ModbusValues;
@@ -169,10 +169,11 @@ namespace Burners.UI.Compounds
                 int add = Convert.ToInt32(dataGrid.Rows[j].Cells["Address"].Value);
                 
                 // Rows sharing an address are adjacent and in bit order, as FillDataTable lays
-                // them out. The word is read once per address and the bit counter restarts.
+                // them out. The word is read once per address and the bit counter restarts at the
+                // row's own bit, which is not 0 when the window starts inside a group of bools.
                 if (add != lastAdd)
                 {
-                    bit = -1;
+                    bit = Convert.ToInt32(dataGrid.Rows[j].Cells["Bit"].Value) - 1;
                     valWord = mbValues[add - 40001]; // extract word
                     lastAdd = add;
                 }

@@ -215,10 +215,9 @@ namespace Burners.UI.Compounds
                                 }
                             }
 
-                        // The server is asked for the heat before the search point. Because that
-                        // point is one minute past the selected heat's end, the answer should be
-                        // the heat that follows it.
-                        Kernel.Message.Composite comp = WebClient.Instance.GetPreviousHeat(now.ToUniversalTime());
+                        // The server is asked for the first heat that starts after the selected
+                        // heat's start, which is the heat that follows it whatever the gap between.
+                        Kernel.Message.Composite comp = WebClient.Instance.GetNextHeat(_selectedHeat.HeatSheetHeader.UtcStartTime);
                         if (comp != null)
                         {
                             DateTime start = DateTime.SpecifyKind((DateTime)comp.Properties["StartTime"], DateTimeKind.Utc);

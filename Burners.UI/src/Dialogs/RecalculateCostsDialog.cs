@@ -22,7 +22,8 @@ namespace Burners.UI.Dialogs
         private long ToHeat { get; set; }
 
         /// <summary>
-        /// Set only once a date range has been accepted; until then Recalculate sends no request.
+        /// Set only once a date range has been accepted; until then Recalculate sends no request
+        /// and does not close the dialog.
         /// </summary>
         private bool ByDate { get; set; }
 
@@ -64,11 +65,16 @@ namespace Burners.UI.Dialogs
 
         private void btnRecalculate_Click(object sender, EventArgs e)
         {
-            // When no date range was chosen the confirmation below still appears and the dialog
-            // closes with OK, although nothing was sent.
+            // When no date range was chosen nothing is sent: the dialog stays open and shows that
+            // no range is selected.
             if (ByDate)
             {
                 WebClient.Instance.RecalculateCosts(FromDate, ToDate);
+            }
+            else
+            {
+                UpdateInfo();
+                return;
             }
             MessagePopup.Show("Operation Costs", "The calculation process has been triggered. It may take several minutes. A notifiacation message will show up once the process ends.");
             DialogResult = System.Windows.Forms.DialogResult.OK;

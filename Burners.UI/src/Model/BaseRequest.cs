@@ -78,6 +78,9 @@ namespace Burners.UI.Model
                 // every pass is harmless and keeps asking until the worker is idle.
                 Worker.CancelAsync();
                 System.Threading.Thread.Sleep(100);
+                // The worker clears IsBusy in its completion, which is posted to the calling
+                // thread's message loop; on the UI thread that loop must run for it to arrive.
+                System.Windows.Forms.Application.DoEvents();
 
                 // If the worker is still busy after about 5 seconds (50 polls of 100 ms), it gives
                 // up without starting, so the caller sees false.

@@ -166,6 +166,10 @@ namespace Burners.UI.Model
                 ISerie timestampSerie = Series["LocalTimestamp"];
                 foreach (DataLine line in heats)
                 {
+                    // A row with a null start time adds no point to any series, so every series
+                    // keeps one point per row of LocalTimestamp.
+                    if (heats.Columns.Any(c => c.Name.EndsWith("StartTime") && line[c.Name] == null))
+                        continue;
                     DateTime ts = DateTime.MinValue;
                     foreach (Column column in heats.Columns)
                     {
@@ -174,8 +178,7 @@ namespace Burners.UI.Model
                         // order, and that value feeds LocalTimestamp.
                         if (column.Name.EndsWith("StartTime"))
                         {
-                            // A null start time stops reading the rest of this row. If no earlier
-                            // start-time column set ts, the row adds no LocalTimestamp point.
+                            // Rows with a null start time were skipped above.
                             if (line[column.Name] == null)
                                 break;
 

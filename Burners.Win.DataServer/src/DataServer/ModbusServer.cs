@@ -24,7 +24,7 @@ namespace Burners.DataServer
         public const string MapRootNode = "/BurnersModbusMap";
         
 
-        public readonly string MapFile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../Web/BurnersObjectsMap.xml");
+        public readonly string MapFile = Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "../../Web/BurnersObjectsMap{0}.xml");
 
         private object _syncObject = new object();
         private char[] param = new char[]{'4'};

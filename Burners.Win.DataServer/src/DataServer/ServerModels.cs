@@ -104,7 +104,7 @@ namespace Burners.DataServer
                 }
                 _received = 0;
                 _messageSize = BitConverter.ToInt32(_messageHeader, 0);
-                if (read == 0 || _messageSize < 0)
+                if (read == 0 || _messageSize < 0 || _messageSize > PeerPointConnection.MaxMessageSize)
                 {
                     Close();
                     return;
