@@ -8,6 +8,7 @@ using System.Text;
 using System.Threading;
 using Burners.Data.Entities;
 using Burners.DataClient;
+using Burners.Diagnostics;
 using Burners.LogPackage;
 using Burners.Widgets.Data;
 using Kernel.Message;
@@ -15,6 +16,7 @@ using Modbus.Data;
 using Modbus.Device;
 using NCalc;
 using Xunit;
+using WebClient = Burners.DataClient.WebClient;
 
 namespace Burners.Tests.DataClient
 {
@@ -75,20 +77,128 @@ namespace Burners.Tests.DataClient
 			Assert.Equal(0.0, ModelManager.Instance.GetDoubleValue("ExpressionVariables.Test.PerTon"));
 		}
 
-		// The built-in per-burner expressions read the burner's own registers ("Burners.B2.GasCons").
+		// The built-in per-burner expressions read the burner's own registers ("Burners.B2.GasCons");
+		// the total gas adds the preheat and melting gas.
 		[Fact]
-		public void ABurnersFreeO2AndMWhAreComputedFromItsRegisters()
+		public void ABurnersFreeO2AndMWhAndTheTotalGasAreComputedFromTheRegisters()
 		{
 			StringBuilder map = new StringBuilder("<BurnersModbusMap><object name='B2' startAddress='40001' logged='y'>");
-			foreach (string f in new[] { "Burners.B2.O2mainCons", "Burners.B2.O2shroudCons", "Burners.B2.GasCons", "Burners.B2.CarbonCons", "HeatStatus.HeatWt" })
+			foreach (string f in new[] { "Burners.B2.O2mainCons", "Burners.B2.O2shroudCons", "Burners.B2.GasCons", "Burners.B2.CarbonCons", "HeatStatus.HeatWt", "Energy.GasPreheat", "Energy.GasMelting" })
 				map.Append("<field type='s' datatype='short'>" + f + "</field>");
-			IPackage pack = new Package(2, new PackageDefinition(map.Append("</object></BurnersModbusMap>").ToString()), new ushort[] { 50, 10, 20, 0, 100 });
+			IPackage pack = new Package(2, new PackageDefinition(map.Append("</object></BurnersModbusMap>").ToString()), new ushort[] { 50, 10, 20, 0, 100, 7, 30 });
 			ModelManager.Instance.ReloadBuiltInExpressionSeries();
 			SerieCollection series = new SerieCollection();
 			series.LoadExpressionsFromPackage(ModelManager.Instance.Expressions, pack, ModelManager.Instance.HmiModel);
 
 			Assert.Equal(20000.0, series["ExpressionVariables.Burners.B2FreeO2"][0], 6);
 			Assert.Equal(20 * 0.294117, series["ExpressionVariables.Burners.B2MWh"][0], 6);
+			Assert.Equal(37.0, series["ExpressionVariables.Energy.TotalGas"][0]);
+		}
+
+		// The cost recalculation and the reprocess of the calculated variables end on a pool thread: a call
+		// the server does not take (none listens) is logged.
+		[Fact]
+		public void AFailedCostRecalculationOrReprocessIsLogged()
+		{
+			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/HeatLogs.asmx";
+			free.Stop();
+			var heatLogs = (Burners.DataClient.HeatLogsService.HeatLogs)typeof(WebClient).GetField("_heatLogs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(WebClient.Instance);
+			string oldUrl = heatLogs.Url;
+			DateTime start = DateTime.UtcNow;
+			SortedSet<string> logged = new SortedSet<string>();
+			try
+			{
+				heatLogs.Url = url;
+				WebClient.Instance.RecalculateCosts(start.AddDays(-1), start);
+				WebClient.Instance.ReprocessCalculatedVariables();
+				WebClient.Instance.ReprocessCalculatedVariablesFrom(start.AddDays(-1));
+				Assert.True(WaitFor(() =>
+				{
+					foreach (DataLine line in Logger.Instance.GetMessages())
+						if ("UI.WebClient".Equals(line["Source"]) && (DateTime)line["TimeStamp"] >= start)
+							logged.Add((string)line["Message"]);
+					return logged.Count == 3;
+				}));
+				Assert.Equal(new[] { "On ProcessExternalLogs", "On ProcessExternalLogsFrom", "On RecalculateOperationCosts" }, logged);
+			}
+			finally
+			{
+				heatLogs.Url = oldUrl;
+			}
+		}
+
+		// Tables from the server are put in the user's units on the way in: the water-leak timeline's heats and
+		// events keep their text columns (the leak panels) as sent.
+		[Fact]
+		public void HeatsWithTheirWaterLeakEventsComeInWithTheirTextColumns()
+		{
+			Composite model = Burners.Model.WaterLeakEventModel.Model;
+			model.Properties["LeakPanel"] = "3, 7, ";
+			Composite sent = new Composite("HeatWLEvents");
+			sent.Add("Data", Burners.Model.WaterLeakEventModel.ToTable(model));
+			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+			free.Start();
+			string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+			free.Stop();
+			HttpListener web = new HttpListener();
+			web.Prefixes.Add(url);
+			web.Start();
+			new Thread(() =>
+			{
+				try
+				{
+					HttpListenerContext c = web.GetContext();
+					byte[] reply = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><GetHeatWLEventsTableResponse xmlns=\"http://www.synolio.com/Burners\"><GetHeatWLEventsTableResult>"
+						+ Convert.ToBase64String(MessageHandler.Serialize(sent)) + "</GetHeatWLEventsTableResult></GetHeatWLEventsTableResponse></soap:Body></soap:Envelope>");
+					c.Response.ContentType = "text/xml; charset=utf-8";
+					c.Response.OutputStream.Write(reply, 0, reply.Length);
+					c.Response.Close();
+				}
+				catch (Exception) { }
+			}) { IsBackground = true }.Start();
+			var heatLogs = (Burners.DataClient.HeatLogsService.HeatLogs)typeof(WebClient).GetField("_heatLogs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(WebClient.Instance);
+			string oldUrl = heatLogs.Url;
+			FieldInfo defs = typeof(UIClient).GetField("_packDefinitions", BindingFlags.NonPublic | BindingFlags.Instance);
+			object oldDefs = defs.GetValue(UIClient.Instance);
+			var oldUom = WebClient.Instance.UOMManager;
+			IVarsManager oldVars = WebClient.Instance.VarsManager;
+			try
+			{
+				heatLogs.Url = url + "HeatLogs.asmx";
+				PackageDefinition def = new PackageDefinition("<BurnersModbusMap><object name='HeatStatus' startAddress='40001' logged='y'><field type='s' datatype='short'>HeatStatus.HeatWt</field></object></BurnersModbusMap>");
+				defs.SetValue(UIClient.Instance, new[] { def, def });
+				WebClient.Instance.UOMManager = new global::CommonUtilities.UOM.UOMManager("<uom><scale type='mass'><unit name='ton'/></scale></uom>");
+				WebClient.Instance.VarsManager = new VarsManager();
+				Table got = (Table)WebClient.Instance.GetHeatWLEvents(new[] { "LeakPanel" }, DateTime.UtcNow.AddDays(-1), DateTime.UtcNow)["Data"];
+				Assert.Equal("3, 7, ", got[0]["LeakPanel"]);
+			}
+			finally
+			{
+				WebClient.Instance.UOMManager = oldUom;
+				WebClient.Instance.VarsManager = oldVars;
+				defs.SetValue(UIClient.Instance, oldDefs);
+				heatLogs.Url = oldUrl;
+				web.Close();
+			}
+		}
+
+		// A ping tick waits briefly for the configuration proxy; one that finds it busy (another tick's ping
+		// still under way) leaves the connection state to that ping.
+		[Fact]
+		public void APingTickThatFindsTheProxyBusyLeavesTheConnectionStateAlone()
+		{
+			BindingFlags field = BindingFlags.NonPublic | BindingFlags.Instance;
+			System.Timers.Timer ping = (System.Timers.Timer)typeof(WebClient).GetField("_tmrPing", field).GetValue(WebClient.Instance);
+			typeof(WebClient).GetField("_connected", field).SetValue(WebClient.Instance, false);
+			lock (typeof(WebClient).GetField("_configuration", field).GetValue(WebClient.Instance))
+			{
+				ping.Interval = 200;
+				Thread.Sleep(1000);
+				ping.Interval = WebClient.PingRate;
+				Assert.False(WebClient.Instance.Connected);
+			}
 		}
 
 		[Fact]

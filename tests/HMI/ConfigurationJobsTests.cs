@@ -157,6 +157,7 @@ namespace Burners.Tests.HMI
 			VarsManager vars = new VarsManager();
 			vars.Add("kWhTon", 0, 900, 10, "0.0", "kWh/ton");
 			vars.AddPath("kWhTon", "HeatStatus.kWhTon");
+			vars["kWhTon"].IsY2Axis = true;
 			// As the editor does: the grid's configurations, saved as the user's XML.
 			Burners.UI.Compounds.Infrastructure.VarsManagerTable table = new Burners.UI.Compounds.Infrastructure.VarsManagerTable();
 			table.LoadVarsManager(vars);
@@ -164,6 +165,7 @@ namespace Burners.Tests.HMI
 
 			IVarsManager loaded = ScreenManager.Instance.LoadLocalVarsConfig(Util.ApplicationDataPath + @"\BurnersHeatsTrendsVarsConfig.xml");
 			Assert.Equal(900, loaded.GetByPath("HeatStatus.kWhTon").MaxLimit);
+			Assert.True(loaded.GetByPath("HeatStatus.kWhTon").IsY2Axis);
 			Assert.Null(ScreenManager.Instance.LoadLocalVarsConfig(Util.ApplicationDataPath + @"\NoSuchVarsConfig.xml"));
 		}
 
