@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Burners.Data.Entities;
@@ -90,6 +91,39 @@ namespace Burners.Tests.HMI
 				Call(Field<ModelToolBar>(costs, "toolBarOperationCosts"), "btnUndo_Click");
 				Assert.Equal(live, unit.DoubleValue);
 				Assert.False(unit.HasChange);
+
+				// Recalculate before a date range is chosen: no confirmation, the dialog stays open and says so.
+				bool pressed = false, confirmed = false;
+				DialogResult result = DialogResult.Abort;
+				string info = null;
+				EventHandler idle = delegate
+				{
+					foreach (MessagePopup popup in Application.OpenForms.OfType<MessagePopup>().ToList())
+					{
+						confirmed = true;
+						popup.Close();
+					}
+					Form dialog = Application.OpenForms.OfType<Burners.UI.Dialogs.RecalculateCostsDialog>().FirstOrDefault(f => f.Visible);
+					if (dialog == null || pressed)
+						return;
+					pressed = true;
+					((CustomButton)dialog.Controls.Find("btnRecalculate", true)[0]).PerformClick();
+					result = dialog.DialogResult;
+					info = dialog.Controls.Find("lblInfo", true)[0].Text;
+					dialog.DialogResult = DialogResult.Cancel;
+				};
+				Application.Idle += idle;
+				try
+				{
+					Field<CustomButton>(costs, "btnRecalculateCosts").PerformClick();
+				}
+				finally
+				{
+					Application.Idle -= idle;
+				}
+				Assert.False(confirmed);
+				Assert.Equal(DialogResult.None, result);
+				Assert.Equal("No range selected.", info);
 				costs.Unload();
 			}
 		}

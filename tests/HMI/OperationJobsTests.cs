@@ -57,6 +57,11 @@ namespace Burners.Tests.HMI
 				Assert.Equal(WebServerNotAvailable, heats.Message);
 				Assert.Equal(MessageType.Error, samples.Type);
 				Assert.Equal(WebServerNotAvailable, samples.Message);
+
+				// On the UI thread a request run again starts once its last run ends, an end the message loop brings.
+				SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
+				IRequest again = new SlagSamplesLoader().RequestSlagSamplesTable(new HeatSheet[0]);
+				Assert.True(again.DoRequest());
 			}
 			finally
 			{
@@ -120,23 +125,14 @@ namespace Burners.Tests.HMI
 			Assert.Equal(80, Field<ZedGraph.ZedGraphControl>(chart, "graph").GraphPane.YAxisList[0].Scale.Max);
 		}
 
-		// The default state only names the system set: its pencils are the server's memento of that name, and the heats
-		// are requested again with their paths. A loopback listener stands for the web server.
-		[Fact]
-		public void HeatTrendsDefaultStateLoadsTheNamedSystemSetFromTheServerAndRequestsItsPaths()
+		// A loopback listener stands for the web server while the test runs: reply gives, for a SOAP method and the
+		// request's body, the XML inside the method's response.
+		private static void WithWebServer(Func<string, string, string> reply, Action test)
 		{
-			VarsManager vars = new VarsManager();
-			vars.Add("HeatStatus.POn");
-			vars.AddPaths("HeatStatus.POn", "HeatStatus.POn");
-			PencilSetCollection sets = new PencilSetCollection();
-			sets.Add(new PencilSet(vars.GetByPath("HeatStatus.POn"), Pencil.CreateSymbolLineTrend("POn", Color.Green)));
-			string memento = "<GetMomentoResult>" + Convert.ToBase64String(MessageHandler.Serialize(ChartMementoModel.CreateMemento("LocalTimestamp", ChartType.Trend, sets))) + "</GetMomentoResult>";
 			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
 			free.Start();
 			string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
 			free.Stop();
-			string asked = null;
-			ManualResetEvent requested = new ManualResetEvent(false);
 			System.Net.HttpListener web = new System.Net.HttpListener();
 			web.Prefixes.Add(url);
 			web.Start();
@@ -150,12 +146,10 @@ namespace Burners.Tests.HMI
 						string action = c.Request.Headers["SOAPAction"].Trim('"');
 						string method = action.Substring(action.LastIndexOf('/') + 1);
 						string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-						if (method == "GetMomento") asked = body;
-						if (body.Contains("<columns>StartTime, POn</columns>")) requested.Set();
-						byte[] reply = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
-							+ method + "Response xmlns=\"http://www.synolio.com/Burners\">" + (method == "GetMomento" ? memento : "") + "</" + method + "Response></soap:Body></soap:Envelope>");
+						byte[] answer = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
+							+ method + "Response xmlns=\"http://www.synolio.com/Burners\">" + reply(method, body) + "</" + method + "Response></soap:Body></soap:Envelope>");
 						c.Response.ContentType = "text/xml; charset=utf-8";
-						c.Response.OutputStream.Write(reply, 0, reply.Length);
+						c.Response.OutputStream.Write(answer, 0, answer.Length);
 						c.Response.Close();
 					}
 				}
@@ -170,13 +164,7 @@ namespace Burners.Tests.HMI
 				foreach (object proxy in proxies)
 					proxy.GetType().GetProperty("Url").SetValue(proxy, url + proxy.GetType().Name + ".asmx", null);
 				connected.SetValue(WebClient.Instance, true);
-				using (HeatsTrends trends = new HeatsTrends())
-				{
-					trends.SetMemento(trends.DefaultState);
-					Assert.Contains("<name>HeatSheet.BurnersEnergy</name>", asked);
-					Assert.Equal(new[] { "POn" }, Field<PencilSetCollection>(trends, "_psetCollection").Single().Paths);
-					Assert.True(requested.WaitOne(10000));
-				}
+				test();
 			}
 			finally
 			{
@@ -184,6 +172,69 @@ namespace Burners.Tests.HMI
 				for (int i = 0; i < proxies.Length; i++)
 					proxies[i].GetType().GetProperty("Url").SetValue(proxies[i], urls[i], null);
 				web.Close();
+			}
+		}
+
+		// The default state only names the system set: its pencils are the server's memento of that name, and the heats
+		// are requested again with their paths.
+		[Fact]
+		public void HeatTrendsDefaultStateLoadsTheNamedSystemSetFromTheServerAndRequestsItsPaths()
+		{
+			VarsManager vars = new VarsManager();
+			vars.Add("HeatStatus.POn");
+			vars.AddPaths("HeatStatus.POn", "HeatStatus.POn");
+			PencilSetCollection sets = new PencilSetCollection();
+			sets.Add(new PencilSet(vars.GetByPath("HeatStatus.POn"), Pencil.CreateSymbolLineTrend("POn", Color.Green)));
+			string memento = "<GetMomentoResult>" + Convert.ToBase64String(MessageHandler.Serialize(ChartMementoModel.CreateMemento("LocalTimestamp", ChartType.Trend, sets))) + "</GetMomentoResult>";
+			string asked = null;
+			ManualResetEvent requested = new ManualResetEvent(false);
+			WithWebServer((method, body) =>
+			{
+				if (method == "GetMomento") asked = body;
+				if (body.Contains("<columns>StartTime, POn</columns>")) requested.Set();
+				return method == "GetMomento" ? memento : "";
+			}, () =>
+			{
+				using (HeatsTrends trends = new HeatsTrends())
+				{
+					trends.SetMemento(trends.DefaultState);
+					Assert.Contains("<name>HeatSheet.BurnersEnergy</name>", asked);
+					Assert.Equal(new[] { "POn" }, Field<PencilSetCollection>(trends, "_psetCollection").Single().Paths);
+					Assert.True(requested.WaitOne(10000));
+				}
+			});
+		}
+
+		// A heat the server gives without a start time adds no point to any series, so each keeps one per LocalTimestamp.
+		[Fact]
+		public void HeatTrendsLeaveOutAHeatWithoutStartTime()
+		{
+			Table heats = new Table("HeatLogs");
+			heats.Columns.Add("POn", typeof(double));
+			heats.Columns.Add("StartTime", typeof(DateTime));
+			foreach (DateTime? start in new DateTime?[] { DateTime.UtcNow.AddHours(-3), null, DateTime.UtcNow.AddHours(-1) })
+			{
+				DataLine line = heats.NewDataLine();
+				line["POn"] = 40.0;
+				if (start != null) line["StartTime"] = start.Value;
+				heats.Add(line);
+			}
+			MemoryStream table = new MemoryStream();
+			heats.Serialize(table);
+			string result = "<GetHeatLogTableByTimeStampVer2Result>" + Convert.ToBase64String(table.ToArray()) + "</GetHeatLogTableByTimeStampVer2Result>";
+			Composite paths = new Composite();
+			paths.Properties.Add("Paths", new[] { "POn" });
+			SerieCollection series = new SerieCollection();
+			using (ManualResetEvent loaded = new ManualResetEvent(false))
+			using (HeatsTrendsChartDataSource source = new HeatsTrendsChartDataSource(new HeatSheetsLoader(), new DateRange(DateTime.Now.AddDays(-1), DateTime.Now), new VarsManager(), series))
+			{
+				WithWebServer((method, body) => method == "GetHeatLogTableByTimeStampVer2" ? result : "", () =>
+				{
+					source.RequestDataAsync(paths, (s, e) => loaded.Set(), (s, e) => loaded.Set());
+					Assert.True(loaded.WaitOne(10000));
+				});
+				Assert.Equal(2, series["LocalTimestamp"].Count);
+				Assert.Equal(2, series["POn"].Count);
 			}
 		}
 

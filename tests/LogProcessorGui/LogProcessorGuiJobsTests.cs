@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using LogProcessor.Core.Configuration;
 using LogProcessor.GUI.Configuration;
 using Xunit;
@@ -99,6 +101,17 @@ namespace Burners.Tests.LogProcessorGui
 			{
 				item.AppendColumn("Arc_x0020_Amp");
 				Assert.Equal("[Arc_x0020_Volt] * [Arc_x0020_Amp]", item.Column.Expression);
+			}
+		}
+
+		[Fact]
+		public void CopyOfAnEmptyExpressionToTheClipboardIsSkipped()
+		{
+			using (ColumnItem item = new ColumnItem(new Column("Power", "", typeof(double), AggregationType.Avg, true, "Power"), ColumnItemType.Append))
+			{
+				Control copy = item.Controls.Find("picCopyClipbard", true)[0];
+				MethodInfo click = typeof(Control).GetMethod("OnClick", BindingFlags.Instance | BindingFlags.NonPublic);
+				Assert.Null(Record.Exception(() => click.Invoke(copy, new object[] { EventArgs.Empty })));
 			}
 		}
 	}

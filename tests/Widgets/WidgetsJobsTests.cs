@@ -145,5 +145,17 @@ namespace Burners.Tests.Widgets
 			}
 			Assert.True(lit && unlit);
 		}
+
+		[Fact]
+		public void VerticalLabelDrawsItsBorderOnItsEdges()
+		{
+			using (CustomLabel label = new CustomLabel { Orientation = Orientation.Vertical, Text = "Heat", Size = new Size(40, 150), BorderColor = Color.Red })
+			using (Bitmap bmp = new Bitmap(label.Width, label.Height))
+			{
+				label.DrawToBitmap(bmp, label.ClientRectangle);
+				Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(0, label.Height / 2).ToArgb());
+				Assert.Equal(Color.Red.ToArgb(), bmp.GetPixel(label.Width - 1, label.Height / 2).ToArgb());
+			}
+		}
 	}
 }
