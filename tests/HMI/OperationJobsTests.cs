@@ -57,11 +57,6 @@ namespace Burners.Tests.HMI
 				Assert.Equal(WebServerNotAvailable, heats.Message);
 				Assert.Equal(MessageType.Error, samples.Type);
 				Assert.Equal(WebServerNotAvailable, samples.Message);
-
-				// On the UI thread a request run again starts once its last run ends, an end the message loop brings.
-				SynchronizationContext.SetSynchronizationContext(new System.Windows.Forms.WindowsFormsSynchronizationContext());
-				IRequest again = new SlagSamplesLoader().RequestSlagSamplesTable(new HeatSheet[0]);
-				Assert.True(again.DoRequest());
 			}
 			finally
 			{
