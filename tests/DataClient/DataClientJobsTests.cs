@@ -138,26 +138,7 @@ namespace Burners.Tests.DataClient
 			model.Properties["LeakPanel"] = "3, 7, ";
 			Composite sent = new Composite("HeatWLEvents");
 			sent.Add("Data", Burners.Model.WaterLeakEventModel.ToTable(model));
-			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-			free.Stop();
-			HttpListener web = new HttpListener();
-			web.Prefixes.Add(url);
-			web.Start();
-			new Thread(() =>
-			{
-				try
-				{
-					HttpListenerContext c = web.GetContext();
-					byte[] reply = Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><GetHeatWLEventsTableResponse xmlns=\"http://www.synolio.com/Burners\"><GetHeatWLEventsTableResult>"
-						+ Convert.ToBase64String(MessageHandler.Serialize(sent)) + "</GetHeatWLEventsTableResult></GetHeatWLEventsTableResponse></soap:Body></soap:Envelope>");
-					c.Response.ContentType = "text/xml; charset=utf-8";
-					c.Response.OutputStream.Write(reply, 0, reply.Length);
-					c.Response.Close();
-				}
-				catch (Exception) { }
-			}) { IsBackground = true }.Start();
+			LoopbackSoapServer web = new LoopbackSoapServer((method, body) => "<GetHeatWLEventsTableResult>" + Convert.ToBase64String(MessageHandler.Serialize(sent)) + "</GetHeatWLEventsTableResult>");
 			var heatLogs = (Burners.DataClient.HeatLogsService.HeatLogs)typeof(WebClient).GetField("_heatLogs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(WebClient.Instance);
 			string oldUrl = heatLogs.Url;
 			FieldInfo defs = typeof(UIClient).GetField("_packDefinitions", BindingFlags.NonPublic | BindingFlags.Instance);
@@ -166,7 +147,7 @@ namespace Burners.Tests.DataClient
 			IVarsManager oldVars = WebClient.Instance.VarsManager;
 			try
 			{
-				heatLogs.Url = url + "HeatLogs.asmx";
+				heatLogs.Url = web.Url + "HeatLogs.asmx";
 				PackageDefinition def = new PackageDefinition("<BurnersModbusMap><object name='HeatStatus' startAddress='40001' logged='y'><field type='s' datatype='short'>HeatStatus.HeatWt</field></object></BurnersModbusMap>");
 				defs.SetValue(UIClient.Instance, new[] { def, def });
 				WebClient.Instance.UOMManager = new global::CommonUtilities.UOM.UOMManager("<uom><scale type='mass'><unit name='ton'/></scale></uom>");
@@ -180,7 +161,7 @@ namespace Burners.Tests.DataClient
 				WebClient.Instance.VarsManager = oldVars;
 				defs.SetValue(UIClient.Instance, oldDefs);
 				heatLogs.Url = oldUrl;
-				web.Close();
+				web.Dispose();
 			}
 		}
 

@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
-using System.Threading;
 using Burners.DataServer;
 using Burners.LogPackage;
 using Xunit;
@@ -20,7 +17,7 @@ namespace Burners.Tests.DataServer
 		private const int SeqNo = 0, HeatSeqNo = 1, HeatNumber3 = 4, HeatNumber4 = 5, CarbCount = 348, SlagCount = 451;
 
 		private static readonly PackageDefinition Map = LoadMap();
-		private readonly HttpListener web = new HttpListener();
+		private readonly LoopbackSoapServer web;
 		private readonly List<string> calls = new List<string>();
 		private readonly DataLogger logger = (DataLogger)Activator.CreateInstance(typeof(DataLogger), true);
 		private readonly ushort[] data = new ushort[680];
@@ -35,45 +32,24 @@ namespace Burners.Tests.DataServer
 
 		public DataServerJobsTests()
 		{
-			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-			free.Stop();
-			web.Prefixes.Add(url);
-			web.Start();
-			new Thread(Serve) { IsBackground = true }.Start();
+			web = new LoopbackSoapServer(Record);
 			foreach (string field in new[] { "_heatLogsService", "_eventLogsService" })
 			{
 				object proxy = typeof(DataLogger).GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(logger);
-				proxy.GetType().GetProperty("Url").SetValue(proxy, url + field);
+				proxy.GetType().GetProperty("Url").SetValue(proxy, web.Url + field);
 			}
 		}
 
 		public void Dispose()
 		{
-			web.Close();
+			web.Dispose();
 		}
 
-		private void Serve()
+		private string Record(string method, string body)
 		{
-			try
-			{
-				while (true)
-				{
-					HttpListenerContext c = web.GetContext();
-					string action = c.Request.Headers["SOAPAction"].Trim('"');
-					string method = action.Substring(action.LastIndexOf('/') + 1);
-					string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-					lock (calls)
-						calls.Add(method + (method == "SetHeatNumber" ? " " + Between(body, "<heatNumber>", "<") : method == "AddHeatLogBuffer" ? " " + Between(body, "<zipped>", "<") : ""));
-					byte[] reply = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
-						+ method + "Response xmlns=\"http://www.synolio.com/Burners\" /></soap:Body></soap:Envelope>");
-					c.Response.ContentType = "text/xml; charset=utf-8";
-					c.Response.OutputStream.Write(reply, 0, reply.Length);
-					c.Response.Close();
-				}
-			}
-			catch (Exception) { }
+			lock (calls)
+				calls.Add(method + (method == "SetHeatNumber" ? " " + Between(body, "<heatNumber>", "<") : method == "AddHeatLogBuffer" ? " " + Between(body, "<zipped>", "<") : ""));
+			return "";
 		}
 
 		private static string Between(string s, string start, string end)

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Net;
-using System.Net.Sockets;
 using System.Reflection;
 using System.Threading;
 using Burners.Alarms;
@@ -45,36 +43,12 @@ namespace Burners.Tests.Diagnostics
 		{
 			string source = "Test." + Guid.NewGuid().ToString("N");
 			string lines = "<string>20260101T000000.000Z$Info$" + source + "$short</string><string>20260101T000000.000Z$Info$" + source + "$shown$inner$True</string>";
-			TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-			free.Start();
-			string url = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-			free.Stop();
-			HttpListener web = new HttpListener();
-			web.Prefixes.Add(url);
-			web.Start();
-			new Thread(() =>
-			{
-				try
-				{
-					while (true)
-					{
-						HttpListenerContext c = web.GetContext();
-						string action = c.Request.Headers["SOAPAction"].Trim('"');
-						string method = action.Substring(action.LastIndexOf('/') + 1);
-						byte[] reply = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><" + method
-							+ "Response xmlns=\"http://www.synolio.com/Burners\">" + (method == "GetLogBefore" ? "<GetLogBeforeResult>" + lines + "</GetLogBeforeResult>" : "") + "</" + method + "Response></soap:Body></soap:Envelope>");
-						c.Response.ContentType = "text/xml; charset=utf-8";
-						c.Response.OutputStream.Write(reply, 0, reply.Length);
-						c.Response.Close();
-					}
-				}
-				catch (Exception) { }
-			}) { IsBackground = true }.Start();
+			LoopbackSoapServer web = new LoopbackSoapServer((method, body) => method == "GetLogBefore" ? "<GetLogBeforeResult>" + lines + "</GetLogBeforeResult>" : "");
 			var proxy = (Burners.Diagnostics.DiagnosticsService.Diagnostics)typeof(Logger).GetField("_webService", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Logger.Instance);
 			string oldUrl = proxy.Url;
 			try
 			{
-				proxy.Url = url + "Diagnostics.asmx";
+				proxy.Url = web.Url + "Diagnostics.asmx";
 				Logger.Instance.RetrieveUntil(DateTime.UtcNow);
 				for (int t = 0; t < 200 && Rows(Logger.Instance.GetMessages(), source).Count == 0; t++)
 					Thread.Sleep(50);
@@ -83,7 +57,7 @@ namespace Burners.Tests.Diagnostics
 			finally
 			{
 				proxy.Url = oldUrl;
-				web.Close();
+				web.Dispose();
 			}
 		}
 

@@ -120,53 +120,27 @@ namespace Burners.Tests.HMI
 			Assert.Equal(80, Field<ZedGraph.ZedGraphControl>(chart, "graph").GraphPane.YAxisList[0].Scale.Max);
 		}
 
-		// A loopback listener stands for the web server while the test runs: reply gives, for a SOAP method and the
-		// request's body, the XML inside the method's response.
+		// The web client's proxies point at a loopback server, marked connected, while the test runs.
 		private static void WithWebServer(Func<string, string, string> reply, Action test)
 		{
-			System.Net.Sockets.TcpListener free = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-			free.Start();
-			string url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)free.LocalEndpoint).Port + "/";
-			free.Stop();
-			System.Net.HttpListener web = new System.Net.HttpListener();
-			web.Prefixes.Add(url);
-			web.Start();
-			new Thread(() =>
+			using (LoopbackSoapServer web = new LoopbackSoapServer(reply))
 			{
+				object[] proxies = { Field<object>(WebClient.Instance, "_configuration"), Field<object>(WebClient.Instance, "_heatLogs") };
+				object[] urls = proxies.Select(p => p.GetType().GetProperty("Url").GetValue(p, null)).ToArray();
+				FieldInfo connected = typeof(WebClient).GetField("_connected", BindingFlags.Instance | BindingFlags.NonPublic);
 				try
 				{
-					while (true)
-					{
-						System.Net.HttpListenerContext c = web.GetContext();
-						string action = c.Request.Headers["SOAPAction"].Trim('"');
-						string method = action.Substring(action.LastIndexOf('/') + 1);
-						string body = new StreamReader(c.Request.InputStream).ReadToEnd();
-						byte[] answer = System.Text.Encoding.UTF8.GetBytes("<?xml version=\"1.0\"?><soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body><"
-							+ method + "Response xmlns=\"http://www.synolio.com/Burners\">" + reply(method, body) + "</" + method + "Response></soap:Body></soap:Envelope>");
-						c.Response.ContentType = "text/xml; charset=utf-8";
-						c.Response.OutputStream.Write(answer, 0, answer.Length);
-						c.Response.Close();
-					}
+					foreach (object proxy in proxies)
+						proxy.GetType().GetProperty("Url").SetValue(proxy, web.Url + proxy.GetType().Name + ".asmx", null);
+					connected.SetValue(WebClient.Instance, true);
+					test();
 				}
-				catch (Exception) { }
-			}) { IsBackground = true }.Start();
-
-			object[] proxies = { Field<object>(WebClient.Instance, "_configuration"), Field<object>(WebClient.Instance, "_heatLogs") };
-			object[] urls = proxies.Select(p => p.GetType().GetProperty("Url").GetValue(p, null)).ToArray();
-			FieldInfo connected = typeof(WebClient).GetField("_connected", BindingFlags.Instance | BindingFlags.NonPublic);
-			try
-			{
-				foreach (object proxy in proxies)
-					proxy.GetType().GetProperty("Url").SetValue(proxy, url + proxy.GetType().Name + ".asmx", null);
-				connected.SetValue(WebClient.Instance, true);
-				test();
-			}
-			finally
-			{
-				connected.SetValue(WebClient.Instance, false);
-				for (int i = 0; i < proxies.Length; i++)
-					proxies[i].GetType().GetProperty("Url").SetValue(proxies[i], urls[i], null);
-				web.Close();
+				finally
+				{
+					connected.SetValue(WebClient.Instance, false);
+					for (int i = 0; i < proxies.Length; i++)
+						proxies[i].GetType().GetProperty("Url").SetValue(proxies[i], urls[i], null);
+				}
 			}
 		}
 
