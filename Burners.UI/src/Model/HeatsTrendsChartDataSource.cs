@@ -178,10 +178,6 @@ namespace Burners.UI.Model
                         // order, and that value feeds LocalTimestamp.
                         if (column.Name.EndsWith("StartTime"))
                         {
-                            // Rows with a null start time were skipped above.
-                            if (line[column.Name] == null)
-                                break;
-
                             ts = Util.ToLocalTime(DateTime.SpecifyKind((DateTime)line[column.Name], DateTimeKind.Utc));
 
                             Series[column.Name].Add(XDate.DateTimeToXLDate(ts));
