@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Text;
 using System.IO;
 using System.Globalization;
+using System.Text.RegularExpressions;
 
 namespace Burners.Model
 {
@@ -490,7 +491,7 @@ namespace Burners.Model
                         // The buffer holds the name plus up to three digits and a terminator. For
                         // "lance" that is 9 bytes, enough for "Lance999".
                         builder.AppendLine(padding + "char " + camelName + "NameBuff[" + (camelName.Length + 4) + "];");
-                        builder.AppendLine(padding + "_" + camelName + "RepCount = 0;");
+                        builder.AppendLine(padding + "_" + CounterName(subPath) + "RepCount = 0;");
                         builder.AppendLine(padding + "for(size_t " + camelName + "Idx = 0; " + camelName + "Idx < " + rootName + "_MAX_" + fName.ToUpperInvariant() + ";  " + camelName + "Idx++)");
                         builder.AppendLine(padding + "{");
                         padding = string.Empty.PadLeft(++depth, '\t');
@@ -500,7 +501,7 @@ namespace Burners.Model
                         builder.AppendLine(padding + "{");
                         // The count is reset to 0 before the loop and is incremented for every
                         // instance found.
-                        builder.AppendLine(padding + "\t_" + camelName + "RepCount++;");
+                        builder.AppendLine(padding + "\t_" + CounterName(subPath) + "RepCount++;");
                         subPath = subPath + "[" + camelName + "Idx]";
                     }
                     else
@@ -560,12 +561,12 @@ namespace Burners.Model
 
                     if (t.Properties.ContainsKey("DYNAMIC"))
                     {
-                        builder.AppendLine(padding + "_" + ToCamelCase(t.Name) + "DataLineCount = " + name + ".getDataLineCount();");
-                        builder.AppendLine(padding + "if(_" + ToCamelCase(t.Name) + "DataLineCount > " + maxName + ")");
-                        builder.AppendLine(padding + "\t_" + ToCamelCase(t.Name) + "DataLineCount = " + maxName + ";");
+                        builder.AppendLine(padding + "_" + CounterName(path) + "DataLineCount = " + name + ".getDataLineCount();");
+                        builder.AppendLine(padding + "if(_" + CounterName(path) + "DataLineCount > " + maxName + ")");
+                        builder.AppendLine(padding + "\t_" + CounterName(path) + "DataLineCount = " + maxName + ";");
                         // The copy is capped by the array macro, so extra runtime rows are dropped
                         // rather than overflowing dataLine.
-                        builder.AppendLine(padding + "for(size_t i = 0; i < _" + ToCamelCase(t.Name) + "DataLineCount && i < " + maxName + "; i++)");
+                        builder.AppendLine(padding + "for(size_t i = 0; i < _" + CounterName(path) + "DataLineCount && i < " + maxName + "; i++)");
                     }
                     else
                     {
@@ -613,8 +614,7 @@ namespace Burners.Model
         /// <summary>
         /// Emits statements that set every field to the model's values. Repeatable frames are
         /// wrapped in a loop over their macro bound. Each repeat or table count field is declared
-        /// once into header, so nested repeatables at any depth share one flat member namespace
-        /// keyed by camel-cased name.
+        /// once into header, named by CounterName after its path.
         /// </summary>
         private static void BuildDefaultValues(string rootName, string path, StringBuilder builder, Kernel.Message.FrameBase frame, int depth, StringBuilder header)
         {
@@ -642,10 +642,10 @@ namespace Burners.Model
                         break;
                     }
                 }
-                header.AppendLine("\t\tsize_t _" + name + "RepCount;");
+                header.AppendLine("\t\tsize_t _" + CounterName(path) + "RepCount;");
                 // The repeat count starts at 1, so FrameBaseFactory serializes only the first
                 // instance unless the Composite constructor recounts them.
-                builder.AppendLine(padding + "_" + name + "RepCount = 1;");
+                builder.AppendLine(padding + "_" + CounterName(path) + "RepCount = 1;");
                 builder.AppendLine(padding + "for(size_t " + name + "Idx = 0; " + name + "Idx < " + maxName + ";  " + name + "Idx++)");
                 builder.AppendLine(padding + "{");
                 path = path + "[" + name + "Idx]";
@@ -698,10 +698,10 @@ namespace Burners.Model
                 Kernel.Message.Table t = frame as Kernel.Message.Table;
                 if (t != null)
                 {
-                    header.AppendLine("\t\tsize_t _" + name + "DataLineCount;");
+                    header.AppendLine("\t\tsize_t _" + CounterName(path) + "DataLineCount;");
                     // The runtime row count defaults to the model's row count, even for DYNAMIC
                     // tables whose array is larger.
-                    builder.AppendLine(padding + "_" + name + "DataLineCount = " + t.Count + ";");
+                    builder.AppendLine(padding + "_" + CounterName(path) + "DataLineCount = " + t.Count + ";");
                     if (t.Properties.ContainsKey("DYNAMIC"))
                     {
                         string maxName = rootName + "_" + rootMax + "_MAX_DATALINES";
@@ -845,7 +845,7 @@ namespace Burners.Model
                     if (f.Properties.ContainsKey("REPEATABLE"))
                     {
                         builder.AppendLine(padding + "char " + camelName + "NameBuff[" + (camelName.Length + 4) + "];");
-                        builder.AppendLine(padding + "for(size_t " + camelName + "Idx = 0; " + camelName + "Idx < _" + camelName + "RepCount;  " + camelName + "Idx++)");
+                        builder.AppendLine(padding + "for(size_t " + camelName + "Idx = 0; " + camelName + "Idx < _" + CounterName(subPath) + "RepCount;  " + camelName + "Idx++)");
                         builder.AppendLine(padding + "{");
                         padding = string.Empty.PadLeft(++depth, '\t');
                         builder.AppendLine(padding + "snprintf(" + camelName + "NameBuff, " + (camelName.Length + 4) + ", \"" + fName + "%d\", " + camelName + "Idx+1);");
@@ -884,7 +884,7 @@ namespace Burners.Model
                         builder.AppendLine(padding + colSet + ".Add(\"" + col.Name + "\", DataType(SYNOLIO::Burners::Kernel::Message::" + col.Type.Name + "));");
                     }
                     builder.AppendLine(padding + name + "->setColumnSet(" + colSet + ");");
-                    builder.AppendLine(padding + "for(size_t i = 0; i < _" + name + "DataLineCount;  i++)");
+                    builder.AppendLine(padding + "for(size_t i = 0; i < _" + CounterName(path) + "DataLineCount;  i++)");
                     builder.AppendLine(padding + "{");
                     builder.AppendLine(padding + "\tDataLine dl = " + name + "->NewDataLine();");
                     foreach (Kernel.Message.Column col in t.Columns)
@@ -938,7 +938,7 @@ namespace Burners.Model
 
             if (headerFields.Length > 0)
             {
-                string auxHeader = headerFields.ToString().Replace("\r\n", string.Empty);
+                string auxHeader = headerFields.ToString().Replace(Environment.NewLine, string.Empty);
                 string[] splitted = auxHeader.TrimEnd(new char[] { ';' }).Split(new char[] { ';' });
 
                 int i = 0;
@@ -977,6 +977,16 @@ namespace Burners.Model
             // the header.
             paramsAux.Remove(0, paramsAux.Length);
             paramsAux.Append(buff1.ToString());            
+        }
+
+        /// <summary>
+        /// Names the repeat or data-line counter of the frame at path after the frames it lies in,
+        /// so same-named frames under different parents ("data.boreIn.steps", "data.refine.steps")
+        /// get their own counters ("boreIn_steps", "refine_steps"). Repeat indexes are left out.
+        /// </summary>
+        private static string CounterName(string path)
+        {
+            return Regex.Replace(path.Substring(path.IndexOf('.') + 1), @"\[\w+\]", string.Empty).Replace('.', '_');
         }
 
         /// <summary>

@@ -74,6 +74,24 @@ namespace Burners.Tests.Model
 				Assert.Contains("data.status.Power = 1.5;", source);
 				Assert.Contains("data.status.On = Poco::AnyCast<bool>(statusRef[\"On\"]);", source);
 				Assert.Contains("class CFurnace : public IHmiClass", File.ReadAllText(Path.Combine(dir, "include", "CFurnace.h")));
+
+				// Grouped stages hold tables of the same name; each table keeps its own row count.
+				Composite stages = new Composite("Stages");
+				stages.Properties.Add("ModelVersion", 1);
+				foreach (string stage in new[] { "BoreIn", "MeltDown", "Refine" })
+				{
+					Composite frame = new Composite(stage);
+					Table steps = new Table("Steps");
+					steps.Columns.Add("Power", typeof(double));
+					frame.Add(steps.Name, steps);
+					stages.Add(frame.Name, frame);
+				}
+				CodeGenerator.GenerateCode(stages, dir, true, true, true);
+				string classHeader = File.ReadAllText(Path.Combine(dir, "include", "CStages.h"));
+				Assert.Contains("size_t _boreIn_stepsDataLineCount;", classHeader);
+				Assert.Contains("size_t _refine_stepsDataLineCount;", classHeader);
+				Assert.Contains("size_t refine_stepsDataLineCount = STAGES_STEPS_MAX_DATALINES);", classHeader);
+				Assert.Contains("i < _meltDown_stepsDataLineCount;", File.ReadAllText(Path.Combine(dir, "src", "CStages.cpp")));
 			}
 			finally
 			{
