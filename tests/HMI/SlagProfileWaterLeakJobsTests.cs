@@ -6,10 +6,13 @@ using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Burners.Data.Entities;
+using Burners.DataClient;
+using Burners.LogPackage;
 using Burners.Model;
 using Burners.UI.Compounds;
 using Burners.UI.Compounds.Infrastructure;
 using Burners.UI.Compounds.ProfileAnalysis;
+using Burners.UI.Compounds.WaterLeak;
 using Burners.UI.Model;
 using Kernel.Message;
 using Xunit;
@@ -274,6 +277,36 @@ namespace Burners.Tests.HMI
 				click("btnLayout_Click", new Button { Tag = "SplitVertChart" });
 				Assert.Equal(new[] { free }, unassigned.Items.Cast<IChartMemento>());
 				Assert.Equal(new[] { placed, null }, All<PageLayoutPanel>(layout).Select(p => p.Chart));
+			}
+		}
+
+		// Abnormal Water Vapor: unchecking the item of a mandatory pencil leaves its default checked for the next add.
+		[Fact]
+		public void AbnormalVaporUncheckedMandatoryPencilLeavesItsDefaultChecked()
+		{
+			FieldInfo defs = typeof(UIClient).GetField("_packDefinitions", BindingFlags.NonPublic | BindingFlags.Instance);
+			object oldDefs = defs.GetValue(UIClient.Instance);
+			PackageDefinition def = new PackageDefinition("<BurnersModbusMap><object name='HeatStatus' startAddress='40001' logged='y'><field type='s' datatype='short'>HeatStatus.HeatWt</field></object></BurnersModbusMap>");
+			defs.SetValue(UIClient.Instance, new[] { def, def });
+			try
+			{
+				using (AwvEventDetectionMatching awv = new AwvEventDetectionMatching())
+				{
+					Composite state = awv.DefaultState, variables = new Composite();
+					variables.Add("TimeSpan", state["TimeSpan"]);
+					variables.Add("XAxis", state["XAxis"]);
+					variables.Add("Variables", new Collection("Variables"));
+					awv.SetMemento(variables);
+					All<PencilItemRemovable>(awv).Single(i => i.Path == "wle.LeakEvent").Checked = false;
+
+					PencilSetCollection sets = new PencilSetCollection();
+					sets.Unserialize(new MemoryStream(((Binary)((Composite)awv.DefaultState["ChartMomento"])["PencilSets"]).Memory));
+					Assert.True(sets[sets.GetIdByPath("wle.LeakEvent")]["wle.LeakEvent"].Checked);
+				}
+			}
+			finally
+			{
+				defs.SetValue(UIClient.Instance, oldDefs);
 			}
 		}
 

@@ -205,7 +205,8 @@ namespace Burners.UI.Compounds.WaterLeak
 
             if (!psets[psetId].Contains(path))
             {
-                psets[psetId].Add((pencil == null) ? Pencil.CreateSymbolLineTrend(path, color, SymbolType.Default) : pencil);
+                // A default pencil goes in as a copy, so an item's check or preferences leave the default as it is.
+                psets[psetId].Add((pencil == null) ? Pencil.CreateSymbolLineTrend(path, color, SymbolType.Default) : new Pencil(path, pencil));
             }
 
             if (!_colors.ContainsKey(path))
